@@ -15,7 +15,6 @@ using System.Net;
 using System.Net.Mail;
 using System.Net.Mime;
 using Gios.Pdf;
-using DravanoDataAccess;
 using Farpoint = FarPoint.Web.Spread;
 
 

@@ -9,9 +9,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using DravanoDataAccess;
 using Gios.Pdf;
-using GemBox.Spreadsheet;
 using System.Drawing;
 using System.Linq;
 

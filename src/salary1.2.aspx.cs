@@ -9,7 +9,6 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using InsproDataAccess;
 using Gios.Pdf;
 using Farpoint = FarPoint.Web.Spread;
 using System.Net.Mail;

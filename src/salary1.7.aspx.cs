@@ -14,7 +14,6 @@ using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
 using System.Drawing;
-using DravanoDataAccess;
 using Spread = FarPoint.Web.Spread;
 using System.Drawing.Drawing2D;
 using System.Data.OleDb;
@@ -25,7 +24,6 @@ using Gios.Pdf;
 using System.Drawing.Imaging;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
-using Ajax;
 using System.Net.Mail;
 
 

@@ -15,7 +15,6 @@ namespace ASP
     using Gios.Pdf;
     
     
-    [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public partial class hrmod_salary1_aspx : global::salary1, System.Web.IHttpHandler {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

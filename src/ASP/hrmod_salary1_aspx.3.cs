@@ -22,8 +22,7 @@ namespace ASP {
     /// which owns the fields assigned here and the event handlers wired to them. As an
     /// IHttpHandler, it serves the request itself.
     /// </summary>
-    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
-    public class hrmod_salary1_aspx : global::salary1, System.Web.IHttpHandler {
+    public partial class hrmod_salary1_aspx : global::salary1, System.Web.IHttpHandler {
         
         /// <summary>
         /// Because of this attribute, the debugger steps over these builders. Breakpoints belong in

@@ -12,7 +12,6 @@ namespace ASP {
     using System.Net.Mail;
     
     
-    [System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public partial class hrmod_salary1_aspx : global::salary1, System.Web.IHttpHandler {
         
         /// <summary>

@@ -1,0 +1,3 @@
+public class DataSet1 : System.Data.DataSet
+{
+}
