@@ -758,5 +758,656 @@ namespace ASP {
             @__ctrl.ID = "Txtentryfrom_CalendarExtender";
             return @__ctrl;
         }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private FarPoint.Web.Spread.SheetView @__BuildControl__control83() {
+            FarPoint.Web.Spread.SheetView @__ctrl;
+            @__ctrl = new FarPoint.Web.Spread.SheetView();
+            @__ctrl.SheetName = "Sheet1";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControl__control82(FarPoint.Web.Spread.SheetViewCollection @__ctrl) {
+            FarPoint.Web.Spread.SheetView @__ctrl1;
+            @__ctrl1 = this.@__BuildControl__control83();
+            @__ctrl.Add(@__ctrl1);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private FarPoint.Web.Spread.FpSpread @__BuildControlfpsalary() {
+            FarPoint.Web.Spread.FpSpread @__ctrl;
+            @__ctrl = new FarPoint.Web.Spread.FpSpread();
+            this.fpsalary = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "fpsalary";
+            @__ctrl.Visible = false;
+            @__ctrl.ActiveSheetViewIndex = 0;
+            this.@__BuildControl__control80(@__ctrl.CommandBar);
+            this.@__BuildControl__control82(@__ctrl.Sheets);
+            @__ctrl.UpdateCommand += new FarPoint.Web.Spread.SpreadCommandEventHandler(this.fpsalary_UpdateCommand);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Label @__BuildControllblexcel() {
+            System.Web.UI.WebControls.Label @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Label();
+            this.lblexcel = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "lblexcel";
+            @__ctrl.Text = "Report Name";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.TextBox @__BuildControltxtexcel() {
+            System.Web.UI.WebControls.TextBox @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.TextBox();
+            this.txtexcel = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "txtexcel";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Button @__BuildControlbtnexcel() {
+            System.Web.UI.WebControls.Button @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Button();
+            this.btnexcel = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "btnexcel";
+            @__ctrl.Text = "Export To Excel";
+            @__ctrl.Visible = false;
+            @__ctrl.Click += new System.EventHandler(this.btnexcel_Click);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Button @__BuildControlbtnprintmaster() {
+            System.Web.UI.WebControls.Button @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Button();
+            this.btnprintmaster = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "btnprintmaster";
+            @__ctrl.Text = "Print";
+            @__ctrl.Visible = false;
+            @__ctrl.Click += new System.EventHandler(this.btnprintmaster_Click);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Button @__BuildControlButton3() {
+            System.Web.UI.WebControls.Button @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Button();
+            this.Button3 = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "Button3";
+            @__ctrl.Text = "Print Master";
+            @__ctrl.Visible = false;
+            @__ctrl.Click += new System.EventHandler(this.btnButton3_Click);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private global::Usercontrols_PrintMaster @__BuildControlPrintcontrol() {
+            global::Usercontrols_PrintMaster @__ctrl;
+            @__ctrl = ((global::Usercontrols_PrintMaster)(this.LoadControl("~/Usercontrols/PrintMaster.ascx")));
+            this.Printcontrol = @__ctrl;
+            @__ctrl.ID = "Printcontrol";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private global::Usercontrols_GridPrintMaster @__BuildControlGridPrintmaster() {
+            global::Usercontrols_GridPrintMaster @__ctrl;
+            @__ctrl = ((global::Usercontrols_GridPrintMaster)(this.LoadControl("~/Usercontrols/GridPrintMaster.ascx")));
+            this.GridPrintmaster = @__ctrl;
+            @__ctrl.ID = "GridPrintmaster";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Label @__BuildControllblsmstype() {
+            System.Web.UI.WebControls.Label @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Label();
+            this.lblsmstype = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "lblsmstype";
+            @__ctrl.Text = "SMS Type";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.ListItem @__BuildControl__control85() {
+            System.Web.UI.WebControls.ListItem @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.ListItem();
+            @__ctrl.Text = "Automatic";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.ListItem @__BuildControl__control86() {
+            System.Web.UI.WebControls.ListItem @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.ListItem();
+            @__ctrl.Text = "Template With Salary";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.ListItem @__BuildControl__control87() {
+            System.Web.UI.WebControls.ListItem @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.ListItem();
+            @__ctrl.Text = "Template With LOP";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControl__control84(System.Web.UI.WebControls.ListItemCollection @__ctrl) {
+            System.Web.UI.WebControls.ListItem @__ctrl1;
+            @__ctrl1 = this.@__BuildControl__control85();
+            @__ctrl.Add(@__ctrl1);
+            System.Web.UI.WebControls.ListItem @__ctrl2;
+            @__ctrl2 = this.@__BuildControl__control86();
+            @__ctrl.Add(@__ctrl2);
+            System.Web.UI.WebControls.ListItem @__ctrl3;
+            @__ctrl3 = this.@__BuildControl__control87();
+            @__ctrl.Add(@__ctrl3);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.DropDownList @__BuildControlddlsmstype() {
+            System.Web.UI.WebControls.DropDownList @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+            this.ddlsmstype = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "ddlsmstype";
+            @__ctrl.Visible = false;
+            this.@__BuildControl__control84(@__ctrl.Items);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.TextBox @__BuildControltxtsms() {
+            System.Web.UI.WebControls.TextBox @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.TextBox();
+            this.txtsms = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "txtsms";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Label @__BuildControllblpurpose1() {
+            System.Web.UI.WebControls.Label @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Label();
+            this.lblpurpose1 = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "lblpurpose1";
+            @__ctrl.Text = "Purpose";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.DropDownList @__BuildControlddlpurpose() {
+            System.Web.UI.WebControls.DropDownList @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.DropDownList();
+            this.ddlpurpose = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "ddlpurpose";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Button @__BuildControlbtnaddtemplate() {
+            System.Web.UI.WebControls.Button @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Button();
+            this.btnaddtemplate = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "btnaddtemplate";
+            @__ctrl.Text = "Add Template";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Button @__BuildControlbtndeletetemplate() {
+            System.Web.UI.WebControls.Button @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Button();
+            this.btndeletetemplate = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "btndeletetemplate";
+            @__ctrl.Text = "Delete Template";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private FarPoint.Web.Spread.SheetView @__BuildControl__control89() {
+            FarPoint.Web.Spread.SheetView @__ctrl;
+            @__ctrl = new FarPoint.Web.Spread.SheetView();
+            @__ctrl.SheetName = "Sheet1";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControl__control88(FarPoint.Web.Spread.SheetViewCollection @__ctrl) {
+            FarPoint.Web.Spread.SheetView @__ctrl1;
+            @__ctrl1 = this.@__BuildControl__control89();
+            @__ctrl.Add(@__ctrl1);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private FarPoint.Web.Spread.FpSpread @__BuildControlFpSpread2() {
+            FarPoint.Web.Spread.FpSpread @__ctrl;
+            @__ctrl = new FarPoint.Web.Spread.FpSpread();
+            this.FpSpread2 = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "FpSpread2";
+            @__ctrl.Visible = false;
+            @__ctrl.ActiveSheetViewIndex = 0;
+            this.@__BuildControl__control88(@__ctrl.Sheets);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Label @__BuildControllblsmserror() {
+            System.Web.UI.WebControls.Label @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Label();
+            this.lblsmserror = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "lblsmserror";
+            @__ctrl.Visible = false;
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.Button @__BuildControlbtnsendsms() {
+            System.Web.UI.WebControls.Button @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.Button();
+            this.btnsendsms = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "btnsendsms";
+            @__ctrl.Text = "Send";
+            @__ctrl.Visible = false;
+            @__ctrl.Click += new System.EventHandler(this.btnsendsms_Click);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.TextBox @__BuildControltxtsubject() {
+            System.Web.UI.WebControls.TextBox @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.TextBox();
+            this.txtsubject = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "txtsubject";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.HtmlControls.HtmlTableCell @__BuildControl__control93() {
+            System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
+            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.WebControls.TextBox @__ctrl1;
+            @__ctrl1 = this.@__BuildControltxtsubject();
+            @__parser.AddParsedSubObject(@__ctrl1);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControl__control92(System.Web.UI.HtmlControls.HtmlTableCellCollection @__ctrl) {
+            System.Web.UI.HtmlControls.HtmlTableCell @__ctrl1;
+            @__ctrl1 = this.@__BuildControl__control93();
+            @__ctrl.Add(@__ctrl1);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.HtmlControls.HtmlTableRow @__BuildControl__control91() {
+            System.Web.UI.HtmlControls.HtmlTableRow @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlTableRow();
+            this.@__BuildControl__control92(@__ctrl.Cells);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.WebControls.TextBox @__BuildControltxtbodycontant() {
+            System.Web.UI.WebControls.TextBox @__ctrl;
+            @__ctrl = new System.Web.UI.WebControls.TextBox();
+            this.txtbodycontant = @__ctrl;
+            @__ctrl.TemplateControl = this;
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
+            @__ctrl.ID = "txtbodycontant";
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.HtmlControls.HtmlTableCell @__BuildControl__control96() {
+            System.Web.UI.HtmlControls.HtmlTableCell @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlTableCell("td");
+            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            System.Web.UI.WebControls.TextBox @__ctrl1;
+            @__ctrl1 = this.@__BuildControltxtbodycontant();
+            @__parser.AddParsedSubObject(@__ctrl1);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControl__control95(System.Web.UI.HtmlControls.HtmlTableCellCollection @__ctrl) {
+            System.Web.UI.HtmlControls.HtmlTableCell @__ctrl1;
+            @__ctrl1 = this.@__BuildControl__control96();
+            @__ctrl.Add(@__ctrl1);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.HtmlControls.HtmlTableRow @__BuildControl__control94() {
+            System.Web.UI.HtmlControls.HtmlTableRow @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlTableRow();
+            this.@__BuildControl__control95(@__ctrl.Cells);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControl__control90(System.Web.UI.HtmlControls.HtmlTableRowCollection @__ctrl) {
+            System.Web.UI.HtmlControls.HtmlTableRow @__ctrl1;
+            @__ctrl1 = this.@__BuildControl__control91();
+            @__ctrl.Add(@__ctrl1);
+            System.Web.UI.HtmlControls.HtmlTableRow @__ctrl2;
+            @__ctrl2 = this.@__BuildControl__control94();
+            @__ctrl.Add(@__ctrl2);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private System.Web.UI.HtmlControls.HtmlTable @__BuildControlTablenote() {
+            System.Web.UI.HtmlControls.HtmlTable @__ctrl;
+            @__ctrl = new System.Web.UI.HtmlControls.HtmlTable();
+            @__ctrl.ID = "Tablenote";
+            this.@__BuildControl__control90(@__ctrl.Rows);
+            return @__ctrl;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControlContent2(System.Web.UI.Control @__ctrl) {
+            System.Web.UI.IParserAccessor @__parser = ((System.Web.UI.IParserAccessor)(@__ctrl));
+            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(0, 1517, true));
+            System.Web.UI.WebControls.Panel @__ctrl1 = this.@__BuildControlPanel2();
+            @__parser.AddParsedSubObject(@__ctrl1);
+            System.Web.UI.WebControls.Label @__ctrl2 = this.@__BuildControllblmonth();
+            @__parser.AddParsedSubObject(@__ctrl2);
+            System.Web.UI.WebControls.DropDownList @__ctrl3 = this.@__BuildControlddlyear2();
+            @__parser.AddParsedSubObject(@__ctrl3);
+            System.Web.UI.WebControls.DropDownList @__ctrl4 = this.@__BuildControlcblmonth();
+            @__parser.AddParsedSubObject(@__ctrl4);
+            AjaxControlToolkit.ToolkitScriptManager @__ctrl5 = this.@__BuildControlToolkitScriptManager1();
+            @__parser.AddParsedSubObject(@__ctrl5);
+            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(1517, 600, true));
+            System.Web.UI.WebControls.Label @__ctrl6 = this.@__BuildControllbldept();
+            @__parser.AddParsedSubObject(@__ctrl6);
+            System.Web.UI.WebControls.Label @__ctrl7 = this.@__BuildControllbldeppt();
+            @__parser.AddParsedSubObject(@__ctrl7);
+            System.Web.UI.WebControls.TextBox @__ctrl8 = this.@__BuildControltbseattype();
+            @__parser.AddParsedSubObject(@__ctrl8);
+            System.Web.UI.WebControls.Panel @__ctrl9 = this.@__BuildControlpseattype();
+            @__parser.AddParsedSubObject(@__ctrl9);
+            AjaxControlToolkit.PopupControlExtender @__ctrl10 = this.@__BuildControlpceSelections();
+            @__parser.AddParsedSubObject(@__ctrl10);
+            System.Web.UI.WebControls.Label @__ctrl11 = this.@__BuildControllbldesignation();
+            @__parser.AddParsedSubObject(@__ctrl11);
+            System.Web.UI.WebControls.TextBox @__ctrl12 = this.@__BuildControltxt_designation();
+            @__parser.AddParsedSubObject(@__ctrl12);
+            System.Web.UI.WebControls.Panel @__ctrl13 = this.@__BuildControlpanel_Designation();
+            @__parser.AddParsedSubObject(@__ctrl13);
+            AjaxControlToolkit.PopupControlExtender @__ctrl14 = this.@__BuildControlPopupControlExtender4();
+            @__parser.AddParsedSubObject(@__ctrl14);
+            System.Web.UI.WebControls.Label @__ctrl15 = this.@__BuildControllblcategory();
+            @__parser.AddParsedSubObject(@__ctrl15);
+            System.Web.UI.WebControls.TextBox @__ctrl16 = this.@__BuildControltbblood();
+            @__parser.AddParsedSubObject(@__ctrl16);
+            System.Web.UI.WebControls.Panel @__ctrl17 = this.@__BuildControlpblood();
+            @__parser.AddParsedSubObject(@__ctrl17);
+            AjaxControlToolkit.PopupControlExtender @__ctrl18 = this.@__BuildControlPopupControlExtender1();
+            @__parser.AddParsedSubObject(@__ctrl18);
+            System.Web.UI.WebControls.Label @__ctrl19 = this.@__BuildControlLabel12();
+            @__parser.AddParsedSubObject(@__ctrl19);
+            System.Web.UI.WebControls.TextBox @__ctrl20 = this.@__BuildControlTxtentryfrom();
+            @__parser.AddParsedSubObject(@__ctrl20);
+            AjaxControlToolkit.FilteredTextBoxExtender @__ctrl21 = this.@__BuildControlFilteredTextBoxExtender10();
+            @__parser.AddParsedSubObject(@__ctrl21);
+            AjaxControlToolkit.CalendarExtender @__ctrl22 = this.@__BuildControlTxtentryfrom_CalendarExtender();
+            @__parser.AddParsedSubObject(@__ctrl22);
+            System.Web.UI.WebControls.Label @__ctrl23 = this.@__BuildControlLabel5();
+            @__parser.AddParsedSubObject(@__ctrl23);
+            System.Web.UI.WebControls.TextBox @__ctrl24 = this.@__BuildControlTxtentryto();
+            @__parser.AddParsedSubObject(@__ctrl24);
+            AjaxControlToolkit.FilteredTextBoxExtender @__ctrl25 = this.@__BuildControlFilteredTextBoxExtender1();
+            @__parser.AddParsedSubObject(@__ctrl25);
+            AjaxControlToolkit.CalendarExtender @__ctrl26 = this.@__BuildControlTxtentryto_CalendarExtender();
+            @__parser.AddParsedSubObject(@__ctrl26);
+            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2117, 700, true));
+            System.Web.UI.WebControls.Label @__ctrl27 = this.@__BuildControllblstafftype();
+            @__parser.AddParsedSubObject(@__ctrl27);
+            System.Web.UI.WebControls.TextBox @__ctrl28 = this.@__BuildControltxt_stafftype();
+            @__parser.AddParsedSubObject(@__ctrl28);
+            System.Web.UI.WebControls.Panel @__ctrl29 = this.@__BuildControlpanel_stafftype();
+            @__parser.AddParsedSubObject(@__ctrl29);
+            AjaxControlToolkit.PopupControlExtender @__ctrl30 = this.@__BuildControlPopupControlExtender5();
+            @__parser.AddParsedSubObject(@__ctrl30);
+            System.Web.UI.WebControls.Label @__ctrl31 = this.@__BuildControlLabel13();
+            @__parser.AddParsedSubObject(@__ctrl31);
+            System.Web.UI.WebControls.DropDownList @__ctrl32 = this.@__BuildControlddlpfcategory();
+            @__parser.AddParsedSubObject(@__ctrl32);
+            System.Web.UI.WebControls.Label @__ctrl33 = this.@__BuildControllbl_collBank();
+            @__parser.AddParsedSubObject(@__ctrl33);
+            System.Web.UI.WebControls.DropDownList @__ctrl34 = this.@__BuildControlddl_colbank();
+            @__parser.AddParsedSubObject(@__ctrl34);
+            System.Web.UI.WebControls.LinkButton @__ctrl35 = this.@__BuildControllnkteachnonteach();
+            @__parser.AddParsedSubObject(@__ctrl35);
+            System.Web.UI.WebControls.LinkButton @__ctrl36 = this.@__BuildControllnk_btn_print();
+            @__parser.AddParsedSubObject(@__ctrl36);
+            System.Web.UI.WebControls.CheckBox @__ctrl37 = this.@__BuildControlcbAllowdeduc();
+            @__parser.AddParsedSubObject(@__ctrl37);
+            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(2817, 600, true));
+            System.Web.UI.WebControls.Panel @__ctrl38 = this.@__BuildControlpheaderfilter();
+            @__parser.AddParsedSubObject(@__ctrl38);
+            System.Web.UI.WebControls.Panel @__ctrl39 = this.@__BuildControlpbodyfilter();
+            @__parser.AddParsedSubObject(@__ctrl39);
+            AjaxControlToolkit.CollapsiblePanelExtender @__ctrl40 = this.@__BuildControlcpefilter();
+            @__parser.AddParsedSubObject(@__ctrl40);
+            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(3795, 561, true));
+            System.Web.UI.WebControls.Label @__ctrl41 = this.@__BuildControlLabel11();
+            @__parser.AddParsedSubObject(@__ctrl41);
+            System.Web.UI.WebControls.TextBox @__ctrl42 = this.@__BuildControltxtallowance();
+            @__parser.AddParsedSubObject(@__ctrl42);
+            System.Web.UI.WebControls.Panel @__ctrl43 = this.@__BuildControlPallowance();
+            @__parser.AddParsedSubObject(@__ctrl43);
+            AjaxControlToolkit.PopupControlExtender @__ctrl44 = this.@__BuildControlPopupControlExtender2();
+            @__parser.AddParsedSubObject(@__ctrl44);
+            System.Web.UI.WebControls.Label @__ctrl45 = this.@__BuildControllblde();
+            @__parser.AddParsedSubObject(@__ctrl45);
+            System.Web.UI.WebControls.TextBox @__ctrl46 = this.@__BuildControltxtdeduction();
+            @__parser.AddParsedSubObject(@__ctrl46);
+            System.Web.UI.WebControls.Panel @__ctrl47 = this.@__BuildControlPdeduction();
+            @__parser.AddParsedSubObject(@__ctrl47);
+            AjaxControlToolkit.PopupControlExtender @__ctrl48 = this.@__BuildControlPopupControlExtender3();
+            @__parser.AddParsedSubObject(@__ctrl48);
+            System.Web.UI.WebControls.Label @__ctrl49 = this.@__BuildControllblorder();
+            @__parser.AddParsedSubObject(@__ctrl49);
+            System.Web.UI.WebControls.DropDownList @__ctrl50 = this.@__BuildControlddlorder();
+            @__parser.AddParsedSubObject(@__ctrl50);
+            System.Web.UI.WebControls.CheckBox @__ctrl51 = this.@__BuildControlchksms();
+            @__parser.AddParsedSubObject(@__ctrl51);
+            System.Web.UI.WebControls.CheckBox @__ctrl52 = this.@__BuildControlchkEmail();
+            @__parser.AddParsedSubObject(@__ctrl52);
+            System.Web.UI.WebControls.Button @__ctrl53 = this.@__BuildControlbtn_salarynew();
+            @__parser.AddParsedSubObject(@__ctrl53);
+            System.Web.UI.WebControls.Label @__ctrl54 = this.@__BuildControllblreport();
+            @__parser.AddParsedSubObject(@__ctrl54);
+            System.Web.UI.WebControls.DropDownList @__ctrl55 = this.@__BuildControlddlreport();
+            @__parser.AddParsedSubObject(@__ctrl55);
+            System.Web.UI.WebControls.CheckBox @__ctrl56 = this.@__BuildControlrddept();
+            @__parser.AddParsedSubObject(@__ctrl56);
+            System.Web.UI.WebControls.CheckBox @__ctrl57 = this.@__BuildControlchkactual();
+            @__parser.AddParsedSubObject(@__ctrl57);
+            System.Web.UI.WebControls.CheckBox @__ctrl58 = this.@__BuildControlchkcontribution();
+            @__parser.AddParsedSubObject(@__ctrl58);
+            System.Web.UI.WebControls.Label @__ctrl59 = this.@__BuildControllblstaffcnt();
+            @__parser.AddParsedSubObject(@__ctrl59);
+            System.Web.UI.WebControls.TextBox @__ctrl60 = this.@__BuildControltxt_staff();
+            @__parser.AddParsedSubObject(@__ctrl60);
+            System.Web.UI.WebControls.Button @__ctrl61 = this.@__BuildControlbtngo();
+            @__parser.AddParsedSubObject(@__ctrl61);
+            System.Web.UI.WebControls.CheckBox @__ctrl62 = this.@__BuildControlcbkincludeCarryTot();
+            @__parser.AddParsedSubObject(@__ctrl62);
+            System.Web.UI.WebControls.CheckBox @__ctrl63 = this.@__BuildControlchk_bf();
+            @__parser.AddParsedSubObject(@__ctrl63);
+            System.Web.UI.WebControls.CheckBox @__ctrl64 = this.@__BuildControlcb_hold();
+            @__parser.AddParsedSubObject(@__ctrl64);
+            System.Web.UI.WebControls.CheckBox @__ctrl65 = this.@__BuildControlchkdays();
+            @__parser.AddParsedSubObject(@__ctrl65);
+            System.Web.UI.WebControls.Button @__ctrl66 = this.@__BuildControlbtnslip();
+            @__parser.AddParsedSubObject(@__ctrl66);
+            System.Web.UI.WebControls.Label @__ctrl67 = this.@__BuildControllblselect();
+            @__parser.AddParsedSubObject(@__ctrl67);
+            System.Web.UI.WebControls.Button @__ctrl68 = this.@__BuildControltn_format2();
+            @__parser.AddParsedSubObject(@__ctrl68);
+            System.Web.UI.WebControls.Button @__ctrl69 = this.@__BuildControlButton2();
+            @__parser.AddParsedSubObject(@__ctrl69);
+            System.Web.UI.WebControls.Button @__ctrl70 = this.@__BuildControlsalcer();
+            @__parser.AddParsedSubObject(@__ctrl70);
+            System.Web.UI.WebControls.Button @__ctrl71 = this.@__BuildControlbtnpayslip();
+            @__parser.AddParsedSubObject(@__ctrl71);
+            System.Web.UI.WebControls.CheckBox @__ctrl72 = this.@__BuildControlcbdateofjoin();
+            @__parser.AddParsedSubObject(@__ctrl72);
+            System.Web.UI.WebControls.CheckBox @__ctrl73 = this.@__BuildControlcbRound();
+            @__parser.AddParsedSubObject(@__ctrl73);
+            System.Web.UI.WebControls.CheckBox @__ctrl74 = this.@__BuildControlcbrupesinwords();
+            @__parser.AddParsedSubObject(@__ctrl74);
+            System.Web.UI.WebControls.CheckBox @__ctrl75 = this.@__BuildControlcbAuthor();
+            @__parser.AddParsedSubObject(@__ctrl75);
+            System.Web.UI.WebControls.Label @__ctrl76 = this.@__BuildControllblauthor();
+            @__parser.AddParsedSubObject(@__ctrl76);
+            System.Web.UI.WebControls.TextBox @__ctrl77 = this.@__BuildControltxt_author();
+            @__parser.AddParsedSubObject(@__ctrl77);
+            AjaxControlToolkit.FilteredTextBoxExtender @__ctrl78 = this.@__BuildControlFilteredTextBoxExtender4();
+            @__parser.AddParsedSubObject(@__ctrl78);
+            System.Web.UI.WebControls.CheckBox @__ctrl79 = this.@__BuildControlcbincludeBasicpay();
+            @__parser.AddParsedSubObject(@__ctrl79);
+            System.Web.UI.WebControls.Panel @__ctrl80 = this.@__BuildControlPanel8();
+            @__parser.AddParsedSubObject(@__ctrl80);
+            System.Web.UI.WebControls.Label @__ctrl81 = this.@__BuildControllblnorec();
+            @__parser.AddParsedSubObject(@__ctrl81);
+            FarPoint.Web.Spread.FpSpread @__ctrl82 = this.@__BuildControlfpsalary();
+            @__parser.AddParsedSubObject(@__ctrl82);
+            System.Web.UI.WebControls.Label @__ctrl83 = this.@__BuildControllblexcel();
+            @__parser.AddParsedSubObject(@__ctrl83);
+            System.Web.UI.WebControls.TextBox @__ctrl84 = this.@__BuildControltxtexcel();
+            @__parser.AddParsedSubObject(@__ctrl84);
+            System.Web.UI.WebControls.Button @__ctrl85 = this.@__BuildControlbtnexcel();
+            @__parser.AddParsedSubObject(@__ctrl85);
+            System.Web.UI.WebControls.Button @__ctrl86 = this.@__BuildControlbtnprintmaster();
+            @__parser.AddParsedSubObject(@__ctrl86);
+            System.Web.UI.WebControls.Button @__ctrl87 = this.@__BuildControlButton3();
+            @__parser.AddParsedSubObject(@__ctrl87);
+            global::Usercontrols_PrintMaster @__ctrl88 = this.@__BuildControlPrintcontrol();
+            @__parser.AddParsedSubObject(@__ctrl88);
+            global::Usercontrols_GridPrintMaster @__ctrl89 = this.@__BuildControlGridPrintmaster();
+            @__parser.AddParsedSubObject(@__ctrl89);
+            System.Web.UI.WebControls.Label @__ctrl90 = this.@__BuildControllblsmstype();
+            @__parser.AddParsedSubObject(@__ctrl90);
+            System.Web.UI.WebControls.DropDownList @__ctrl91 = this.@__BuildControlddlsmstype();
+            @__parser.AddParsedSubObject(@__ctrl91);
+            System.Web.UI.WebControls.TextBox @__ctrl92 = this.@__BuildControltxtsms();
+            @__parser.AddParsedSubObject(@__ctrl92);
+            System.Web.UI.WebControls.Label @__ctrl93 = this.@__BuildControllblpurpose1();
+            @__parser.AddParsedSubObject(@__ctrl93);
+            System.Web.UI.WebControls.DropDownList @__ctrl94 = this.@__BuildControlddlpurpose();
+            @__parser.AddParsedSubObject(@__ctrl94);
+            System.Web.UI.WebControls.Button @__ctrl95 = this.@__BuildControlbtnaddtemplate();
+            @__parser.AddParsedSubObject(@__ctrl95);
+            System.Web.UI.WebControls.Button @__ctrl96 = this.@__BuildControlbtndeletetemplate();
+            @__parser.AddParsedSubObject(@__ctrl96);
+            FarPoint.Web.Spread.FpSpread @__ctrl97 = this.@__BuildControlFpSpread2();
+            @__parser.AddParsedSubObject(@__ctrl97);
+            System.Web.UI.WebControls.Label @__ctrl98 = this.@__BuildControllblsmserror();
+            @__parser.AddParsedSubObject(@__ctrl98);
+            System.Web.UI.WebControls.Button @__ctrl99 = this.@__BuildControlbtnsendsms();
+            @__parser.AddParsedSubObject(@__ctrl99);
+            @__parser.AddParsedSubObject(this.CreateResourceBasedLiteralControl(4356, 500, true));
+            System.Web.UI.WebControls.Panel @__ctrl100 = this.@__BuildControlemailpanel();
+            @__parser.AddParsedSubObject(@__ctrl100);
+            AjaxControlToolkit.ModalPopupExtender @__ctrl101 = this.@__BuildControlModalPopupExtender1();
+            @__parser.AddParsedSubObject(@__ctrl101);
+            System.Web.UI.WebControls.Panel @__ctrl102 = this.@__BuildControlPanel4();
+            @__parser.AddParsedSubObject(@__ctrl102);
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl103 = this.@__BuildControlalertpopwindow();
+            @__parser.AddParsedSubObject(@__ctrl103);
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl104 = this.@__BuildControlprintpopup();
+            @__parser.AddParsedSubObject(@__ctrl104);
+            System.Web.UI.HtmlControls.HtmlGenericControl @__ctrl105 = this.@__BuildControlimg_div1();
+            @__parser.AddParsedSubObject(@__ctrl105);
+            System.Web.UI.WebControls.HiddenField @__ctrl106 = this.@__BuildControlhidden2();
+            @__parser.AddParsedSubObject(@__ctrl106);
+            AjaxControlToolkit.ModalPopupExtender @__ctrl107 = this.@__BuildControlmodalpopupex1();
+            @__parser.AddParsedSubObject(@__ctrl107);
+            System.Web.UI.WebControls.Panel @__ctrl108 = this.@__BuildControljairam();
+            @__parser.AddParsedSubObject(@__ctrl108);
+            System.Web.UI.WebControls.HiddenField @__ctrl109 = this.@__BuildControlhidden3();
+            @__parser.AddParsedSubObject(@__ctrl109);
+            AjaxControlToolkit.ModalPopupExtender @__ctrl110 = this.@__BuildControlmodalpoppupemail();
+            @__parser.AddParsedSubObject(@__ctrl110);
+            System.Web.UI.WebControls.Panel @__ctrl111 = this.@__BuildControlpanelsuper();
+            @__parser.AddParsedSubObject(@__ctrl111);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        private void @__BuildControlTree(hrmod_salary1_aspx @__ctrl) {
+            @__ctrl.MasterPageFile = "~/HRMOD/HRSubSiteMaster.master";
+            this.AddContentTemplate("head", new System.Web.UI.CompiledTemplateBuilder(@__ctrl.@__BuildControlContent1));
+            this.AddContentTemplate("MainContent", new System.Web.UI.CompiledTemplateBuilder(@__ctrl.@__BuildControlContent2));
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        protected override void FrameworkInitialize() {
+            base.FrameworkInitialize();
+            this.SetStringResourcePointer(global::ASP.hrmod_salary1_aspx.@__stringResource, 0);
+            this.@__BuildControlTree(this);
+            this.AddWrappedFileDependencies(global::ASP.hrmod_salary1_aspx.@__fileDependencies);
+            this.Request.ValidateInput();
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        public override int GetTypeHashCode() {
+            return 1392658201;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCode()]
+        public override void ProcessRequest(System.Web.HttpContext context) {
+            base.ProcessRequest(context);
+        }
     }
 }
