@@ -1,0 +1,49 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.InteropServices;
+using Xunit;
+
+namespace HrTests;
+
+// The program as `./run.sh serve` starts it: the database stand-in on a fresh database with db/schema.sql and
+// data.sql, fastcgi-mono-server4 and nginx, on free loopback ports.
+public sealed class Stack : IDisposable
+{
+    public readonly string Url;
+    readonly Process run;
+
+    public Stack()
+    {
+        var root = AppContext.BaseDirectory;
+        while (!File.Exists(Path.Combine(root, "run.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'))!;
+        var ports = Enumerable.Range(0, 3).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToList();
+        ports.ForEach(l => l.Start());
+        var p = ports.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToList();
+        ports.ForEach(l => l.Stop());
+        var start = new ProcessStartInfo("bash", ["run.sh", "serve", "tests/HrTests/data.sql"]) { WorkingDirectory = root };
+        start.Environment["HTTP_PORT"] = p[0].ToString();
+        start.Environment["FCGI_PORT"] = p[1].ToString();
+        start.Environment["DB_PORT"] = p[2].ToString();
+        run = Process.Start(start)!;
+        Url = $"http://127.0.0.1:{p[0]}/";
+        using var http = new HttpClient();
+        for (var until = DateTime.Now.AddMinutes(2); ; Thread.Sleep(500))
+        {
+            if (run.HasExited) throw new Exception("run.sh serve ended: " + run.ExitCode);
+            if (DateTime.Now > until) throw new TimeoutException(Url);
+            try { if (http.GetAsync(Url + "Default.aspx").Result.IsSuccessStatusCode) return; } catch (AggregateException) { }
+        }
+    }
+
+    [DllImport("libc")] static extern int kill(int pid, int sig);
+
+    public void Dispose()
+    {
+        kill(run.Id, 15); // SIGTERM: run.sh stops what it started
+        run.WaitForExit(30000);
+    }
+}
+
+[CollectionDefinition("stack")]
+public class StackCollection : ICollectionFixture<Stack>;
