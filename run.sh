@@ -2,9 +2,12 @@
 # ./run.sh build | start [data.sql ...] | serve [data.sql ...] | test
 # start: database stand-in on a fresh database (db/schema.sql, then the given data files), fastcgi-mono-server4
 # and nginx on 127.0.0.1. serve: the same without the build (the tests call it). Ports: HTTP_PORT, FCGI_PORT, DB_PORT.
+# The SMS gateway stand-in (stubs/SmsGateway) listens on SMS_PORT, the mail server on SMTP_PORT; it keeps each mail
+# in the maildir MAIL_DIR.
 set -euo pipefail
 cd "$(dirname "$0")"
 HTTP_PORT=${HTTP_PORT:-8080} FCGI_PORT=${FCGI_PORT:-9000} DB_PORT=${DB_PORT:-14330}
+SMS_PORT=${SMS_PORT:-8090} SMTP_PORT=${SMTP_PORT:-8025}
 # SQL Server stand-in (stubs/SqlServer); its port, database file and the SQL files to run follow.
 SQLSERVER="dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll"
 
@@ -28,7 +31,12 @@ serve() {
   trap 'exit 0' INT TERM
   # The pages run from a copy of web/ whose DSN names this run's database port.
   cp -r web "$t/web"
-  sed -i "s/127\.0\.0\.1,14330/127.0.0.1,$DB_PORT/" "$t/web/web.config"
+  sed -i "s/127\.0\.0\.1,14330/127.0.0.1,$DB_PORT/; s/127\.0\.0\.1:8090/127.0.0.1:$SMS_PORT/; s/port=\"8025\"/port=\"$SMTP_PORT\"/" "$t/web/web.config"
+  /usr/bin/python3 stubs/SmsGateway/smsgateway.py "$SMS_PORT" & pids+=($!)
+  wait_for $! listening "$SMS_PORT"
+  MAIL_DIR=${MAIL_DIR:-$t/mail}
+  /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:"$SMTP_PORT" -c aiosmtpd.handlers.Mailbox "$MAIL_DIR" & pids+=($!)
+  wait_for $! listening "$SMTP_PORT"
   $SQLSERVER --port "$DB_PORT" --db "$t/hr.db" db/schema.sql "$@" & pids+=($!)
   wait_for $! listening "$DB_PORT"
   MONO_IOMAP=all fastcgi-mono-server4 /applications=/:"$t/web/" /socket=tcp:127.0.0.1:"$FCGI_PORT" & pids+=($!)
@@ -59,6 +67,7 @@ EOF
   nginx -c "$t/nginx.conf" -p "$t/nginx" -e stderr & pids+=($!)
   wait_for $! curl -sfo /dev/null "http://127.0.0.1:$HTTP_PORT/Default.aspx"
   echo "Open http://127.0.0.1:$HTTP_PORT/Default.aspx (Ctrl-C stops)"
+  echo "SMS sent: http://127.0.0.1:$SMS_PORT/messages; mail sent: $MAIL_DIR/new/"
   wait -n
 }
 

@@ -7,7 +7,7 @@ using Xunit;
 namespace HrTests;
 
 // The program as `./run.sh serve` starts it: the database stand-in on a fresh database with db/schema.sql and
-// data.sql, fastcgi-mono-server4 and nginx, on free loopback ports.
+// the tests' data*.sql files, fastcgi-mono-server4 and nginx, on free loopback ports.
 public sealed class Stack : IDisposable
 {
     public readonly string Url;
@@ -21,7 +21,8 @@ public sealed class Stack : IDisposable
         ports.ForEach(l => l.Start());
         var p = ports.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToList();
         ports.ForEach(l => l.Stop());
-        var start = new ProcessStartInfo("bash", ["run.sh", "serve", "tests/HrTests/data.sql"]) { WorkingDirectory = root };
+        var data = Directory.GetFiles(Path.Combine(root, "tests/HrTests"), "data*.sql").Order(StringComparer.Ordinal);
+        var start = new ProcessStartInfo("bash", ["run.sh", "serve", .. data]) { WorkingDirectory = root };
         start.Environment["HTTP_PORT"] = p[0].ToString();
         start.Environment["FCGI_PORT"] = p[1].ToString();
         start.Environment["DB_PORT"] = p[2].ToString();
