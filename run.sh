@@ -29,9 +29,9 @@ serve() {
   t=$(mktemp -d) pids=(); chmod 755 "$t"
   trap 'set +e; kill "${pids[@]}" 2>/dev/null; wait; rm -rf "$t"' EXIT
   trap 'exit 0' INT TERM
-  # The pages run from a copy of web/ whose DSN names this run's database port.
+  # The pages run from a copy of web/ whose DSN, SMS gateway and mail server name this run's ports.
   cp -r web "$t/web"
-  sed -i "s/127\.0\.0\.1,14330/127.0.0.1,$DB_PORT/; s/127\.0\.0\.1:8090/127.0.0.1:$SMS_PORT/; s/port=\"8025\"/port=\"$SMTP_PORT\"/" "$t/web/web.config"
+  sed -i "s/127\.0\.0\.1,[0-9]*;/127.0.0.1,$DB_PORT;/; s/127\.0\.0\.1:8090/127.0.0.1:$SMS_PORT/; s/port=\"8025\"/port=\"$SMTP_PORT\"/" "$t/web/web.config"
   /usr/bin/python3 stubs/SmsGateway/smsgateway.py "$SMS_PORT" & pids+=($!)
   wait_for $! listening "$SMS_PORT"
   MAIL_DIR=${MAIL_DIR:-$t/mail}

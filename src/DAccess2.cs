@@ -1,7 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
+using System.Net.Mail;
+using System.Web;
+using NPOI.SS.UserModel;
+using NPOI.SS.Util;
+using NPOI.XSSF.UserModel;
 
 /// <summary>
 /// The page's data access: runs SQL text on the database named by appSettings["DSN"].
@@ -86,20 +93,102 @@ public class DAccess2
         return ds;
     }
 
-    // Issue 9 gives this its body.
+    /// <summary>
+    /// The SMS gateway account of the SMS user (Track_Value.SMS_User_ID) as "sender-password": the
+    /// SENDERID and PASSWORD of its sms_mastersettings row, or "" when it has none.
+    /// </summary>
     public string GetUserapi(string user_id)
     {
-        throw new NotImplementedException();
+        using (SqlConnection con = new SqlConnection(ConfigurationManager.AppSettings["DSN"].ToString()))
+        using (SqlCommand cmd = new SqlCommand("select top 1 SENDERID,PASSWORD from sms_mastersettings where USERID=@userid", con))
+        {
+            cmd.Parameters.AddWithValue("@userid", user_id);
+            con.Open();
+            using (SqlDataReader dr = cmd.ExecuteReader())
+            {
+                return dr.Read() ? Convert.ToString(dr["SENDERID"]) + "-" + Convert.ToString(dr["PASSWORD"]) : "";
+            }
+        }
     }
 
-    // Issue 7 gives this its body.
+    /// <summary>
+    /// Sends the shown cells of the grid's first sheet (see shownrows) to the browser as the workbook
+    /// reportName.xlsx, and ends the response.
+    /// </summary>
     public void printexcelreport(FarPoint.Web.Spread.FpSpread spread, string reportName)
     {
-        throw new NotImplementedException();
+        XSSFWorkbook workbook = new XSSFWorkbook();
+        ISheet sheet = workbook.CreateSheet(WorkbookUtil.CreateSafeSheetName(reportName));
+        List<string[]> rows = shownrows(spread);
+        for (int r = 0; r < rows.Count; r++)
+        {
+            IRow row = sheet.CreateRow(r);
+            for (int c = 0; c < rows[r].Length; c++)
+            {
+                row.CreateCell(c).SetCellValue(rows[r][c]);
+            }
+        }
+        MemoryStream output = new MemoryStream();
+        workbook.Write(output);
+        HttpResponse response = HttpContext.Current.Response;
+        response.Clear();
+        response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
+        response.AddHeader("Content-Disposition", "attachment; filename=\"" + reportName + ".xlsx\"");
+        response.BinaryWrite(output.ToArray());
+        response.End();
     }
 
-    // Issue 9 gives this its body.
+    /// <summary>
+    /// The rows the grid's first sheet shows: the visible column header rows (when the header is shown),
+    /// then the visible data rows, each as the texts of the visible columns.
+    /// </summary>
+    public static List<string[]> shownrows(FarPoint.Web.Spread.FpSpread spread)
+    {
+        FarPoint.Web.Spread.SheetView sheet = spread.Sheets[0];
+        List<int> columns = new List<int>();
+        for (int c = 0; c < sheet.ColumnCount; c++)
+        {
+            if (sheet.Columns[c].Visible)
+            {
+                columns.Add(c);
+            }
+        }
+        List<string[]> rows = new List<string[]>();
+        if (sheet.ColumnHeader.Visible)
+        {
+            addshownrows(rows, sheet.ColumnHeader.Rows, sheet.ColumnHeader.Cells, columns);
+        }
+        addshownrows(rows, sheet.Rows, sheet.Cells, columns);
+        return rows;
+    }
+
+    private static void addshownrows(List<string[]> rows, FarPoint.Web.Spread.Rows area, FarPoint.Web.Spread.Cells cells, List<int> columns)
+    {
+        for (int r = 0; r < area.Count; r++)
+        {
+            if (area[r].Visible)
+            {
+                rows.Add(columns.ConvertAll(c => cells[r, c].Text).ToArray());
+            }
+        }
+    }
+
+    /// <summary>
+    /// Mails the exception to appSettings["ErrorMail"] through the server of web.config's
+    /// mailSettings. The caller reports from a catch block, so a failed mail is dropped.
+    /// </summary>
     public void sendErrorMail(Exception ex, string collegeCode, string pageName)
     {
+        try
+        {
+            MailMessage mail = new MailMessage();
+            mail.To.Add(ConfigurationManager.AppSettings["ErrorMail"]);
+            mail.Subject = "Error in " + pageName + " (college " + collegeCode + ")";
+            mail.Body = ex.ToString();
+            new SmtpClient().Send(mail);
+        }
+        catch
+        {
+        }
     }
 }

@@ -646,7 +646,7 @@ public partial class salary1 : System.Web.UI.Page
                 if (maill.Trim() != "" && maill != null && useremail.Trim() != "" && useremail != null && passWord.Trim() != null && passWord != null)
                 {
                     sendMail = true;
-                    SmtpClient smtpC = new SmtpClient("smtp.gmail.com", 587);//gmail smtp server and port
+                    SmtpClient smtpC = new SmtpClient();//server, port and SSL from web.config mailSettings
                     MailMessage email = new MailMessage();
                     MailAddress fromAddr = new MailAddress(useremail);
                     email.From = fromAddr;
@@ -673,7 +673,6 @@ public partial class salary1 : System.Web.UI.Page
                     }
 
 
-                    smtpC.EnableSsl = true;
                     NetworkCredential NetworkCred = new NetworkCredential(useremail, passWord);
                     smtpC.UseDefaultCredentials = false;
                     smtpC.Credentials = NetworkCred;
@@ -719,7 +718,7 @@ public partial class salary1 : System.Web.UI.Page
                 username = spiltapi[0].ToString();
                 pass_word = spiltapi[1].ToString();
             }
-            string urlpath = "  http://unicel.in/SendSMS/sendmsg.php?uname=" + user_id + "&pass=" + pass_word + "&send=" + username + "&dest=" + mobilenos + "&msg=" + message;
+            string urlpath = System.Configuration.ConfigurationManager.AppSettings["SMSGatewayURL"] + "?uname=" + user_id + "&pass=" + pass_word + "&send=" + username + "&dest=" + mobilenos + "&msg=" + message;
             System.Net.WebRequest request = System.Net.WebRequest.Create(urlpath);
             System.Net.WebResponse response = request.GetResponse();
             System.IO.Stream receiveStream = response.GetResponseStream();

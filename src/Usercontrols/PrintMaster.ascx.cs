@@ -1,10 +1,6 @@
-using System;
-using System.Web.UI;
-
-public partial class Usercontrols_PrintMaster : System.Web.UI.UserControl
+/// <summary>
+/// Prints a page's grid under its heading, as GridPrintMaster does.
+/// </summary>
+public partial class Usercontrols_PrintMaster : Usercontrols_GridPrintMaster
 {
-    // Issue 7 gives this its body.
-    public void loadspreaddetails(FarPoint.Web.Spread.FpSpread spread, string pagename, string heading)
-    {
-    }
 }

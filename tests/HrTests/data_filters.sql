@@ -1,0 +1,27 @@
+-- Rows for the filter and settings tests: college 41 (Filter College), user 41 with rights to Botany and
+-- Zoology (and to a department of college 42), group 41 with rights to Zoology only; Library has no rights.
+-- Two categories, two designations, two staff types, pay months of 2022 and 2023, two college banks;
+-- incentives_master lists DA, HRA and CCA as allowances, PF and PT as deductions.
+insert into collinfo (college_code, collname, address1, address2, address3, pincode) values (41, 'Filter College', 'Hill Road', 'Town', '', '600041')
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('FLD1', 'Botany', 'BOT', 41)
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('FLD2', 'Zoology', 'ZOO', 41)
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('FLD3', 'Library', 'LIB', 41)
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('FLD4', 'Annexe', 'ANX', 42)
+insert into hr_privilege (dept_code, user_code) values ('FLD1', 41)
+insert into hr_privilege (dept_code, user_code) values ('FLD2', 41)
+insert into hr_privilege (dept_code, user_code) values ('FLD4', 41)
+insert into hr_privilege (dept_code, group_code) values ('FLD2', 41)
+insert into staffcategorizer (category_code, category_name, college_code) values ('FLC1', 'Teaching Staff', 41)
+insert into staffcategorizer (category_code, category_name, college_code) values ('FLC2', 'Office Staff', 41)
+insert into staffcategorizer (category_code, category_name, college_code) values ('FLC3', 'Annexe Staff', 42)
+insert into desig_master (desig_code, desig_name, desig_acronym, collegecode) values ('FLG1', 'Professor', 'PRF', 41)
+insert into desig_master (desig_code, desig_name, desig_acronym, collegecode) values ('FLG2', 'Clerk', 'CLK', 41)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code) values ('FL01', 'Asha', 'FLA1', 41)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code) values ('FL02', 'Babu', 'FLA2', 41)
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype) values ('FL01', 1, 'FLD1', 'FLG1', 'FLC1', 'Teaching')
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype) values ('FL02', 1, 'FLD2', 'FLG2', 'FLC2', 'Non Teaching')
+insert into HrPayMonths (College_Code, PayYear, paymonthnum, from_date, To_Date) values (41, 2022, 12, '2022-12-01', '2022-12-31')
+insert into HrPayMonths (College_Code, PayYear, paymonthnum, from_date, To_Date) values (41, 2023, 1, '2023-01-01', '2023-01-31')
+insert into FM_FinBankMaster (BankPK, BankName, CollegeCode) values (411, 'City Bank', 41)
+insert into FM_FinBankMaster (BankPK, BankName, CollegeCode) values (412, 'State Bank', 41)
+insert into incentives_master (college_code, allowances, deductions) values (41, 'DA\0\Dearness Allowance;HRA\0\House Rent Allowance;CCA\0\City Allowance;', 'PF\Provident Fund;PT\Professional Tax;')

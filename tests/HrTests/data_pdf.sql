@@ -1,0 +1,19 @@
+-- Rows for the PDF tests (pay slips, salary certificates, office seal): college 2, user 1, the pay of
+-- March 2021 for two staff of Chemistry, Kavitha S (P1) and Mohan R (P2). incentives_master lists DA and
+-- HRA as allowances, PF and PT as deductions; the print settings hold the footer and certificate text.
+insert into collinfo (college_code, collname, address1, address2, address3, pincode) values (2, 'Seal College', 'Lake Road', 'Hilltown', '', '600002')
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('PD1', 'Chemistry', 'CHE', 2, 1, 1)
+insert into hr_privilege (dept_code, user_code) values ('PD1', 1)
+insert into desig_master (desig_code, desig_name, desig_acronym, collegecode, priority, print_pri) values ('PG1', 'Assistant Professor', 'AP', 2, 1, 1)
+insert into staffcategorizer (category_code, category_name, college_code) values ('PC1', 'Permanent', 2)
+insert into HrPayMonths (College_Code, PayYear, paymonthnum, from_date, To_Date) values (2, 2021, 3, '2021-03-01', '2021-03-31')
+insert into incentives_master (college_code, allowances, deductions) values (2, 'DA\0\Dearness Allowance;HRA\0\House Rent Allowance;', 'PF\Provident Fund;PT\Professional Tax;')
+insert into New_InsSettings (LinkName, LinkValue, user_code, college_code) values ('printpdf_footer', 'PRINCIPAL,Certified that the above particulars are true.', 1, 2)
+insert into staff_appl_master (appl_no, date_of_birth, email, per_mobileno) values ('PA1', '1985-04-12', 'kavitha@example.org', '9000000101')
+insert into staff_appl_master (appl_no, date_of_birth, email, per_mobileno) values ('PA2', '1990-08-23', 'mohan@example.org', '9000000102')
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, join_date, resign, settled, pfnumber, bankaccount, UAN_No, clgbankcode, bank_name, is_pf, PrintPriority, PayMode) values ('P1', 'Kavitha S', 'PA1', 2, '2012-06-15', 0, 0, 'PF101', '5550001', 'UAN101', 0, 'City Bank', 1, 1, 2)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, join_date, resign, settled, pfnumber, bankaccount, UAN_No, clgbankcode, bank_name, is_pf, PrintPriority, PayMode) values ('P2', 'Mohan R', 'PA2', 2, '2019-07-01', 0, 0, 'PF102', '5550002', 'UAN102', 0, 'City Bank', 1, 2, 2)
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype, payscale, allowances, deductions) values ('P1', 1, 'PD1', 'PG1', 'PC1', 'Teaching', '15600-39100', '', '')
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype, payscale, allowances, deductions) values ('P2', 1, 'PD1', 'PG1', 'PC1', 'Teaching', '15600-39100', '', '')
+insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, latestrec, stftype, leavedetail, LOP, Cur_Lop, Pre_Lop, Tot_Lop, pay_band, grade_pay, G_Pay, Basic, AGP, IncrementAmt, IncrementTime, bsalary, basic_alone, Actual_Basic, PF_Salary, ESI_Salary, netadd, netaddact, netded, netsal, allowances, deductions, staffholdSet) values ('P1', 2, 2021, 3, '2021-03-01', '2021-03-31', 1, 'Teaching', '31;PD1;0', 0, 0, 0, 0, 0, 0, 0, 25000, 0, 0, 0, 25000, 25000, 25000, 25000, 0, 29000, 29000, 2000, 27000, 'DA;Percent;10;2500;\HRA;Amount;1500;1500;\', 'PF;Amount;1800;1800;\PT;Amount;200;200;\', '')
+insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, latestrec, stftype, leavedetail, LOP, Cur_Lop, Pre_Lop, Tot_Lop, pay_band, grade_pay, G_Pay, Basic, AGP, IncrementAmt, IncrementTime, bsalary, basic_alone, Actual_Basic, PF_Salary, ESI_Salary, netadd, netaddact, netded, netsal, allowances, deductions, staffholdSet) values ('P2', 2, 2021, 3, '2021-03-01', '2021-03-31', 1, 'Teaching', '31;PD1;0', 0, 0, 0, 0, 0, 0, 0, 18000, 0, 0, 0, 18000, 18000, 18000, 18000, 0, 20800.50, 20800.50, 1200, 19600.50, 'DA;Percent;10;1800;\HRA;Amount;1000.50;1000.50;\', 'PF;Amount;1200;1200;\', '')
