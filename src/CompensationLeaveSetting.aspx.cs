@@ -288,6 +288,7 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
         {
             FpSpread.Sheets[0].ColumnHeader.Cells[0, c].Text = header[c];
             FpSpread.Sheets[0].ColumnHeader.Cells[0, c].HorizontalAlign = HorizontalAlign.Center;
+            FpSpread.Sheets[0].Columns[c].Locked = c != 1;
         }
         FpSpread.Sheets[0].SetColumnWidth(3, 200);
         FpSpread.Sheets[0].SetColumnWidth(6, 200);
@@ -332,10 +333,6 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
             FpSpread.Sheets[0].Cells[row, 4].Text = Convert.ToString(dr["dept_name"]);
             FpSpread.Sheets[0].Cells[row, 5].Text = Convert.ToString(dr["desig_name"]);
             FpSpread.Sheets[0].Cells[row, 6].Text = dateWise;
-            for (int c = 0; c < 7; c++)
-            {
-                FpSpread.Sheets[0].Cells[row, c].Locked = c != 1;
-            }
         }
         FpSpread.Sheets[0].PageSize = FpSpread.Sheets[0].RowCount;
         FpSpread.Visible = true;
@@ -401,7 +398,7 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
             }
             else
             {
-                cmd.CommandText = "insert into staff_attnd (staff_code,mon_year," + day + ") values (@staffcode,@monyear,@value)";
+                cmd.CommandText = "insert into staff_attnd (staff_code,mon_year,college_code," + day + ") values (@staffcode,@monyear,@collegecode,@value)";
             }
             cmd.Parameters.AddWithValue("@value", shortname + "-" + shortname);
             cmd.Connection = con;

@@ -433,14 +433,17 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
                 string set = "";
                 string cols = "";
                 string vals = "";
+                bool filled = false;
                 foreach (KeyValuePair<int, string> day in change.Value)
                 {
+                    filled = filled || day.Value != "";
                     hat.Add("@d" + day.Key, day.Value == "" ? (object)DBNull.Value : day.Value);
                     set += (set == "" ? "" : ",") + "[" + day.Key + "]=@d" + day.Key;
                     cols += ",[" + day.Key + "]";
                     vals += ",@d" + day.Key;
                 }
-                if (execute("update staff_attnd set " + set + " where staff_code=@staffcode and mon_year=@monyear", hat) == 0)
+                // A month with no row yet gets one only when a day of it is filled.
+                if (execute("update staff_attnd set " + set + " where staff_code=@staffcode and mon_year=@monyear", hat) == 0 && filled)
                 {
                     hat.Add("@collegecode", selectedcollege());
                     execute("insert into staff_attnd (staff_code,mon_year,college_code" + cols + ") values (@staffcode,@monyear,@collegecode" + vals + ")", hat);

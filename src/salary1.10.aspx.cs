@@ -279,6 +279,7 @@ public partial class salary1 : System.Web.UI.Page
             cbincludeBasicpay.Visible = false;
             btn_salarynew.Visible = false;
         }
+        cblsearch.ClearSelection();
         loadcolumns(sender, e);
         btnslip.Visible = false;
         tn_format2.Visible = false;

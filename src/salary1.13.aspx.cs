@@ -15,7 +15,9 @@ using System.Linq;
 
 public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
-    public void loadindstaffpayslip(string staffcode)
+    // Given slipdocument (loadpayslip), the slip becomes one page of it; without it the slip is
+    // saved as its own file in ~/Report/ (btnsendsms_Click mails that file).
+    public void loadindstaffpayslip(string staffcode, PdfDocument slipdocument = null)
     {
         // Every exception is caught below and discarded, so a bad field or a failed parse produces
         // no file and no message.
@@ -53,7 +55,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             Font Fontsvalue2 = new Font("Book Antiqua", 13, FontStyle.Bold);
 
             // The page is 30 by 40 centimetres.
-            PdfDocument pdfdocument = new PdfDocument(PdfDocumentFormat.InCentimeters(30, 40));//default
+            PdfDocument pdfdocument = slipdocument ?? new PdfDocument(PdfDocumentFormat.InCentimeters(30, 40));//default
 
             // The college row is filtered by the session's college code, so Session["collegecode"]
             // must be set or ToString throws.
@@ -578,6 +580,19 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                    new PdfArea(pdfdocument, chkstafclmval, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, dob);
                     pdfpage1.Add(ptc2);
 
+                    // "Date of Join" prints the date of join beside the date of birth when the staff
+                    // dates hold it (loadpayslip loads it, btnsendsms_Click does not).
+                    if (cbdateofjoin.Checked == true && dvdob.Count > 0 && dvdob.Table.Columns.Contains("doj"))
+                    {
+                        ptc2 = new PdfTextArea(Fontsvalue, System.Drawing.Color.Black,
+                       new PdfArea(pdfdocument, deptcol, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, "Date of Join                  :");
+                        pdfpage1.Add(ptc2);
+
+                        ptc2 = new PdfTextArea(Fontsvalue, System.Drawing.Color.Black,
+                       new PdfArea(pdfdocument, deptcol2, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, dvdob[0]["doj"].ToString());
+                        pdfpage1.Add(ptc2);
+                    }
+
                     if (chkdays.Checked == true)
                     {
                         reccount2 = reccount2 + linec;
@@ -1038,6 +1053,11 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                     // they never show.
                     double net_sal = Convert.ToDouble(dvpaydet[0]["netsal"].ToString());
                     net_sal = Math.Round(net_sal, 2, MidpointRounding.AwayFromZero);
+                    // "Round Off" rounds the net pay to whole rupees, halves up.
+                    if (cbRound.Checked == true)
+                    {
+                        net_sal = Math.Round(net_sal, 0, MidpointRounding.AwayFromZero);
+                    }
 
                     double ntadd = Convert.ToDouble(dvpaydet[0]["netadd"].ToString());
                     ntadd = Math.Round(ntadd, 2, MidpointRounding.AwayFromZero);
@@ -1112,6 +1132,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 new PdfArea(pdfdocument, 670, reccount2, 150, 50), System.Drawing.ContentAlignment.MiddleRight, "Rs : " + sTestString2);
                     pdfpage1.Add(ptc);
 
+                    // "Net Amount in Words" writes the net pay in words where the seal block below
+                    // would; that block writes them anyway.
+                    if (cbrupesinwords.Checked == true && cblsearch.Items[41].Selected == false)
+                    {
+                        ptc = new PdfTextArea(Fontslbl, System.Drawing.Color.Black,
+                    new PdfArea(pdfdocument, 400, reccount2 + 40, 450, 50), System.Drawing.ContentAlignment.MiddleLeft, "(" + ConvertNumbertoWords(Convert.ToInt32(net_sal)) + ")");
+                        pdfpage1.Add(ptc);
+                    }
+
                     #region New seal & signature col
                     // Checkbox list item 41 turns on the seal, the signatory text and the net pay
                     // in words together.
@@ -1125,8 +1154,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         // The seal is read from the database only when the cached file is absent.
                         // Once the cached file exists, a changed seal in collinfo is not shown
                         // until that file is removed. Tables.Count is checked before rows are
-                        // read.
-                        if (ds.Tables.Count > 0 && !File.Exists(Server.MapPath("~/UploadFiles/Officeseal/ofc_seal.jpg")) && ds.Tables[0].Rows.Count > 0)
+                        // read, and a college with no seal stored (NULL) prints none.
+                        if (ds.Tables.Count > 0 && !File.Exists(Server.MapPath("~/UploadFiles/Officeseal/ofc_seal.jpg")) && ds.Tables[0].Rows.Count > 0 && !(ds.Tables[0].Rows[0]["officeseal"] is DBNull))
                         {
                             byte[] file = (Byte[])ds.Tables[0].Rows[0]["officeseal"];
                             memoryStream.Write(file, 0, file.Length);
@@ -1194,7 +1223,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             }
             string Folderpath = Server.MapPath("~");
             string collegepath;
-            if (Folderpath != "")
+            if (Folderpath != "" && slipdocument == null)
             {
                 collegepath = Folderpath + "/Report/";
                 // The file is named name + code + today's date as ddMMyyyy. A second run for the

@@ -374,7 +374,7 @@ public partial class salary1 : System.Web.UI.Page
             if (settingsValue.Length > 0)
             {
                 ////teaching
-                if (settingsValue[0].Contains(','))
+                if (settingsValue[0] != "")
                 {
                     string[] settings = settingsValue[0].Split(',');
                     if (settings.Length > 0)
@@ -402,7 +402,7 @@ public partial class salary1 : System.Web.UI.Page
                     }
                 }
                 ////non teaching
-                if (settingsValue[1].Contains(','))
+                if (settingsValue[1] != "")
                 {
                     string[] settings = settingsValue[1].Split(',');
                     if (settings.Length > 0)
@@ -524,7 +524,7 @@ public partial class salary1 : System.Web.UI.Page
                 if (settingsValue.Length > 0)
                 {
                     ////teaching
-                    if (settingsValue[0].Contains(','))
+                    if (settingsValue[0] != "")
                     {
                         string[] settings = settingsValue[0].Split(',');
                         if (settings.Length > 0)
@@ -539,7 +539,7 @@ public partial class salary1 : System.Web.UI.Page
                         }
                     }
                     ////non teaching
-                    if (settingsValue[1].Contains(','))
+                    if (settingsValue[1] != "")
                     {
                         string[] settings = settingsValue[1].Split(',');
                         if (settings.Length > 0)
@@ -574,7 +574,7 @@ public partial class salary1 : System.Web.UI.Page
                 if (settingsValue.Length > 0)
                 {
                     ////teaching
-                    if (settingsValue[0].Contains(','))
+                    if (settingsValue[0] != "")
                     {
                         string[] settings = settingsValue[0].Split(',');
                         if (settings.Length > 0)
@@ -589,7 +589,7 @@ public partial class salary1 : System.Web.UI.Page
                         }
                     }
                     ////non teaching
-                    if (settingsValue[1].Contains(','))
+                    if (settingsValue[1] != "")
                     {
                         string[] settings = settingsValue[1].Split(',');
                         if (settings.Length > 0)

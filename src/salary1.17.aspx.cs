@@ -183,7 +183,7 @@ public partial class salary1 : System.Web.UI.Page
                                     string datespli_3 = joindate_split[0];
                                     string[] splt_datespli_3 = datespli_3.Split('/');
                                     var month_name = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAbbreviatedMonthName(Convert.ToInt32(splt_datespli_3[0]));
-                                    doj = splt_datespli_3[0] + "-" + month_name + "-" + splt_datespli_3[2];
+                                    doj = splt_datespli_3[1] + "-" + month_name + "-" + splt_datespli_3[2];
 
 
                                 }

@@ -949,7 +949,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
 
                             for (int jh = 14; jh < fpsalary.Sheets[0].ColumnCount - 2; jh++)
                             {
-                                if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != colheder - 1 && jh != fpsalary.Sheets[0].ColumnCount - 4 && jh != nbfallow - 1)
+                                if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
                                 {
                                     IntMTotal = 0;
                                     for (int l = Coord; l < fpsalary.Sheets[0].RowCount - 2; l++)
@@ -993,7 +993,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                             fpsalary.Sheets[0].SpanModel.Add(fpsalary.Sheets[0].RowCount - 1, 0, 1, 13);
                             for (int jh = 14; jh < fpsalary.Sheets[0].ColumnCount - 2; jh++)
                             {
-                                if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != colheder - 1 && jh != fpsalary.Sheets[0].ColumnCount - 4 && jh != nbfallow - 1)
+                                if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
                                 {
                                     IntMTotal = 0;
                                     for (int l = 0; l < fpsalary.Sheets[0].RowCount - 2; l++)
@@ -2158,7 +2158,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].Columns[25].Visible = false;
                     fpsalary.Sheets[0].Columns[noofallow - 1].Visible = false;
                     fpsalary.Sheets[0].Columns[colheder - 1].Visible = false;
-                    fpsalary.Sheets[0].Columns[fpsalary.Sheets[0].ColumnCount - 4].Visible = false;
+                    fpsalary.Sheets[0].Columns[colpos - 3].Visible = false;
                     fpsalary.Sheets[0].Columns[colgross - 1].Visible = false;
                     fpsalary.Sheets[0].Columns[colgross - 2].Visible = false;
                     if (cblsearch.Items[0].Selected == true)
@@ -2203,7 +2203,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     }
                     if (cblsearch.Items[9].Selected == true)
                     {
-                        fpsalary.Sheets[0].Columns[fpsalary.Sheets[0].ColumnCount - 4].Visible = true;
+                        fpsalary.Sheets[0].Columns[colpos - 3].Visible = true;
                     }
                     if (cblsearch.Items[10].Selected == true)
                     {
@@ -2401,7 +2401,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].SpanModel.Add(fpsalary.Sheets[0].RowCount - 2, 0, 1, 13);
                     for (int jhL = 14; jhL < fpsalary.Sheets[0].ColumnCount - 2; jhL++)
                     {
-                        if (jhL != fpsalary.Sheets[0].ColumnCount - 6 && jhL != colheder - 1 && jhL != fpsalary.Sheets[0].ColumnCount - 4 && jhL != nbfallow - 1)
+                        if (jhL != fpsalary.Sheets[0].ColumnCount - 6 && jhL != colheder - 1 && jhL != colpos - 3 && jhL != nbfallow - 1)
                         {
                             IntMTotal = 0;
                             for (int totL = Coord; totL < fpsalary.Sheets[0].RowCount - 2; totL++)
@@ -2445,7 +2445,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].SpanModel.Add(fpsalary.Sheets[0].RowCount - 1, 0, 1, 13);
                     for (int jh = 13; jh < fpsalary.Sheets[0].ColumnCount - 2; jh++)
                     {
-                        if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != 13 && jh != colheder - 1 && jh != fpsalary.Sheets[0].ColumnCount - 4 && jh != nbfallow - 1)
+                        if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != 13 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
                         {
                             IntMTotal = 0;
                             for (int l = 0; l < fpsalary.Sheets[0].RowCount - 2; l++)

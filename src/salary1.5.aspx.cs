@@ -879,13 +879,11 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         {
                                             if (totleve1 == "")
                                             {
-                                                // In the single-month case both parts of an entry
-                                                // are the same day number, e.g. "12/12".
-                                                totleve1 = xx + "/" + fromdateg;
+                                                totleve1 = xx + "/" + month;
                                             }
                                             else
                                             {
-                                                totleve1 = totleve1 + "," + xx + "/" + fromdateg;
+                                                totleve1 = totleve1 + "," + xx + "/" + month;
                                             }
                                         }
                                     }

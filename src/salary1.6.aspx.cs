@@ -487,7 +487,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                     {
                         pfsal = "0";
                     }
-                    debasic = Convert.ToDouble(detotal) + debasicgrado;
+                    debasic = Convert.ToDouble(detotal);
                     deductionvalue = ds5.Tables[0].Rows[ic]["allowances"].ToString();
                     string[] spretotal = deductionvalue.Split('\\');
                     int i3;

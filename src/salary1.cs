@@ -623,9 +623,79 @@ public partial class salary1 : System.Web.UI.Page
     }
 
 
-    // Issue 8 gives this its body.
+    /// <summary>
+    /// "Pay Slip": the pay slips of the month in cblmonth and the year in ddlyear2 for the staff
+    /// ticked in fpsalary (a ticked Select box in column 1 beside a staff code in the Tag of column
+    /// 2), one page each as loadindstaffpayslip draws them, in one PDF saved to ~/Report/ and sent
+    /// to the browser. dssmssalary (the tables loadindstaffpayslip reads, in btnsendsms_Click's order,
+    /// table 6 with the date of join for the "Date of Join" option), alloworder and deduct are loaded
+    /// as btnsendsms_Click loads them.
+    /// </summary>
     private void loadpayslip()
     {
+        try
+        {
+            string[] fromsplit = Txtentryfrom.Text.Split('/');
+            string[] tosplit = Txtentryto.Text.Split('/');
+            string sqlcommand = "select isnull(collname, ' ') as collname,isnull(address1, ' ') as address1,isnull(address2,' ') as address2,isnull(address3, ' ') as address3,isnull(pincode,' ') as pincode,college_code from collinfo where college_code=@collegecode;";
+            sqlcommand = sqlcommand + " select shortname,college_code from leave_category where college_code=@collegecode;";
+            sqlcommand = sqlcommand + " select * from monthlypay where PayYear=@payyear and PayMonth=@paymonth and college_code=@collegecode;";
+            sqlcommand = sqlcommand + " select linkvalue,college_code from inssettings where linkname='Calculate LOP from Attendance' and college_code=@collegecode;";
+            sqlcommand = sqlcommand + " select * from staff_attnd where mon_year between @frommonth and @tomonth;";
+            sqlcommand = sqlcommand + " select sm.staff_name,sm.staff_code,hd.dept_name,dm.desig_name,sm.pfnumber,sm.bankaccount,ct.category_name,st.allowances as actallowance,st.dept_code,st.payscale as payscale from staffmaster sm,stafftrans st,hrdept_master hd,desig_master dm,staffcategorizer ct where sm.staff_code=st.staff_code and hd.dept_code=st.dept_code and st.desig_code=dm.desig_code and st.category_code=ct.category_code and sm.resign=0 and sm.settled=0 and st.latestrec=1 and sm.college_code=@collegecode;";
+            sqlcommand = sqlcommand + " select sm.staff_code,convert(nvarchar(15),sa.date_of_birth,103) as dob,convert(nvarchar(15),sm.join_date,103) as doj from staffmaster sm,staff_appl_master sa where sm.appl_no=sa.appl_no;";
+            sqlcommand = sqlcommand + " select * from incentives_master where college_code=@collegecode";
+            SqlDataAdapter dasalary = new SqlDataAdapter(sqlcommand, con);
+            dasalary.SelectCommand.Parameters.AddWithValue("@collegecode", System.Convert.ToString(Session["collegecode"]));
+            dasalary.SelectCommand.Parameters.AddWithValue("@payyear", ddlyear2.SelectedValue);
+            dasalary.SelectCommand.Parameters.AddWithValue("@paymonth", cblmonth.SelectedValue);
+            dasalary.SelectCommand.Parameters.AddWithValue("@frommonth", System.Convert.ToInt16(fromsplit[1]) + "/" + fromsplit[2]);
+            dasalary.SelectCommand.Parameters.AddWithValue("@tomonth", System.Convert.ToInt16(tosplit[1]) + "/" + tosplit[2]);
+            dssmssalary.Reset();
+            dasalary.Fill(dssmssalary);
+            if (dssmssalary.Tables[7].Rows.Count > 0)
+            {
+                alloworder = dssmssalary.Tables[7].Rows[0]["allowances"].ToString();
+                foreach (string dedentry in dssmssalary.Tables[7].Rows[0]["deductions"].ToString().Split(';'))
+                {
+                    string[] dedpart = dedentry.Split('\\');
+                    if (dedpart.Length > 1 && !deduct.ContainsKey(dedpart[0]))
+                    {
+                        deduct.Add(dedpart[0], dedpart[1]);
+                    }
+                }
+            }
+
+            Gios.Pdf.PdfDocument pdfdocument = new Gios.Pdf.PdfDocument(Gios.Pdf.PdfDocumentFormat.InCentimeters(30, 40));
+            int slipcount = 0;
+            for (int r = 0; r < fpsalary.Sheets[0].RowCount; r++)
+            {
+                string staffcode = System.Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Tag);
+                if (staffcode != "" && System.Convert.ToBoolean(fpsalary.Sheets[0].Cells[r, 1].Value))
+                {
+                    loadindstaffpayslip(staffcode, pdfdocument);
+                    slipcount++;
+                }
+            }
+            if (slipcount > 0)
+            {
+                string filename = System.DateTime.Now.ToString("ddMMyyyyhhmmsstt") + "PaySlip.pdf";
+                pdfdocument.SaveToFile(Server.MapPath("~/Report/") + filename);
+                Response.ClearHeaders();
+                Response.AddHeader("Content-Disposition", "attachment; filename=" + filename);
+                Response.ContentType = "application/pdf";
+                Response.WriteFile(Server.MapPath("~/Report/") + filename);
+            }
+            else
+            {
+                ScriptManager.RegisterStartupScript(this, typeof(Page), this.UniqueID, "alert('Please Select Staff and then Proceed')", true);
+            }
+        }
+        catch (System.Exception ex)
+        {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
+        }
     }
 
     /// <summary>

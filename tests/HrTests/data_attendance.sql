@@ -1,17 +1,26 @@
--- Rows for the staff manual attendance tests: college 51 (Attendance College) with two departments, three
--- staff (MA01 and MA02 of Nursing, MA03 of Pharmacy), the leave CL, the pay month June 2024, and the June
--- attendance of MA01 (present, absent forenoon, loss of pay, casual leave on days 1 to 4) and MA03 (day 1).
-insert into collinfo (college_code, collname) values (51, 'Attendance College')
-insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('MAD1', 'Nursing', 'NUR', 51)
-insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('MAD2', 'Pharmacy', 'PHA', 51)
+-- Rows for the staff manual attendance tests: college 51 (Attendance College), user 1 with rights to Nursing.
+-- Nursing has Ravi N (MA01) and Sita L (MA02), Pharmacy has Uma P (MA03); the leave CL; the pay month June
+-- 2024 with the pay of MA01 and MA02; June attendance of MA01 (present, absent forenoon, loss of pay, casual
+-- leave on days 1 to 4) and MA03 (present on day 1).
+insert into collinfo (college_code, collname, address1, address2, address3, pincode) values (51, 'Attendance College', 'Park Road', 'Town', '', '600051')
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('MAD1', 'Nursing', 'NUR', 51, 1, 1)
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('MAD2', 'Pharmacy', 'PHA', 51, 2, 2)
+insert into hr_privilege (dept_code, user_code) values ('MAD1', 1)
+insert into desig_master (desig_code, desig_name, desig_acronym, collegecode, priority, print_pri) values ('MAG1', 'Nurse', 'NRS', 51, 1, 1)
 insert into staffcategorizer (category_code, category_name, college_code) values ('MAC1', 'Regular', 51)
-insert into staffmaster (staff_code, staff_name, appl_no, college_code, resign, settled) values ('MA01', 'Ravi N', 'MAA1', 51, 0, 0)
-insert into staffmaster (staff_code, staff_name, appl_no, college_code, resign, settled) values ('MA02', 'Sita L', 'MAA2', 51, 0, 0)
-insert into staffmaster (staff_code, staff_name, appl_no, college_code, resign, settled) values ('MA03', 'Uma P', 'MAA3', 51, 0, 0)
-insert into stafftrans (staff_code, latestrec, dept_code, category_code, stftype) values ('MA01', 1, 'MAD1', 'MAC1', 'Teaching')
-insert into stafftrans (staff_code, latestrec, dept_code, category_code, stftype) values ('MA02', 1, 'MAD1', 'MAC1', 'Teaching')
-insert into stafftrans (staff_code, latestrec, dept_code, category_code, stftype) values ('MA03', 1, 'MAD2', 'MAC1', 'Non Teaching')
 insert into leave_category (shortname, status, college_code) values ('CL', 'leave', 51)
 insert into HrPayMonths (College_Code, PayYear, paymonthnum, from_date, To_Date) values (51, 2024, 6, '2024-06-01', '2024-06-30')
+insert into incentives_master (college_code, allowances, deductions) values (51, 'DA\0\Dearness Allowance;', 'PF\Provident Fund;')
+insert into staff_appl_master (appl_no, email, per_mobileno) values ('MAA1', 'ravi@example.org', '9000005101')
+insert into staff_appl_master (appl_no, email, per_mobileno) values ('MAA2', 'sita@example.org', '9000005102')
+insert into staff_appl_master (appl_no, email, per_mobileno) values ('MAA3', 'uma@example.org', '9000005103')
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, join_date, resign, settled, pfnumber, bankaccount, UAN_No, bank_name, is_pf) values ('MA01', 'Ravi N', 'MAA1', 51, '2016-06-01', 0, 0, 'PF511', '5101', 'U511', 'Park Bank', 1)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, join_date, resign, settled, pfnumber, bankaccount, UAN_No, bank_name, is_pf) values ('MA02', 'Sita L', 'MAA2', 51, '2017-06-01', 0, 0, 'PF512', '5102', 'U512', 'Park Bank', 1)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, join_date, resign, settled, pfnumber, bankaccount, UAN_No, bank_name, is_pf) values ('MA03', 'Uma P', 'MAA3', 51, '2018-06-01', 0, 0, 'PF513', '5103', 'U513', 'Park Bank', 1)
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype) values ('MA01', 1, 'MAD1', 'MAG1', 'MAC1', 'Teaching')
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype) values ('MA02', 1, 'MAD1', 'MAG1', 'MAC1', 'Teaching')
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype) values ('MA03', 1, 'MAD2', 'MAG1', 'MAC1', 'Non Teaching')
+insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, stftype, leavedetail, Cur_Lop, Pre_Lop, bsalary, basic_alone, Actual_Basic, G_Pay, grade_pay, netadd, netded, netsal, allowances, deductions) values ('MA01', 51, 2024, 6, '2024-06-01', '2024-06-30', 'Teaching', '30;0;0', 0, 0, 20000, 20000, 20000, 0, 0, 22000, 1200, 20800, 'DA;Percent;10;2000;\', 'PF;Amount;1200;1200;\')
+insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, stftype, leavedetail, Cur_Lop, Pre_Lop, bsalary, basic_alone, Actual_Basic, G_Pay, grade_pay, netadd, netded, netsal, allowances, deductions) values ('MA02', 51, 2024, 6, '2024-06-01', '2024-06-30', 'Teaching', '30;0;0', 0, 0, 18000, 18000, 18000, 0, 0, 19800, 1100, 18700, 'DA;Percent;10;1800;\', 'PF;Amount;1100;1100;\')
 insert into staff_attnd (staff_code, mon_year, college_code, [1], [2], [3], [4]) values ('MA01', '6/2024', 51, 'P-P', 'A-P', 'LOP-LOP', 'CL-CL')
 insert into staff_attnd (staff_code, mon_year, college_code, [1]) values ('MA03', '6/2024', 51, 'P-P')

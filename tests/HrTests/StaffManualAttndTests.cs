@@ -1,0 +1,87 @@
+using AngleSharp.Html.Dom;
+using Xunit;
+
+namespace HrTests;
+
+// The staff manual attendance page on the rows of data_attendance.sql (college 51, June 2024).
+[Collection("stack")]
+public class StaffManualAttndTests(Stack stack)
+{
+    async Task<Browser> June2024(params (string name, string value)[] fields)
+    {
+        var b = new Browser(stack.Url);
+        await b.Get("Default.aspx");
+        await b.Post("btnLogin", ("collegecode", "51"));
+        await b.Get("HRMOD/Staff_ManualAttnd.aspx");
+        await b.PostBack("ddlyear", ("ddlyear", "2024"));
+        await b.PostBack("ddlmon", ("ddlmon", "6"));
+        await b.Post("btn_go", fields);
+        return b;
+    }
+
+    static string Cell(Browser b, int row, int col) => ((IHtmlInputElement)b.Field($"FpSpread$r{row}c{col}")).Value;
+
+    static string Text(Browser b, string id) => b.Doc.GetElementById("ctl00_MainContent_" + id)?.TextContent ?? "";
+
+    [Fact]
+    public async Task GoListsTheStaffWithTheirAttendanceOfTheMonth()
+    {
+        var b = await June2024();
+        Assert.Equal("No of Days : 30", Text(b, "lbldayscount"));
+        // Row 1 is Ravi N (MA01); day d is column 3 + d.
+        Assert.Contains("Ravi N", Text(b, "FpSpread"));
+        Assert.Equal(["P-P", "A-P", "LOP-LOP", "CL-CL", ""], Enumerable.Range(4, 5).Select(c => Cell(b, 1, c)));
+        Assert.Contains("Uma P", Text(b, "FpSpread"));
+    }
+
+    [Fact]
+    public async Task SaveStoresTheCellsAndTheSalaryLopDatesFollow()
+    {
+        var b = await June2024();
+        await b.Post("btnsave", ("FpSpread$r2c15", "a")); // Sita L (MA02), 12 June
+        Assert.Equal("Saved Successfully", Text(b, "lblalerterr"));
+        await b.Post("btnerrclose");
+        await b.Post("btn_go");
+        Assert.Equal("A-A", Cell(b, 2, 15));
+
+        await b.Get("HRMOD/salary1.aspx");
+        await b.PostBack("ddlreport", ("ddlreport", "Format 3"));
+        foreach (var value in new[] { "MAD1", "MAC1" })
+            ((IHtmlInputElement)b.Doc.QuerySelector($"input[type=checkbox][value='{value}']")!).IsChecked = true;
+        await b.Post("btngo", ("cblmonth", "6"), ("ddlyear2", "2024"), ("tbseattype", "Department(1)"), ("tbblood", "Category(1)"));
+        // Sita's second row: Department, Desig Acronym, PF Number, UAN No, LOP Date(s).
+        Assert.Contains("Nursing|NRS|PF512|U512|12/6/2024", b.Doc.QuerySelectorAll("#ctl00_MainContent_fpsalary tr")
+            .Select(r => string.Join("|", r.Children.Select(c => c.TextContent.Trim()))));
+    }
+
+    [Fact]
+    public async Task ManualLopStaffListsOnlyTheStaffWithLossOfPay()
+    {
+        var b = await June2024(("chkmanuallop", "on"));
+        Assert.Contains("Ravi N", Text(b, "FpSpread"));
+        Assert.DoesNotContain("Uma P", Text(b, "FpSpread"));
+    }
+
+    [Fact]
+    public async Task StaffCodeAndNameLookUpEachOther()
+    {
+        var b = await June2024();
+        await b.PostBack("txt_stfcode", ("txt_stfcode", "MA03"));
+        Assert.Equal("Uma P", ((IHtmlInputElement)b.Field("txt_stfname")).Value);
+        await b.Post("btn_go");
+        Assert.Contains("Uma P", Text(b, "FpSpread"));
+        Assert.DoesNotContain("Ravi N", Text(b, "FpSpread"));
+        await b.PostBack("txt_stfname", ("txt_stfname", "Sita L"));
+        Assert.Equal("MA02", ((IHtmlInputElement)b.Field("txt_stfcode")).Value);
+    }
+
+    [Fact]
+    public async Task GoWithoutDatesShowsTheMessage()
+    {
+        var b = await June2024(("txtfrmdate", ""));
+        Assert.Equal("Please Select From Date and To Date", Text(b, "lblalerterr"));
+        Assert.Null(b.Doc.GetElementById("ctl00_MainContent_FpSpread"));
+        await b.Post("btnerrclose");
+        Assert.Null(b.Doc.GetElementById("ctl00_MainContent_lblalerterr"));
+    }
+}
