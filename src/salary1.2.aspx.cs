@@ -293,6 +293,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                 }
                 int count = 0;
                 fpsalary.Sheets[0].ColumnCount = fpsalary.Sheets[0].ColumnCount + (brcnt * 2);
+                ccountforallow = brcnt;
                 if (brcnt != 0)
                 {
                     for (int abc = 0; abc < 2; abc++)

@@ -7,17 +7,18 @@ using Xunit;
 namespace HrTests;
 
 // The program as `./run.sh serve` starts it: the database stand-in on a fresh database with db/schema.sql and
-// the tests' data*.sql files, fastcgi-mono-server4 and nginx, on free loopback ports.
+// the tests' data*.sql files, fastcgi-mono-server4 and nginx, on free loopback ports; the SMS gateway stand-in (SmsUrl)
+// and the mail server, which keeps each mail as a file in MailDir/new.
 public sealed class Stack : IDisposable
 {
-    public readonly string Url;
+    public readonly string Url, SmsUrl, MailDir = Path.Combine(Directory.CreateTempSubdirectory().FullName, "mail");
     readonly Process run;
 
     public Stack()
     {
         var root = AppContext.BaseDirectory;
         while (!File.Exists(Path.Combine(root, "run.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'))!;
-        var ports = Enumerable.Range(0, 3).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToList();
+        var ports = Enumerable.Range(0, 5).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToList();
         ports.ForEach(l => l.Start());
         var p = ports.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToList();
         ports.ForEach(l => l.Stop());
@@ -26,8 +27,12 @@ public sealed class Stack : IDisposable
         start.Environment["HTTP_PORT"] = p[0].ToString();
         start.Environment["FCGI_PORT"] = p[1].ToString();
         start.Environment["DB_PORT"] = p[2].ToString();
+        start.Environment["SMS_PORT"] = p[3].ToString();
+        start.Environment["SMTP_PORT"] = p[4].ToString();
+        start.Environment["MAIL_DIR"] = MailDir;
         run = Process.Start(start)!;
         Url = $"http://127.0.0.1:{p[0]}/";
+        SmsUrl = $"http://127.0.0.1:{p[3]}/";
         using var http = new HttpClient();
         for (var until = DateTime.Now.AddMinutes(2); ; Thread.Sleep(500))
         {
@@ -43,6 +48,7 @@ public sealed class Stack : IDisposable
     {
         kill(run.Id, 15); // SIGTERM: run.sh stops what it started
         run.WaitForExit(30000);
+        Directory.Delete(Path.GetDirectoryName(MailDir)!, true);
     }
 }
 

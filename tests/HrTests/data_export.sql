@@ -5,5 +5,4 @@ insert into staffmaster (staff_code, staff_name, appl_no, college_code, join_dat
 insert into staff_appl_master (appl_no, email, per_mobileno) values ('A1', 'anand@example.com', '9000000001');
 insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype, allowances, deductions) values ('S001', 1, 'D1', 'DS1', 'C1', 'Teaching', '', '');
 insert into HrPayMonths (College_Code, PayYear, paymonthnum, from_date, To_Date) values (1, 2024, 5, '2024-05-01', '2024-05-31');
-insert into incentives_master (college_code, allowances, deductions) values (1, '', '');
 insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, latestrec, stftype, leavedetail, LOP, Cur_Lop, Pre_Lop, Tot_Lop, pay_band, grade_pay, Basic, AGP, IncrementAmt, IncrementTime, bsalary, basic_alone, Actual_Basic, PF_Salary, ESI_Salary, netadd, netaddact, netded, netsal, allowances, deductions, staffholdSet) values ('S001', 1, 2024, 5, '2024-05-01', '2024-05-31', 1, 'Teaching', '', 0, 0, 0, 0, 0, 0, 30000, 0, 0, 0, 30000, 30000, 30000, 30000, 0, 30000, 30000, 1800, 28200, '', '', '');

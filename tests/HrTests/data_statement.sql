@@ -1,8 +1,9 @@
 -- Rows for the salary statement (Format 1, Format 2, Format 4, Department Wise) of June 2023, college 7,
 -- user 1: Botany has Arun V (STA1, absent on 5 June and the forenoon of 6 June), Banu K (STA2, casual
 -- leave on 12 June) and Charles D (STA3); Zoology has Divya S (STA4). Arun also has May's pay.
--- incentives_master lists DA, HRA and CCA as allowances, PF, PT and LIC as deductions.
+-- incentives_master lists DA, HRA and CCA as allowances, PF, PT and LIC as deductions. College 77 has no pay months.
 insert into collinfo (college_code, collname, address1, address2, address3, pincode) values (7, 'Statement College', 'River Road', 'Lakeside', '', '600007')
+insert into collinfo (college_code, collname) values (77, 'Unscheduled College')
 insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('STD1', 'Botany', 'BOT', 7, 1, 1)
 insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('STD2', 'Zoology', 'ZOO', 7, 2, 2)
 insert into hr_privilege (dept_code, user_code) values ('STD1', 1)

@@ -1,0 +1,132 @@
+using AngleSharp.Html.Dom;
+using Xunit;
+
+namespace HrTests;
+
+// The salary statement of June 2023 (GO) in Format 1, Format 2, Format 4 and Department Wise, on the rows of
+// data_statement.sql (college 7): the amounts, totals, carry-over rows, amount in words, the allowance and deduction
+// columns, LOP from the attendance cells, and the page's messages for a missing year, department or category.
+[Collection("stack")]
+public class SalaryStatementTests(Stack stack)
+{
+    async Task<Browser> Open(string college)
+    {
+        var b = new Browser(stack.Url);
+        await b.Get("Default.aspx");
+        await b.Post("btnLogin", ("collegecode", college));
+        await b.Get("HRMOD/salary1.aspx");
+        return b;
+    }
+
+    // GO for June 2023 with every department and category ticked; the grid's rows, cells joined by "|".
+    async Task<List<string>> Go(string format, params (string, string)[] fields)
+    {
+        var b = await Open("7");
+        await b.PostBack("chkselect", ("chkselect", "on"));
+        await b.PostBack("chkcategory", ("chkcategory", "on"));
+        await b.Post("btngo", [("cblmonth", "6"), ("ddlyear2", "2023"), ("ddlreport", format), .. fields]);
+        return b.Doc.QuerySelectorAll("#ctl00_MainContent_fpsalary tr").Select(r => string.Join("|", r.Children.Select(c =>
+            c.QuerySelector("input[type=text]") is IHtmlInputElement i ? i.Value.Trim() : c.TextContent.Trim()))).ToList();
+    }
+
+    static string Row(List<string> rows, string start) => rows.Single(r => r.StartsWith(start) || r.Contains("|" + start));
+
+    [Fact]
+    public async Task Format1ListsTheMonthsPayWithTotalAndAmountInWords()
+    {
+        var rows = await Go("Format 1");
+        Assert.Equal(10, rows.Count); // two header rows, select-all, four staff, C/O, Total, words
+        Assert.Contains("|Arun V|STA1|Professor|Botany|BOT|PROF|", rows[3]);
+        Assert.Contains("|30000|30000|3200|3200|2000|500|37700|37700|U701|0|PF701|1800|200|1000||0|0|0|0|3000|7700001|34700|", rows[3]);
+        Assert.Equal(["Arun V", "Banu K", "Charles D", "Divya S"], rows.Skip(3).Take(4).Select(r => r.Split('|')[2]));
+        Assert.Contains("|9200|9200|5700|1000|107900|107900||-||5400|700|1500|-|-|-|-|-|7600||100300|", Row(rows, "Total|"));
+        Assert.Equal("Total Amount : One Lakh Three Hundred", rows[9]);
+    }
+
+    [Fact]
+    public async Task Format2ShowsTwoRowsAStaffMemberAndTheTotal()
+    {
+        var rows = await Go("Format 2");
+        Assert.Equal("1||Arun V , BOT , PROF-   Pay @30000+2000+3200+2000+0+500,   PLLP:0.0 ,CLLP:1.5|||||30000.00|3200|500|37700|1800|1000|3000|34700.00|", rows[5]);
+        Assert.Equal("Teaching|01/06/2010|1.5|5/6/2023,6/6/2023|2000.00|2000||200|", rows[6]);
+        Assert.Equal("TOTAL|90000|9200|1000|107900|5400|1500|7600|100300|", rows[^2]);
+        Assert.Equal("2000|5700|||700||||", rows[^1]);
+    }
+
+    [Fact]
+    public async Task Format4ShowsOneRowAStaffMemberWithGradePayCountedOnce()
+    {
+        var rows = await Go("Format 4");
+        Assert.Equal(5, rows.Count);
+        Assert.Equal("1|Arun V|STA1|7700001|Botany|BOT|Professor|PROF|30000|2000.00|32000|3200|780|35200|2000|500|37700|780|1020|1800|200|1000|3000|34700", rows[1]);
+        Assert.Equal("4|Divya S|STA4|7700004|Zoology|ZOO|Professor|PROF|20000|0.00|20000|2000|780|22000|1200||23200|780|420|1200|200|500|1900|21300", rows[4]);
+    }
+
+    [Fact]
+    public async Task DepartmentWiseGroupsByDepartmentDesignationAndPfWithTotals()
+    {
+        var rows = await Go("Department Wise");
+        Assert.Equal(["Botany-Clerk-With PF", "Total", "Botany-Professor-With PF", "Total", "Department Total", "Zoology-Professor-With PF",
+            "Total", "Department Total", "Grand Total"], rows[2..^1].Select(r => r.Split('|')[0]).Where(c => !char.IsDigit(c[0])));
+        Assert.EndsWith("|4200|500|1000|5700||79000|-||", rows[9]);
+        Assert.EndsWith("|1200|200|500|1900||21300|-||", rows[13]);
+        Assert.Contains("|107900|107900|-||5400|700|1500|7600||100300|", rows[14]);
+        Assert.Equal("ONE LAKH THREE HUNDRED", rows[^1]);
+    }
+
+    // CCA and LIC unticked: their columns go; the others take the amounts from monthlypay's encoded strings, the
+    // actual DA from stafftrans's (10% of basic plus grade pay for Arun, of basic alone for Banu).
+    [Theory]
+    [InlineData("Format 1", "DA|HRA|DA|HRA|PF|PT|", "Arun V", "|3200|2000|3200|2000|37700|37700|U701|0|PF701|1800|200||")]
+    [InlineData("Format 1", "DA|HRA|DA|HRA|PF|PT|", "Banu K", "|1500|1000|1500|1000|17500|17500|U702|0|PF702|900|100||")]
+    [InlineData("Format 2", "|Grade Pay|DA|PF", "Arun V", "|30000.00|3200|37700|1800|3000|34700.00|")]
+    [InlineData("Format 4", "S.No|Staff Name|Staff Code|SB NO|Dept|Dept Acronym|Designation|Design Acronym|Basic Pay|Grade Pay|Pay + GP|DA|PFSAL|TOT 1|HRA|TOT 2|FPF|Difference|PF|PT|TOT 3|Net Salary",
+        "Arun V", "|3200|780|35200|2000|37200|780|1020|1800|200|2000|35200")]
+    [InlineData("Department Wise", "DA|HRA|PF|PT|", "Arun V", "|2000|37700|37700.00|0.00|PF701|1800|200|3000.00|")]
+    public async Task AllowanceAndDeductionColumnsFollowTheEncodedStringsAndTheTickedChoices(string format, string header, string staff, string amounts)
+    {
+        var rows = await Go(format, ("cblallowance$2", ""), ("cbldeduction$2", ""), ("chkactual", "on"));
+        Assert.Contains(rows, r => r.StartsWith(header));
+        Assert.Contains(amounts, Row(rows, staff));
+    }
+
+    // Arun: 5 June absent all day, 6 June in the forenoon; Banu: casual leave (a 'comp' leave category) on 12 June.
+    [Theory]
+    [InlineData("Format 1", "Arun V", "|30|1.5|0|1|5/6/2023,6/6/2023|")]
+    [InlineData("Format 1", "Banu K", "|30|0|0|0|12/6/2023|")]
+    [InlineData("Format 2", "Teaching|01/06/2010", "|1.5|5/6/2023,6/6/2023|")]
+    [InlineData("Format 2", "Non Teaching|01/07/2015", "|0|12/6/2023|")]
+    [InlineData("Department Wise", "Arun V", "|30|1.5|5,6|")]
+    [InlineData("Department Wise", "Banu K", "|30|0||")]
+    public async Task LopDaysAndDatesComeFromTheAttendanceCells(string format, string staff, string lop)
+    {
+        Assert.Contains(lop, Row(await Go(format), staff));
+    }
+
+    // Two staff a page: C/O holds the page's total net pay, B/F the total so far; unticked, only the closing rows.
+    [Theory]
+    [InlineData("Format 1", "on", "C/O 51200,B/F 51200,C/O 49100,Total 100300")]
+    [InlineData("Format 1", "", "C/O 100300,Total 100300")]
+    [InlineData("Format 2", "on", "C/O 51200,B/F 51200,C/O 49100,TOTAL 100300")]
+    public async Task CarryOverRowsComeEveryNStaff(string format, string includeCarry, string expected)
+    {
+        var rows = await Go(format, ("txt_staff", "2"), ("cbkincludeCarryTot", includeCarry));
+        var carry = rows.Where(r => r.Split('|')[0] is "C/O" or "B/F" or "Total" or "TOTAL").ToList();
+        Assert.Equal(expected.Split(',').Select(e => e.Split(' ')[0]), carry.Select(r => r.Split('|')[0]));
+        Assert.All(carry.Zip(expected.Split(',')), p => Assert.Contains("|" + p.Second.Split(' ')[1] + "|", p.First));
+    }
+
+    [Theory]
+    [InlineData("77", false, false, "Please Select Hr Year")]
+    [InlineData("7", false, false, "Please Select Department")]
+    [InlineData("7", true, false, "Please Select Category")]
+    public async Task GoWithoutYearDepartmentOrCategoryAnswersWithThePagesMessage(string college, bool dept, bool category, string message)
+    {
+        var b = await Open(college);
+        if (dept) await b.PostBack("chkselect", ("chkselect", "on"));
+        if (category) await b.PostBack("chkcategory", ("chkcategory", "on"));
+        await b.Post("btngo", ("cblmonth", "6"));
+        Assert.Contains($"alert(\"{message}\")", System.Text.Encoding.UTF8.GetString(b.Body));
+        Assert.Null(b.Doc.GetElementById("ctl00_MainContent_fpsalary"));
+    }
+}

@@ -1,0 +1,40 @@
+using System.Text.Json;
+using AngleSharp.Html.Dom;
+using Xunit;
+
+namespace HrTests;
+
+// Sending the salary SMS and the pay slip mails from "Format 3" on the rows of data_sms.sql (college 91).
+[Collection("stack")]
+public class SmsMailTests(Stack stack)
+{
+    [Fact]
+    public async Task SendGivesEachTickedStaffTheNetSalarySmsAndAMailWithThePaySlip()
+    {
+        var b = new Browser(stack.Url);
+        await b.Get("Default.aspx");
+        await b.Post("btnLogin", ("collegecode", "91"));
+        await b.Get("HRMOD/salary1.aspx");
+        await b.PostBack("ddlreport", ("ddlreport", "Format 3"));
+        foreach (var value in new[] { "SMD1", "SMC1" }) // Chemistry, Regular
+            ((IHtmlInputElement)b.Doc.QuerySelector($"input[type=checkbox][value='{value}']")!).IsChecked = true;
+        await b.Post("btngo", ("cblmonth", "11"), ("ddlyear2", "2019"), ("tbseattype", "Department(1)"), ("tbblood", "Category(1)"),
+            ("chksms", "on"), ("chkEmail", "on"));
+        await b.Post("btnsendsms", ("fpsalary$r2c1", "on"), ("fpsalary$r4c1", "on")); // Kavya S, Mohan V
+
+        Assert.Equal("SMS and Mail has been Sent Successfully!", b.Doc.GetElementById("ctl00_MainContent_lblsavealert")!.TextContent.Trim());
+        var sms = (await new HttpClient().GetStringAsync(stack.SmsUrl + "messages")).Split('\n', StringSplitOptions.RemoveEmptyEntries)
+            .Select(l => JsonDocument.Parse(l).RootElement).ToDictionary(m => m.GetProperty("number").GetString()!, m => m.GetProperty("text").GetString());
+        Assert.Equal("Your Net Salary of Rs.30500 for the month of November 2019  has been credited to your S.B.account.-SC", sms["9000000001"]);
+        Assert.Equal("Your Net Salary of Rs.18250 for the month of November 2019  has been credited to your S.B.account.-SC", sms["9000000002"]);
+        var mails = Directory.GetFiles(Path.Combine(stack.MailDir, "new")).Select(File.ReadAllText).ToList();
+        foreach (var (to, net, slip) in new[] { ("kavya@college91.test", "30500", "Kavya SSMS1"), ("mohan@college91.test", "18250", "Mohan VSMS2") })
+        {
+            var mail = Assert.Single(mails, m => m.Contains("To: " + to));
+            Assert.Contains("Subject: Salary", mail);
+            Assert.Contains("Your Net Salary of Rs." + net + " for the month of November 2019", mail);
+            Assert.Contains("name=\"" + slip + DateTime.Now.ToString("ddMMyyyy") + ".pdf\"", mail);
+            Assert.Contains("JVBERi0", mail); // the attachment begins with "%PDF-"
+        }
+    }
+}
