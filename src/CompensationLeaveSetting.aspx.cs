@@ -282,7 +282,6 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
         FpSpread.Sheets[0].ColumnCount = 7;
         FpSpread.Sheets[0].RowHeader.Visible = false;
         FpSpread.CommandBar.Visible = false;
-        FpSpread.Sheets[0].AutoPostBack = false;
         string[] header = { "S.No", "Select", "Staff Code", "Staff Name", "Department", "Designation", "Compensation Leave Date(s)" };
         for (int c = 0; c < header.Length; c++)
         {

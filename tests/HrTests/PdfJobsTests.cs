@@ -26,6 +26,18 @@ public class PdfJobsTests(Stack stack)
             Assert.Contains(expected, text);
     }
 
+    [Fact]
+    public async Task SelectAllCellTicksTheStaffRowsThatTheNextButtonReads()
+    {
+        var b = await Statement("Format 3");
+        await b.PostBack("fpsalary", ("fpsalary$r0c1", "on"), ("__EVENTARGUMENT", "Cell,0,1"));
+        Assert.All(new[] { "r2c1", "r4c1" }, c => Assert.True(((IHtmlInputElement)b.Field("fpsalary$" + c)).IsChecked));
+        await b.Post("btnpayslip");
+        var text = PdfText(b.Body);
+        Assert.Contains("Kavitha S", text);
+        Assert.Contains("Mohan R", text);
+    }
+
     [Theory]
     [InlineData("salcer", "27000.00")]
     [InlineData("btn_salarynew", "since 15-Jun-2012")]
