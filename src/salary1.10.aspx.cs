@@ -725,6 +725,7 @@ public partial class salary1 : System.Web.UI.Page
             System.IO.Stream receiveStream = response.GetResponseStream();
             StreamReader readStream = new StreamReader(receiveStream);
             string data = readStream.ReadToEnd();
+            response.Close();
             string returndata = data;
             string grp_msg_date = DateTime.Now.ToString("MM/dd/yyyy");
             string insqry = "";

@@ -53,6 +53,7 @@ public partial class salary1 : System.Web.UI.Page
                 System.IO.Stream Answer = webresponse.GetResponseStream();
                 System.IO.StreamReader _Answer = new System.IO.StreamReader(Answer);
                 string msgid = _Answer.ReadToEnd();
+                webresponse.Close();
                 // The date is stored as month/day/year text.
                 string sdate = DateTime.Now.ToString("MM/dd/yyyy");
                 string query = "";
