@@ -82,18 +82,9 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
         }
     }
 
-    private string selectedcollege()
-    {
-        if (ddlcollege.Items.Count > 0)
-        {
-            return ddlcollege.SelectedValue;
-        }
-        return collegecode;
-    }
-
     private void loadcollegedetails()
     {
-        string college = selectedcollege();
+        string college = ddlcollege.SelectedValue;
         Hashtable hat = new Hashtable();
         hat.Add("@collegecode", college);
 
@@ -129,7 +120,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
     private void loaddates()
     {
         Hashtable hat = new Hashtable();
-        hat.Add("@collegecode", selectedcollege());
+        hat.Add("@collegecode", ddlcollege.SelectedValue);
         hat.Add("@paymonth", ddlmon.SelectedValue);
         hat.Add("@payyear", ddlyear.SelectedValue);
         DataSet dspay = getdata("select CONVERT(VARCHAR(10),from_date,103) as from_date,CONVERT(VARCHAR(10),to_date,103) as to_date from hrpaymonths where paymonthnum=@paymonth and PayYear=@payyear and college_Code=@collegecode", hat);
@@ -165,7 +156,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
     protected void txt_stfcode_change(object sender, EventArgs e)
     {
         Hashtable hat = new Hashtable();
-        hat.Add("@collegecode", selectedcollege());
+        hat.Add("@collegecode", ddlcollege.SelectedValue);
         hat.Add("@staffcode", txt_stfcode.Text.Trim());
         DataSet dsstaff = getdata("select staff_code,staff_name from staffmaster where staff_code=@staffcode and college_code=@collegecode", hat);
         txt_stfname.Text = dsstaff.Tables[0].Rows.Count > 0 ? Convert.ToString(dsstaff.Tables[0].Rows[0]["staff_name"]) : "";
@@ -175,7 +166,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
     protected void txt_stfname_change(object sender, EventArgs e)
     {
         Hashtable hat = new Hashtable();
-        hat.Add("@collegecode", selectedcollege());
+        hat.Add("@collegecode", ddlcollege.SelectedValue);
         hat.Add("@staffname", txt_stfname.Text.Trim());
         DataSet dsstaff = getdata("select staff_code,staff_name from staffmaster where staff_name=@staffname and college_code=@collegecode", hat);
         txt_stfcode.Text = dsstaff.Tables[0].Rows.Count > 0 ? Convert.ToString(dsstaff.Tables[0].Rows[0]["staff_code"]) : "";
@@ -197,13 +188,8 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
     private static string[] getstafflist(string column, string prefixText, int count)
     {
         List<string> list = new List<string>();
-        object college = HttpContext.Current.Session["collegecode"];
-        if (college == null)
-        {
-            return list.ToArray();
-        }
         Hashtable hat = new Hashtable();
-        hat.Add("@collegecode", college.ToString());
+        hat.Add("@collegecode", Convert.ToString(HttpContext.Current.Session["collegecode"]));
         hat.Add("@prefix", prefixText + "%");
         DataSet dsstaff = getdata("select " + column + " from staffmaster where resign=0 and settled=0 and college_code=@collegecode and " + column + " like @prefix order by " + column, hat);
         foreach (DataRow dr in dsstaff.Tables[0].Rows)
@@ -231,9 +217,8 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
             {
                 return;
             }
-            string college = selectedcollege();
             Hashtable hat = new Hashtable();
-            hat.Add("@collegecode", college);
+            hat.Add("@collegecode", ddlcollege.SelectedValue);
             string sql = "select sm.staff_code,sm.staff_name from staffmaster sm,stafftrans st,hrdept_master h where sm.staff_code=st.staff_code and st.latestrec=1 and h.dept_code=st.dept_code and sm.resign=0 and sm.settled=0 and sm.college_code=@collegecode";
             if (txt_stfcode.Text.Trim() != "")
             {
@@ -371,7 +356,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
     {
         if (FpSpread.ActiveSheetView.ActiveRow == 0 && FpSpread.ActiveSheetView.ActiveColumn == 1)
         {
-            int allsel = Convert.ToInt32(FpSpread.Sheets[0].Cells[0, 1].Value) == 1 ? 1 : 0;
+            int allsel = Convert.ToInt32(FpSpread.Sheets[0].Cells[0, 1].Value);
             for (int row = 1; row < FpSpread.Sheets[0].RowCount; row++)
             {
                 FpSpread.Sheets[0].Cells[row, 1].Value = allsel;
@@ -445,7 +430,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
                 // A month with no row yet gets one only when a day of it is filled.
                 if (execute("update staff_attnd set " + set + " where staff_code=@staffcode and mon_year=@monyear", hat) == 0 && filled)
                 {
-                    hat.Add("@collegecode", selectedcollege());
+                    hat.Add("@collegecode", ddlcollege.SelectedValue);
                     execute("insert into staff_attnd (staff_code,mon_year,college_code" + cols + ") values (@staffcode,@monyear,@collegecode" + vals + ")", hat);
                 }
             }
@@ -491,7 +476,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
             codes[code] = code;
         }
         Hashtable hat = new Hashtable();
-        hat.Add("@collegecode", selectedcollege());
+        hat.Add("@collegecode", ddlcollege.SelectedValue);
         DataSet dsleave = getdata("select shortname from leave_category where college_code=@collegecode", hat);
         foreach (DataRow dr in dsleave.Tables[0].Rows)
         {

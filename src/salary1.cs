@@ -176,64 +176,45 @@ public partial class salary1 : System.Web.UI.Page
             System.Collections.Generic.List<int> amountcols = new System.Collections.Generic.List<int>();
             amountcols.Add(14);
             amountcols.Add(15);
-            System.Collections.Hashtable itemcolhdrtag = new System.Collections.Hashtable();
-            int allowstart = fpsalary.Sheets[0].ColumnCount;
-            for (int i = 0; i < cblallowance.Items.Count; i++)
+            // Adds an amount column for each item checked in the list, headed by its name (or its
+            // description), under the caption; colhdrtag takes each item's column.
+            void itemcolumns(CheckBoxList cbl, System.Collections.Hashtable desc, System.Collections.Hashtable colhdrtag, string caption)
             {
-                string allowname = cblallowance.Items[i].Text;
-                if (cblallowance.Items[i].Selected == true && !itemcolhdrtag.ContainsKey(allowname))
+                int start = fpsalary.Sheets[0].ColumnCount;
+                for (int i = 0; i < cbl.Items.Count; i++)
                 {
-                    fpsalary.Sheets[0].ColumnCount++;
-                    int allowcol = fpsalary.Sheets[0].ColumnCount - 1;
-                    string allowhead = allowname;
-                    if (cbAllowdeduc.Checked && allowdesc.ContainsKey(allowname) && System.Convert.ToString(allowdesc[allowname]).Trim() != "")
+                    string itemname = cbl.Items[i].Text;
+                    if (cbl.Items[i].Selected == true && !colhdrtag.ContainsKey(itemname))
                     {
-                        allowhead = System.Convert.ToString(allowdesc[allowname]);
+                        fpsalary.Sheets[0].ColumnCount++;
+                        int itemcol = fpsalary.Sheets[0].ColumnCount - 1;
+                        string itemhead = itemname;
+                        if (cbAllowdeduc.Checked && desc.ContainsKey(itemname) && System.Convert.ToString(desc[itemname]).Trim() != "")
+                        {
+                            itemhead = System.Convert.ToString(desc[itemname]);
+                        }
+                        fpsalary.Sheets[0].ColumnHeader.Cells[1, itemcol].Text = itemhead;
+                        fpsalary.Sheets[0].ColumnHeader.Cells[1, itemcol].HorizontalAlign = HorizontalAlign.Center;
+                        colhdrtag.Add(itemname, itemcol);
+                        amountcols.Add(itemcol);
                     }
-                    fpsalary.Sheets[0].ColumnHeader.Cells[1, allowcol].Text = allowhead;
-                    fpsalary.Sheets[0].ColumnHeader.Cells[1, allowcol].HorizontalAlign = HorizontalAlign.Center;
-                    itemcolhdrtag.Add(allowname, allowcol);
-                    amountcols.Add(allowcol);
+                }
+                if (fpsalary.Sheets[0].ColumnCount > start)
+                {
+                    fpsalary.Sheets[0].ColumnHeader.Cells[0, start].Text = caption;
+                    fpsalary.Sheets[0].ColumnHeader.Cells[0, start].HorizontalAlign = HorizontalAlign.Center;
+                    fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(0, start, 1, fpsalary.Sheets[0].ColumnCount - start);
                 }
             }
-            if (fpsalary.Sheets[0].ColumnCount > allowstart)
-            {
-                fpsalary.Sheets[0].ColumnHeader.Cells[0, allowstart].Text = "Earnings";
-                fpsalary.Sheets[0].ColumnHeader.Cells[0, allowstart].HorizontalAlign = HorizontalAlign.Center;
-                fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(0, allowstart, 1, fpsalary.Sheets[0].ColumnCount - allowstart);
-            }
+            System.Collections.Hashtable itemcolhdrtag = new System.Collections.Hashtable();
+            itemcolumns(cblallowance, allowdesc, itemcolhdrtag, "Earnings");
             fpsalary.Sheets[0].ColumnCount++;
             int colgrosspay = fpsalary.Sheets[0].ColumnCount - 1;
             fpsalary.Sheets[0].ColumnHeader.Cells[0, colgrosspay].Text = "Gross Pay";
             fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(0, colgrosspay, 2, 1);
             amountcols.Add(colgrosspay);
-
             System.Collections.Hashtable dedcolhdrtag = new System.Collections.Hashtable();
-            int deducstart = fpsalary.Sheets[0].ColumnCount;
-            for (int i = 0; i < cbldeduction.Items.Count; i++)
-            {
-                string deducname = cbldeduction.Items[i].Text;
-                if (cbldeduction.Items[i].Selected == true && !dedcolhdrtag.ContainsKey(deducname))
-                {
-                    fpsalary.Sheets[0].ColumnCount++;
-                    int deduccol = fpsalary.Sheets[0].ColumnCount - 1;
-                    string deduchead = deducname;
-                    if (cbAllowdeduc.Checked && deducdesc.ContainsKey(deducname) && System.Convert.ToString(deducdesc[deducname]).Trim() != "")
-                    {
-                        deduchead = System.Convert.ToString(deducdesc[deducname]);
-                    }
-                    fpsalary.Sheets[0].ColumnHeader.Cells[1, deduccol].Text = deduchead;
-                    fpsalary.Sheets[0].ColumnHeader.Cells[1, deduccol].HorizontalAlign = HorizontalAlign.Center;
-                    dedcolhdrtag.Add(deducname, deduccol);
-                    amountcols.Add(deduccol);
-                }
-            }
-            if (fpsalary.Sheets[0].ColumnCount > deducstart)
-            {
-                fpsalary.Sheets[0].ColumnHeader.Cells[0, deducstart].Text = "Deductions";
-                fpsalary.Sheets[0].ColumnHeader.Cells[0, deducstart].HorizontalAlign = HorizontalAlign.Center;
-                fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(0, deducstart, 1, fpsalary.Sheets[0].ColumnCount - deducstart);
-            }
+            itemcolumns(cbldeduction, deducdesc, dedcolhdrtag, "Deductions");
             fpsalary.Sheets[0].ColumnCount = fpsalary.Sheets[0].ColumnCount + 6;
             int coltotded = fpsalary.Sheets[0].ColumnCount - 6;
             int colnet = fpsalary.Sheets[0].ColumnCount - 5;
@@ -274,63 +255,39 @@ public partial class salary1 : System.Web.UI.Page
             sqlParams.Add(new SqlParameter("@frommonyear", periodfrom.Month + "/" + periodfrom.Year));
             sqlParams.Add(new SqlParameter("@tomonyear", periodto.Month + "/" + periodto.Year));
             string paysql = " SELECT monthlypay.*,dept_acronym,staff_name,bankaccount,pfnumber,UAN_No,isnull(staffmaster.bank_name,'') as bank_name,CONVERT(VARCHAR(10),staffmaster.join_date,103) as joindate,desig_master.desig_acronym,hrdept_master.dept_name as deptname,desig_master.desig_name as designame,staffmaster.resign from monthlypay,desig_master,stafftrans,staffmaster,hrdept_master Where hrdept_master.dept_code=stafftrans.dept_code and stafftrans.staff_code=monthlypay.staff_code and stafftrans.latestrec=1 and desig_master.desig_code=stafftrans.desig_code and monthlypay.PayYear=@payyear and monthlypay.PayMonth=@paymonth and monthlypay.college_code=@collegecode and desig_master.collegecode=@collegecode and staffmaster.staff_code=monthlypay.staff_code and ((staffmaster.resign=0 or staffmaster.settled=0) or(staffmaster.resign=1 and staffmaster.relieve_date>=@enddate) or (staffmaster.resign=1 and staffmaster.relieve_date between @startdate and @enddate))  ";
-            string filter = "";
-            if (tbseattype.Text != "---Select---")
+            // The ticked items of a list as the parameters "@name0,@name1,...".
+            string inlist(CheckBoxList cbl, string name)
             {
-                for (int i = 0; i < cbldepttype.Items.Count; i++)
+                string list = "";
+                for (int i = 0; i < cbl.Items.Count; i++)
                 {
-                    if (cbldepttype.Items[i].Selected == true)
+                    if (cbl.Items[i].Selected == true)
                     {
-                        sqlParams.Add(new SqlParameter("@dept" + i, cbldepttype.Items[i].Value.ToString()));
-                        filter = filter + (filter == "" ? "" : ",") + "@dept" + i;
+                        sqlParams.Add(new SqlParameter(name + i, cbl.Items[i].Value.ToString()));
+                        list = list + (list == "" ? "" : ",") + name + i;
                     }
                 }
-                if (filter != "")
-                {
-                    paysql = paysql + " and hrdept_master.dept_code in(" + filter + ")";
-                }
+                return list;
             }
-            filter = "";
-            for (int i = 0; i < cbl_Designation.Items.Count; i++)
+            string filter = tbseattype.Text != "---Select---" ? inlist(cbldepttype, "@dept") : "";
+            if (filter != "")
             {
-                if (cbl_Designation.Items[i].Selected == true)
-                {
-                    sqlParams.Add(new SqlParameter("@desig" + i, cbl_Designation.Items[i].Value.ToString()));
-                    filter = filter + (filter == "" ? "" : ",") + "@desig" + i;
-                }
+                paysql = paysql + " and hrdept_master.dept_code in(" + filter + ")";
             }
+            filter = inlist(cbl_Designation, "@desig");
             if (filter != "")
             {
                 paysql = paysql + " and desig_master.desig_code in(" + filter + ")";
             }
-            filter = "";
-            for (int i = 0; i < cblstafftype.Items.Count; i++)
-            {
-                if (cblstafftype.Items[i].Selected == true)
-                {
-                    sqlParams.Add(new SqlParameter("@stftype" + i, cblstafftype.Items[i].Value.ToString()));
-                    filter = filter + (filter == "" ? "" : ",") + "@stftype" + i;
-                }
-            }
+            filter = inlist(cblstafftype, "@stftype");
             if (filter != "")
             {
                 paysql = paysql + " and stafftrans.stftype in(" + filter + ")";
             }
-            filter = "";
-            if (tbblood.Text != "---Select---")
+            filter = tbblood.Text != "---Select---" ? inlist(cblcategory, "@category") : "";
+            if (filter != "")
             {
-                for (int i = 0; i < cblcategory.Items.Count; i++)
-                {
-                    if (cblcategory.Items[i].Selected == true)
-                    {
-                        sqlParams.Add(new SqlParameter("@category" + i, cblcategory.Items[i].Value.ToString()));
-                        filter = filter + (filter == "" ? "" : ",") + "@category" + i;
-                    }
-                }
-                if (filter != "")
-                {
-                    paysql = paysql + " and stafftrans.category_code in (" + filter + ")";
-                }
+                paysql = paysql + " and stafftrans.category_code in (" + filter + ")";
             }
             if (ddlpfcategory.SelectedItem.Text != "All")
             {

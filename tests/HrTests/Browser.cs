@@ -17,6 +17,29 @@ public sealed class Browser(string url)
 
     public Task Get(string path) => Send(new HttpRequestMessage(HttpMethod.Get, path));
 
+    // Signs in on the sign-in stand-in with the given fields (collegecode, usercode, ...), then opens the page.
+    public static async Task<Browser> SignIn(string url, string page, params (string name, string value)[] fields)
+    {
+        var b = new Browser(url);
+        await b.Get("Default.aspx");
+        await b.Post("btnLogin", fields);
+        await b.Get(page);
+        return b;
+    }
+
+    // GO on the salary page in "Format 3" for one department and one category, ticked by their values.
+    public async Task GoFormat3(string dept, string category, string month, string year, params (string name, string value)[] fields)
+    {
+        await PostBack("ddlreport", ("ddlreport", "Format 3"));
+        foreach (var value in new[] { dept, category })
+            ((IHtmlInputElement)Doc.QuerySelector($"input[type=checkbox][value='{value}']")!).IsChecked = true;
+        await Post("btngo", [("cblmonth", month), ("ddlyear2", year), ("tbseattype", "Department(1)"), ("tbblood", "Category(1)"), .. fields]);
+    }
+
+    // The rows of the grid with the given ID, each as its cells' texts (a text box's value) joined by "|".
+    public List<string> Rows(string grid) => Doc.QuerySelectorAll($"#ctl00_MainContent_{grid} tr").Select(r => string.Join("|", r.Children.Select(c =>
+        c.QuerySelector("input[type=text]") is IHtmlInputElement i ? i.Value.Trim() : c.TextContent.Trim()))).ToList();
+
     // Submits the form with the given fields set (a checkbox takes "on" or ""), through the named button if any.
     public Task Post(string? button, params (string name, string value)[] fields)
     {

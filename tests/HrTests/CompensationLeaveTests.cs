@@ -11,10 +11,7 @@ public class CompensationLeaveTests(Stack stack)
     // Signed in, with only college 61 ticked and only the Lecturers (CL01, CL02) among its staff.
     async Task<Browser> OpenForLecturers()
     {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin");
-        await b.Get("HRMOD/CompensationLeaveSetting.aspx");
+        var b = await Browser.SignIn(stack.Url, "HRMOD/CompensationLeaveSetting.aspx");
         foreach (var c in b.Doc.QuerySelectorAll<IHtmlInputElement>("input[name*='$cbl_clg$']"))
             c.IsChecked = c.Value == "61";
         await b.PostBack("cbl_clg$0");
@@ -23,9 +20,6 @@ public class CompensationLeaveTests(Stack stack)
         return b;
     }
 
-    static List<string> Rows(Browser b) => b.Doc.QuerySelectorAll("#ctl00_MainContent_FpSpread tr")
-        .Select(r => string.Join("|", r.Children.Select(c => c.TextContent.Trim()))).ToList();
-
     static string Alert(Browser b) => b.Doc.GetElementById("ctl00_MainContent_lblAlertMsg")!.TextContent;
 
     [Fact]
@@ -33,7 +27,7 @@ public class CompensationLeaveTests(Stack stack)
     {
         var b = await OpenForLecturers();
         await b.Post("btn_go", ("txtfrom", "01/03/2024"), ("txtto", "10/03/2024"));
-        var rows = Rows(b);
+        var rows = b.Rows("FpSpread");
         Assert.Equal(4, rows.Count); // header, select-all row, CL01, CL02
         Assert.Equal("1||CL01|Arun K|Physics|Lecturer|05/03/2024", rows[2]);
         Assert.Equal("2||CL02|Banu S|Physics|Lecturer|", rows[3]);
@@ -50,8 +44,8 @@ public class CompensationLeaveTests(Stack stack)
         // A new visit reads the day back from staff_attnd as the salary page does: a 'comp' leave code in the cell.
         var again = await OpenForLecturers();
         await again.Post("btn_go", ("txtfrom", "15/03/2024"), ("txtto", "31/03/2024"));
-        Assert.EndsWith("|CL01|Arun K|Physics|Lecturer|20/03/2024", Rows(again)[2]);
-        Assert.EndsWith("|CL02|Banu S|Physics|Lecturer|20/03/2024", Rows(again)[3]);
+        Assert.EndsWith("|CL01|Arun K|Physics|Lecturer|20/03/2024", again.Rows("FpSpread")[2]);
+        Assert.EndsWith("|CL02|Banu S|Physics|Lecturer|20/03/2024", again.Rows("FpSpread")[3]);
     }
 
     [Fact]

@@ -9,10 +9,7 @@ public class ExportPrintTests(Stack stack)
 {
     async Task<Browser> Statement()
     {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin");
-        await b.Get("HRMOD/salary1.aspx");
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx");
         await b.PostBack("cbldepttype$0", ("cbldepttype$0", "on"));
         await b.PostBack("cblcategory$0", ("cblcategory$0", "on"));
         await b.Post("btngo", ("cblmonth", "5"), ("ddlyear2", "2024"), ("ddlreport", "Format 1"));

@@ -58,9 +58,7 @@ public class PdfJobsTests(Stack stack)
         var b = await Statement("Format 1");
         await Upload(b, "seal.txt", "hello"u8.ToArray());
         Assert.Equal("File Format InCorrect!", b.Doc.QuerySelector("[id$=lblnorec]")!.TextContent);
-        var root = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "run.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'))!;
-        await Upload(b, "seal.jpg", File.ReadAllBytes(Path.Combine(root, "web/images/down.jpeg")));
+        await Upload(b, "seal.jpg", File.ReadAllBytes(Path.Combine(stack.Root, "web/images/down.jpeg")));
         Assert.Null(b.Doc.QuerySelector("[id$=lblnorec]"));
         await b.Post("btnpayslip", ("fpsalary$r1c1", "on"));
         Assert.Contains("Kavitha S", PdfText(b.Body));
@@ -70,10 +68,7 @@ public class PdfJobsTests(Stack stack)
     // Signs in to college 2 and shows the statement of March 2021 in the given format.
     async Task<Browser> Statement(string format)
     {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin", ("collegecode", "2"));
-        await b.Get("HRMOD/salary1.aspx");
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", "2"));
         await b.PostBack("cbldepttype$0", ("cbldepttype$0", "on"));
         await b.PostBack("cblcategory$0", ("cblcategory$0", "on"));
         if (format != "Format 1") await b.PostBack("ddlreport", ("ddlreport", format));

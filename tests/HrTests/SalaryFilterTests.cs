@@ -9,14 +9,8 @@ namespace HrTests;
 [Collection("stack")]
 public class SalaryFilterTests(Stack stack)
 {
-    async Task<Browser> Open(string user = "41", string single = "True", string group = "", string college = "41")
-    {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin", ("collegecode", college), ("usercode", user), ("single_user", single), ("group_code", group));
-        await b.Get("HRMOD/salary1.aspx");
-        return b;
-    }
+    Task<Browser> Open(string user = "41", string single = "True", string group = "", string college = "41") => Browser.SignIn(stack.Url,
+        "HRMOD/salary1.aspx", ("collegecode", college), ("usercode", user), ("single_user", single), ("group_code", group));
 
     // A link button posts back with its name in __EVENTTARGET.
     static Task Link(Browser b, string id) => b.Post(null, ("__EVENTTARGET", "ctl00$MainContent$" + id), ("__EVENTARGUMENT", ""));

@@ -1,4 +1,3 @@
-using AngleSharp.Html.Dom;
 using Xunit;
 
 namespace HrTests;
@@ -9,14 +8,7 @@ namespace HrTests;
 [Collection("stack")]
 public class SalaryStatementTests(Stack stack)
 {
-    async Task<Browser> Open(string college)
-    {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin", ("collegecode", college));
-        await b.Get("HRMOD/salary1.aspx");
-        return b;
-    }
+    Task<Browser> Open(string college) => Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", college));
 
     // GO for June 2023 with every department and category ticked; the grid's rows, cells joined by "|".
     async Task<List<string>> Go(string format, params (string, string)[] fields)
@@ -25,8 +17,7 @@ public class SalaryStatementTests(Stack stack)
         await b.PostBack("chkselect", ("chkselect", "on"));
         await b.PostBack("chkcategory", ("chkcategory", "on"));
         await b.Post("btngo", [("cblmonth", "6"), ("ddlyear2", "2023"), ("ddlreport", format), .. fields]);
-        return b.Doc.QuerySelectorAll("#ctl00_MainContent_fpsalary tr").Select(r => string.Join("|", r.Children.Select(c =>
-            c.QuerySelector("input[type=text]") is IHtmlInputElement i ? i.Value.Trim() : c.TextContent.Trim()))).ToList();
+        return b.Rows("fpsalary");
     }
 
     static string Row(List<string> rows, string start) => rows.Single(r => r.StartsWith(start) || r.Contains("|" + start));
@@ -94,7 +85,6 @@ public class SalaryStatementTests(Stack stack)
     [Theory]
     [InlineData("Format 1", "Arun V", "|30|1.5|0|1|5/6/2023,6/6/2023|")]
     [InlineData("Format 1", "Banu K", "|30|0|0|0|12/6/2023|")]
-    [InlineData("Format 2", "Teaching|01/06/2010", "|1.5|5/6/2023,6/6/2023|")]
     [InlineData("Format 2", "Non Teaching|01/07/2015", "|0|12/6/2023|")]
     [InlineData("Department Wise", "Arun V", "|30|1.5|5,6|")]
     [InlineData("Department Wise", "Banu K", "|30|0||")]

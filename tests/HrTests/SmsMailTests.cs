@@ -1,5 +1,4 @@
 using System.Text.Json;
-using AngleSharp.Html.Dom;
 using Xunit;
 
 namespace HrTests;
@@ -11,15 +10,8 @@ public class SmsMailTests(Stack stack)
     [Fact]
     public async Task SendGivesEachTickedStaffTheNetSalarySmsAndAMailWithThePaySlip()
     {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin", ("collegecode", "91"));
-        await b.Get("HRMOD/salary1.aspx");
-        await b.PostBack("ddlreport", ("ddlreport", "Format 3"));
-        foreach (var value in new[] { "SMD1", "SMC1" }) // Chemistry, Regular
-            ((IHtmlInputElement)b.Doc.QuerySelector($"input[type=checkbox][value='{value}']")!).IsChecked = true;
-        await b.Post("btngo", ("cblmonth", "11"), ("ddlyear2", "2019"), ("tbseattype", "Department(1)"), ("tbblood", "Category(1)"),
-            ("chksms", "on"), ("chkEmail", "on"));
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", "91"));
+        await b.GoFormat3("SMD1", "SMC1", "11", "2019", ("chksms", "on"), ("chkEmail", "on")); // Chemistry, Regular
         await b.Post("btnsendsms", ("fpsalary$r2c1", "on"), ("fpsalary$r4c1", "on")); // Kavya S, Mohan V
 
         Assert.Equal("SMS and Mail has been Sent Successfully!", b.Doc.GetElementById("ctl00_MainContent_lblsavealert")!.TextContent.Trim());

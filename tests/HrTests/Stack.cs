@@ -11,19 +11,18 @@ namespace HrTests;
 // and the mail server, which keeps each mail as a file in MailDir/new.
 public sealed class Stack : IDisposable
 {
-    public readonly string Url, SmsUrl, MailDir = Path.Combine(Directory.CreateTempSubdirectory().FullName, "mail");
+    public readonly string Url, SmsUrl, Root = AppContext.BaseDirectory, MailDir = Path.Combine(Directory.CreateTempSubdirectory().FullName, "mail");
     readonly Process run;
 
     public Stack()
     {
-        var root = AppContext.BaseDirectory;
-        while (!File.Exists(Path.Combine(root, "run.sh"))) root = Path.GetDirectoryName(root.TrimEnd('/'))!;
+        while (!File.Exists(Path.Combine(Root, "run.sh"))) Root = Path.GetDirectoryName(Root.TrimEnd('/'))!;
         var ports = Enumerable.Range(0, 5).Select(_ => new TcpListener(IPAddress.Loopback, 0)).ToList();
         ports.ForEach(l => l.Start());
         var p = ports.Select(l => ((IPEndPoint)l.LocalEndpoint).Port).ToList();
         ports.ForEach(l => l.Stop());
-        var data = Directory.GetFiles(Path.Combine(root, "tests/HrTests"), "data*.sql").Order(StringComparer.Ordinal);
-        var start = new ProcessStartInfo("bash", ["run.sh", "serve", .. data]) { WorkingDirectory = root };
+        var data = Directory.GetFiles(Path.Combine(Root, "tests/HrTests"), "data*.sql").Order(StringComparer.Ordinal);
+        var start = new ProcessStartInfo("bash", ["run.sh", "serve", .. data]) { WorkingDirectory = Root };
         start.Environment["HTTP_PORT"] = p[0].ToString();
         start.Environment["FCGI_PORT"] = p[1].ToString();
         start.Environment["DB_PORT"] = p[2].ToString();

@@ -9,10 +9,7 @@ public class StaffManualAttndTests(Stack stack)
 {
     async Task<Browser> June2024(params (string name, string value)[] fields)
     {
-        var b = new Browser(stack.Url);
-        await b.Get("Default.aspx");
-        await b.Post("btnLogin", ("collegecode", "51"));
-        await b.Get("HRMOD/Staff_ManualAttnd.aspx");
+        var b = await Browser.SignIn(stack.Url, "HRMOD/Staff_ManualAttnd.aspx", ("collegecode", "51"));
         await b.PostBack("ddlyear", ("ddlyear", "2024"));
         await b.PostBack("ddlmon", ("ddlmon", "6"));
         await b.Post("btn_go", fields);
@@ -45,13 +42,9 @@ public class StaffManualAttndTests(Stack stack)
         Assert.Equal("A-A", Cell(b, 2, 15));
 
         await b.Get("HRMOD/salary1.aspx");
-        await b.PostBack("ddlreport", ("ddlreport", "Format 3"));
-        foreach (var value in new[] { "MAD1", "MAC1" })
-            ((IHtmlInputElement)b.Doc.QuerySelector($"input[type=checkbox][value='{value}']")!).IsChecked = true;
-        await b.Post("btngo", ("cblmonth", "6"), ("ddlyear2", "2024"), ("tbseattype", "Department(1)"), ("tbblood", "Category(1)"));
+        await b.GoFormat3("MAD1", "MAC1", "6", "2024");
         // Sita's second row: Department, Desig Acronym, PF Number, UAN No, LOP Date(s).
-        Assert.Contains("Nursing|NRS|PF512|U512|12/6/2024", b.Doc.QuerySelectorAll("#ctl00_MainContent_fpsalary tr")
-            .Select(r => string.Join("|", r.Children.Select(c => c.TextContent.Trim()))));
+        Assert.Contains("Nursing|NRS|PF512|U512|12/6/2024", b.Rows("fpsalary"));
     }
 
     [Fact]
