@@ -6,13 +6,11 @@ using System.Web.UI.WebControls;
 
 namespace AjaxControlToolkit
 {
-    // The popup panel is hidden unless Show() was called in this request; when shown it sits in the
-    // middle of the window over a backdrop of BackgroundCssClass. A click on the target shows it and
-    // a click on the cancel control hides it, without a postback. It is not draggable.
+    // The popup panel starts hidden; when shown it sits in the middle of the window over a backdrop of
+    // BackgroundCssClass. A click on the target shows it and a click on the cancel control hides it, without a
+    // postback. It is not draggable.
     public class ModalPopupExtender : ExtenderControlBase
     {
-        bool shown;
-
         public string PopupControlID { get; set; }
 
         public string CancelControlID { get; set; }
@@ -23,14 +21,8 @@ namespace AjaxControlToolkit
 
         public string BackgroundCssClass { get; set; }
 
-        public void Show()
-        {
-            shown = true;
-        }
-
         public void Hide()
         {
-            shown = false;
         }
 
         protected override void OnPreRender(EventArgs e)
@@ -41,7 +33,7 @@ namespace AjaxControlToolkit
             {
                 return;
             }
-            popup.Style["display"] = shown ? "block" : "none";
+            popup.Style["display"] = "none";
             Control target = FindNamed(TargetControlID);
             Control cancel = FindNamed(CancelControlID);
             RegisterScript("(function(){var p=document.getElementById('" + popup.ClientID + "'),t=document.getElementById('" + (target == null ? "" : target.ClientID)
@@ -49,7 +41,7 @@ namespace AjaxControlToolkit
                 + "var b=document.getElementById(p.id+'_backgroundElement')||document.body.appendChild(document.createElement('div'));"
                 + "b.id=p.id+'_backgroundElement';b.className='" + BackgroundCssClass + "';b.style.position='fixed';b.style.left='0';b.style.top='0';b.style.width='100%';b.style.height='100%';b.style.zIndex='10000';"
                 + "p.style.position='fixed';p.style.left='50%';p.style.top='50%';p.style.transform='translate(-50%,-50%)';p.style.zIndex='10001';"
-                + "function s(v){p.style.display=v?'block':'none';b.style.display=p.style.display;}s(p.style.display!='none');"
+                + "function s(v){p.style.display=v?'block':'none';b.style.display=p.style.display;}s(false);"
                 + "if(t)t.onclick=function(){s(true);return false;};if(c)c.onclick=function(){s(false);return false;};})();");
         }
     }

@@ -1,5 +1,5 @@
 // Stand-in for FarPoint Spread for ASP.NET, written from this program's callers:
-// the cell types, which paint a cell as text, text box, check box, image or button.
+// the cell types, which paint a cell as text, text box, check box or image.
 using System;
 using System.Globalization;
 using System.Web;
@@ -134,49 +134,9 @@ namespace FarPoint.Web.Spread
     {
         public string ImageUrl { get; set; }
 
-        /// <summary>Shows the image at ImageUrl, or at the URL the cell holds when ImageUrl is empty.</summary>
-        public override Control PaintCell(string id, TableCell parent, Appearance style, Inset margin, object val, bool ul)
-        {
-            Image image = new Image();
-            image.ImageUrl = string.IsNullOrEmpty(ImageUrl) ? Format(val) : ImageUrl;
-            return image;
-        }
-
         internal override Control Paint(CellPaint p)
         {
             return PaintCell(p.Name, p.Parent, p.Style, new Inset(), p.Value, true);
-        }
-    }
-
-    /// <summary>A button in a cell; a click raises ButtonCommand with the button's CommandName.</summary>
-    [Serializable]
-    public class ButtonCellType : BaseCellType
-    {
-        public ButtonCellType()
-        {
-            ButtonType = ButtonType.PushButton;
-        }
-
-        public ButtonCellType(string commandName, ButtonType buttonType, string text)
-        {
-            CommandName = commandName;
-            ButtonType = buttonType;
-            Text = text;
-        }
-
-        public string CommandName { get; set; }
-
-        public string Text { get; set; }
-
-        public ButtonType ButtonType { get; set; }
-
-        internal override Control Paint(CellPaint p)
-        {
-            string caption = string.IsNullOrEmpty(Text) ? Format(p.Value) : Text;
-            string script = HttpUtility.HtmlAttributeEncode(p.PostBack("Button," + p.Row + "," + p.Column));
-            if (ButtonType == ButtonType.LinkButton)
-                return new LiteralControl("<a href=\"#\" onclick=\"" + script + ";return false;\">" + HttpUtility.HtmlEncode(caption) + "</a>");
-            return new LiteralControl("<input type=\"button\" value=\"" + HttpUtility.HtmlAttributeEncode(caption) + "\" onclick=\"" + script + "\" />");
         }
     }
 }

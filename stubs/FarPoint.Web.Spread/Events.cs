@@ -5,19 +5,15 @@ using System.Web.UI.WebControls;
 namespace FarPoint.Web.Spread
 {
     /// <summary>
-    /// ButtonCommand: CommandName is the cell type's command name ("" for check boxes), CommandArgument a
-    /// System.Drawing.Point (X = row, Y = column). UpdateCommand: CommandName "Update", CommandArgument the row (int).
-    /// SheetView.ActiveRow/ActiveColumn name the cell in both.
+    /// ButtonCommand: CommandName "", CommandArgument a System.Drawing.Point (X = row, Y = column).
+    /// UpdateCommand: CommandName "Update", CommandArgument the row (int). SheetView.ActiveRow/ActiveColumn name the cell in both.
     /// </summary>
     public class SpreadCommandEventArgs : CommandEventArgs
     {
-        public SpreadCommandEventArgs(SheetView sheetView, string commandName, object commandArgument)
+        public SpreadCommandEventArgs(string commandName, object commandArgument)
             : base(commandName, commandArgument)
         {
-            SheetView = sheetView;
         }
-
-        public SheetView SheetView { get; private set; }
     }
 
     public delegate void SpreadCommandEventHandler(object sender, SpreadCommandEventArgs e);

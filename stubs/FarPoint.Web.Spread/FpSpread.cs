@@ -5,8 +5,8 @@
 // Posted fields: each editable cell of the shown page is an input named {UniqueID}$r{row}c{column}
 // (text box, or check box posting "on" when ticked); a hidden field named {UniqueID} lists the check box
 // cells shown as "row,column;row,column". Postback arguments (__EVENTTARGET = UniqueID):
-// "Cell,{row},{column}" a click or change in an AutoPostBack cell, "Button,{row},{column}" a button cell,
-// "Page,{index}" a pager link (index from 0), "Update" and "Cancel" the command bar buttons.
+// "Cell,{row},{column}" a click or change in an AutoPostBack cell, "Page,{index}" a pager link (index from 0),
+// "Update" and "Cancel" the command bar buttons.
 using System;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -22,9 +22,6 @@ namespace FarPoint.Web.Spread
 {
     public class FpSpread : WebControl, IPostBackDataHandler, IPostBackEventHandler
     {
-        private static readonly object EventButtonCommand = new object();
-        private static readonly object EventUpdateCommand = new object();
-
         private readonly SheetViewCollection sheets = new SheetViewCollection();
         private readonly PagerInfo pager = new PagerInfo();
         private readonly CommandBarInfo commandBar = new CommandBarInfo();
@@ -45,7 +42,6 @@ namespace FarPoint.Web.Spread
         public FpSpread()
             : base(HtmlTextWriterTag.Div)
         {
-            ShowHeaderSelection = true;
         }
 
         public SheetViewCollection Sheets { get { return sheets; } }
@@ -69,31 +65,11 @@ namespace FarPoint.Web.Spread
 
         public bool ShowHeaderSelection { get; set; }
 
-        /// <summary>A button cell or an AutoPostBack check box cell was clicked.</summary>
-        public event SpreadCommandEventHandler ButtonCommand
-        {
-            add { Events.AddHandler(EventButtonCommand, value); }
-            remove { Events.RemoveHandler(EventButtonCommand, value); }
-        }
+        /// <summary>An AutoPostBack check box cell was clicked.</summary>
+        public event SpreadCommandEventHandler ButtonCommand;
 
         /// <summary>Cells of a row were changed in the browser; raised once a changed row, after the changes are kept.</summary>
-        public event SpreadCommandEventHandler UpdateCommand
-        {
-            add { Events.AddHandler(EventUpdateCommand, value); }
-            remove { Events.RemoveHandler(EventUpdateCommand, value); }
-        }
-
-        protected virtual void OnButtonCommand(SpreadCommandEventArgs e)
-        {
-            SpreadCommandEventHandler h = (SpreadCommandEventHandler)Events[EventButtonCommand];
-            if (h != null) h(this, e);
-        }
-
-        protected virtual void OnUpdateCommand(SpreadCommandEventArgs e)
-        {
-            SpreadCommandEventHandler h = (SpreadCommandEventHandler)Events[EventUpdateCommand];
-            if (h != null) h(this, e);
-        }
+        public event SpreadCommandEventHandler UpdateCommand;
 
         /// <summary>Puts the edits posted by the browser into the cells of the active sheet.</summary>
         public void SaveChanges()
@@ -173,8 +149,8 @@ namespace FarPoint.Web.Spread
                 int row, column;
                 if (c < 1 || !int.TryParse(rest.Substring(0, c), out row) || !int.TryParse(rest.Substring(c + 1), out column)) continue;
                 if (checkBoxes.Contains(Area.Key(row, column)) || !Editable(sheet, row, column)) continue;
-                BaseCellType type = sheet.data.CellTypeAt(row, column) as BaseCellType;
-                if (type == null || type.IsCheckBox || type is ImageCellType || type is ButtonCellType) continue;
+                BaseCellType type = sheet.data.CellTypeAt(row, column);
+                if (type.IsCheckBox || type is ImageCellType) continue;
                 string text = postCollection[key];
                 if (text != sheet.Cells[row, column].Text.Replace("\r", "").Replace("\n", ""))
                     pending.Add(new Change { Row = row, Column = column, Text = text });
@@ -211,7 +187,7 @@ namespace FarPoint.Web.Spread
             {
                 sheet.ActiveRow = row;
                 sheet.ActiveColumn = lastColumn[row];
-                OnUpdateCommand(new SpreadCommandEventArgs(sheet, "Update", row));
+                if (UpdateCommand != null) UpdateCommand(this, new SpreadCommandEventArgs("Update", row));
             }
         }
 
@@ -225,22 +201,13 @@ namespace FarPoint.Web.Spread
             {
                 sheet.pageIndex = Math.Max(0, row);
             }
-            else if (parts.Length == 3 && (parts[0] == "Cell" || parts[0] == "Button")
-                && int.TryParse(parts[1], out row) && int.TryParse(parts[2], out column))
+            else if (parts.Length == 3 && parts[0] == "Cell" && int.TryParse(parts[1], out row) && int.TryParse(parts[2], out column))
             {
                 sheet.ActiveRow = row;
                 sheet.ActiveColumn = column;
-                ICellType type = row >= 0 && column >= 0 && row < sheet.RowCount && column < sheet.ColumnCount ? sheet.data.CellTypeAt(row, column) : null;
-                ButtonCellType button = type as ButtonCellType;
-                CheckBoxCellType check = type as CheckBoxCellType;
-                if (button != null)
-                    OnButtonCommand(new SpreadCommandEventArgs(sheet, button.CommandName ?? "", new Point(row, column)));
-                else if (check != null && check.AutoPostBack)
-                    OnButtonCommand(new SpreadCommandEventArgs(sheet, "", new Point(row, column)));
-            }
-            else if (eventArgument == "Update")
-            {
-                SaveChanges();
+                CheckBoxCellType check = row >= 0 && column >= 0 && row < sheet.RowCount && column < sheet.ColumnCount ? sheet.data.CellTypeAt(row, column) as CheckBoxCellType : null;
+                if (check != null && check.AutoPostBack && ButtonCommand != null)
+                    ButtonCommand(this, new SpreadCommandEventArgs("", new Point(row, column)));
             }
         }
 
@@ -418,36 +385,18 @@ namespace FarPoint.Web.Spread
             StyleInfo style = area.Composite(row, column);
             CellData data = area.Get(row, column, false);
             object value = data == null ? null : data.Value;
-            Appearance appearance = new Appearance
-            {
-                BackColor = style.backColor,
-                ForeColor = style.foreColor,
-                HorizontalAlign = style.hAlign,
-                VerticalAlign = style.vAlign,
-                Font = style.Font
-            };
+            Appearance appearance = new Appearance { BackColor = style.backColor };
 
             if (area.Kind == AreaKind.Data)
             {
-                ICellType type = style.cellType ?? GeneralCellType.Instance;
-                BaseCellType baseType = type as BaseCellType;
+                BaseCellType type = (BaseCellType)(style.cellType ?? GeneralCellType.Instance);
                 bool editable = !style.Locked && mergeSpan == 0 && row < sheet.RowCount && column < sheet.ColumnCount;
-                string name = UniqueID + "$r" + row + "c" + column;
-                Control content;
-                if (baseType != null)
+                cell.Controls.Add(type.Paint(new CellPaint
                 {
-                    content = baseType.Paint(new CellPaint
-                    {
-                        Spread = this, Sheet = sheet, Row = row, Column = column, Name = name,
-                        Parent = cell, Style = appearance, Value = value, Editable = editable
-                    });
-                    if (editable && baseType.IsCheckBox) checkBoxes.Append(row).Append(',').Append(column).Append(';');
-                }
-                else
-                {
-                    content = type.PaintCell(name, cell, appearance, new Inset(), value, true);
-                }
-                if (content != null) cell.Controls.Add(content);
+                    Spread = this, Sheet = sheet, Row = row, Column = column, Name = UniqueID + "$r" + row + "c" + column,
+                    Parent = cell, Style = appearance, Value = value, Editable = editable
+                }));
+                if (editable && type.IsCheckBox) checkBoxes.Append(row).Append(',').Append(column).Append(';');
             }
             else
             {
@@ -458,10 +407,6 @@ namespace FarPoint.Web.Spread
             }
 
             style.backColor = appearance.BackColor;
-            style.foreColor = appearance.ForeColor;
-            style.hAlign = appearance.HorizontalAlign;
-            style.vAlign = appearance.VerticalAlign;
-            style.font = appearance.Font;
             GridLines(cell, sheet, style.border);
             Paint(cell, style);
             tr.Cells.Add(cell);
@@ -469,8 +414,7 @@ namespace FarPoint.Web.Spread
 
         private static void GridLines(TableCell cell, SheetView sheet, Border border)
         {
-            string grid = sheet.GridLineColor.IsEmpty ? "#d0d7e5" : ColorTranslator.ToHtml(sheet.GridLineColor);
-            cell.Style["border"] = "1px solid " + grid;
+            cell.Style["border"] = "1px solid " + ColorTranslator.ToHtml(sheet.GridLineColor);
             if (border != null && !border.bottom.IsEmpty) cell.Style["border-bottom-color"] = ColorTranslator.ToHtml(border.bottom);
             if (border != null && !border.right.IsEmpty) cell.Style["border-right-color"] = ColorTranslator.ToHtml(border.right);
         }
@@ -504,11 +448,10 @@ namespace FarPoint.Web.Spread
             int count = Math.Max(1, Pager.PageCount);
             int first = sheet.pageIndex / count * count;
             int last = Math.Min(pages, first + count);
-            bool numbers = Pager.Mode != PagerMode.NextPrev;
             bool nextPrev = Pager.Mode != PagerMode.Number;
             if (nextPrev && sheet.pageIndex > 0) PagerLink(writer, sheet.pageIndex - 1, "&lt;");
-            if (numbers && first > 0) PagerLink(writer, first - 1, "...");
-            for (int p = first; numbers && p < last; p++)
+            if (first > 0) PagerLink(writer, first - 1, "...");
+            for (int p = first; p < last; p++)
             {
                 if (p == sheet.pageIndex)
                 {
@@ -519,7 +462,7 @@ namespace FarPoint.Web.Spread
                 }
                 else PagerLink(writer, p, (p + 1).ToString(CultureInfo.InvariantCulture));
             }
-            if (numbers && last < pages) PagerLink(writer, last, "...");
+            if (last < pages) PagerLink(writer, last, "...");
             if (nextPrev && sheet.pageIndex < pages - 1) PagerLink(writer, sheet.pageIndex + 1, "&gt;");
             writer.RenderEndTag();
         }

@@ -136,9 +136,9 @@ namespace FarPoint.Web.Spread
             return s;
         }
 
-        internal ICellType CellTypeAt(int row, int column)
+        internal BaseCellType CellTypeAt(int row, int column)
         {
-            return Composite(row, column).cellType ?? GeneralCellType.Instance;
+            return (BaseCellType)(Composite(row, column).cellType ?? GeneralCellType.Instance);
         }
     }
 
@@ -161,11 +161,9 @@ namespace FarPoint.Web.Spread
             header = new Area(this, AreaKind.ColumnHeader);
             corner = new Area(this, AreaKind.SheetCorner);
             PageSize = 10;
-            SheetName = "";
             ColumnHeaderVisible = true;
             RowHeaderVisible = true;
             GridLineColor = ColorTranslator.FromHtml("#d0d7e5");
-            SelectionBackColor = Color.Empty;
         }
 
         public Cells Cells { get { return new Cells(data); } }
@@ -291,7 +289,6 @@ namespace FarPoint.Web.Spread
         /// <summary>Always: touching cells of the column with the same text are shown as one cell.</summary>
         public void SetColumnMerge(int column, MergePolicy policy)
         {
-            if (column < 0) return;
             Axis(columnInfo, column).Merge = policy;
         }
 
@@ -375,18 +372,8 @@ namespace FarPoint.Web.Spread
         /// <summary>The value as the cell type formats it; set, it is parsed by the cell type into the value.</summary>
         public string Text
         {
-            get
-            {
-                ICellType type = area.CellTypeAt(row, column);
-                BaseCellType b = type as BaseCellType;
-                object v = Value;
-                return b != null ? b.Format(v) : Convert.ToString(v) ?? "";
-            }
-            set
-            {
-                BaseCellType b = area.CellTypeAt(row, column) as BaseCellType;
-                area.Get(row, column, true).Value = value == null || b == null ? value : b.Parse(value);
-            }
+            get { return area.CellTypeAt(row, column).Format(Value); }
+            set { area.Get(row, column, true).Value = value == null ? null : area.CellTypeAt(row, column).Parse(value); }
         }
 
         public object Tag
@@ -418,8 +405,6 @@ namespace FarPoint.Web.Spread
 
         public Color BackColor { get { return Style.BackColor; } set { Style.BackColor = value; } }
 
-        public Color ForeColor { get { return Style.ForeColor; } set { Style.ForeColor = value; } }
-
         public HorizontalAlign HorizontalAlign { get { return Style.HorizontalAlign; } set { Style.HorizontalAlign = value; } }
 
         public VerticalAlign VerticalAlign { get { return Style.VerticalAlign; } set { Style.VerticalAlign = value; } }
@@ -445,8 +430,6 @@ namespace FarPoint.Web.Spread
 
         /// <summary>The columns from first to last, both included.</summary>
         public Column this[int first, int last] { get { return new Column(sheet, axis, first, last); } }
-
-        public int Count { get { return axis == sheet.columnInfo ? sheet.columnCount : sheet.rowHeaderColumnCount; } }
     }
 
     /// <summary>One column, or a range of columns whose settings are set together.</summary>
@@ -592,13 +575,7 @@ namespace FarPoint.Web.Spread
 
         public HorizontalAlign HorizontalAlign { get { return Style.HorizontalAlign; } set { Style.HorizontalAlign = value; } }
 
-        public VerticalAlign VerticalAlign { get { return Style.VerticalAlign; } set { Style.VerticalAlign = value; } }
-
         public Color BackColor { get { return Style.BackColor; } set { Style.BackColor = value; } }
-
-        public Color ForeColor { get { return Style.ForeColor; } set { Style.ForeColor = value; } }
-
-        public bool Locked { get { return Style.Locked; } set { Style.Locked = value; } }
 
         public Border Border { get { return Style.Border; } }
     }
@@ -615,8 +592,6 @@ namespace FarPoint.Web.Spread
         public Cells Cells { get { return new Cells(sheet.header); } }
 
         public Rows Rows { get { return new Rows(sheet.header); } }
-
-        public Columns Columns { get { return new Columns(sheet, sheet.columnInfo); } }
 
         /// <summary>Rows of the column header; the sheet corner has the same rows.</summary>
         public int RowCount { get { return sheet.headerRowCount; } set { sheet.SetHeaderRowCount(value); } }

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.IO.Compression;
-using System.Runtime.CompilerServices;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Web.UI.WebControls;
 using FarPoint.Web.Spread.Model;
@@ -14,18 +13,10 @@ namespace FarPoint.Web.Spread
 {
     internal static class SpreadState
     {
-        private const byte Version = 1;
-
-        private sealed class SameObject : IEqualityComparer<ICellType>
-        {
-            public bool Equals(ICellType x, ICellType y) { return ReferenceEquals(x, y); }
-            public int GetHashCode(ICellType obj) { return RuntimeHelpers.GetHashCode(obj); }
-        }
-
         private sealed class Writer
         {
             internal readonly BinaryWriter W;
-            internal readonly Dictionary<ICellType, int> Types = new Dictionary<ICellType, int>(new SameObject());
+            internal readonly Dictionary<ICellType, int> Types = new Dictionary<ICellType, int>();
             internal readonly List<ICellType> TypeList = new List<ICellType>();
 
             internal Writer(Stream s) { W = new BinaryWriter(s); }
@@ -38,10 +29,8 @@ namespace FarPoint.Web.Spread
             MemoryStream body = new MemoryStream();
             Writer w = new Writer(body);
             BinaryWriter b = w.W;
-            b.Write(spread.ActiveSheetViewIndex);
             b.Write((byte)spread.VerticalScrollBarPolicy);
             b.Write((byte)spread.HorizontalScrollBarPolicy);
-            b.Write(spread.ShowHeaderSelection);
             PagerInfo p = spread.Pager;
             b.Write((byte)p.Position);
             b.Write((byte)p.Mode);
@@ -53,15 +42,7 @@ namespace FarPoint.Web.Spread
             CommandBarInfo cb = spread.CommandBar;
             b.Write(cb.Visible);
             WriteColor(b, cb.BackColor);
-            b.Write(cb.ShowPDFButton);
             b.Write((byte)cb.ButtonType);
-            WriteString(b, cb.Background == null ? null : cb.Background.BackgroundImageUrl);
-            TitleInfo t = spread.TitleInfo;
-            WriteColor(b, t.BackColor);
-            WriteFont(b, t.Font);
-            WriteColor(b, t.ForeColor);
-            b.Write((byte)t.HorizontalAlign);
-            b.Write((byte)t.VerticalAlign);
 
             b.Write(spread.Sheets.Count);
             for (int i = 0; i < spread.Sheets.Count; i++) WriteSheet(w, spread.Sheets[i]);
@@ -69,7 +50,6 @@ namespace FarPoint.Web.Spread
             // The cell types come first in the output, so that the cells can refer to them by number.
             MemoryStream all = new MemoryStream();
             BinaryWriter head = new BinaryWriter(all);
-            head.Write(Version);
             head.Write(w.TypeList.Count);
             foreach (ICellType type in w.TypeList) WriteCellType(head, type);
             head.Flush();
@@ -87,16 +67,11 @@ namespace FarPoint.Web.Spread
             b.Write(s.rowCount);
             b.Write(s.columnCount);
             b.Write(s.headerRowCount);
-            b.Write(s.rowHeaderColumnCount);
             b.Write(s.PageSize);
             b.Write(s.AutoPostBack);
-            WriteString(b, s.SheetName);
-            b.Write(s.AllowTableCorner);
             b.Write(s.ColumnHeaderVisible);
             b.Write(s.RowHeaderVisible);
             WriteColor(b, s.GridLineColor);
-            WriteColor(b, s.SelectionBackColor);
-            b.Write(s.EditTemplateColumnCount);
             b.Write(s.ActiveRow);
             b.Write(s.ActiveColumn);
             b.Write(s.pageIndex);
@@ -202,8 +177,6 @@ namespace FarPoint.Web.Spread
                 if (f.name != null) flags |= 2;
                 if (!f.size.IsEmpty) flags |= 4;
                 if (f.bold != null) flags |= 8;
-                if (f.italic != null) flags |= 16;
-                if (f.underline != null) flags |= 32;
             }
             b.Write((byte)flags);
             if ((flags & 2) != 0) b.Write(f.name);
@@ -217,8 +190,6 @@ namespace FarPoint.Web.Spread
                 }
             }
             if ((flags & 8) != 0) b.Write(f.bold.Value);
-            if ((flags & 16) != 0) b.Write(f.italic.Value);
-            if ((flags & 32) != 0) b.Write(f.underline.Value);
         }
 
         private static void WriteCellType(BinaryWriter b, ICellType type)
@@ -232,19 +203,6 @@ namespace FarPoint.Web.Spread
             {
                 b.Write((byte)2);
                 b.Write(((CheckBoxCellType)type).AutoPostBack);
-            }
-            else if (t == typeof(ImageCellType))
-            {
-                b.Write((byte)3);
-                WriteString(b, ((ImageCellType)type).ImageUrl);
-            }
-            else if (t == typeof(ButtonCellType))
-            {
-                ButtonCellType bt = (ButtonCellType)type;
-                b.Write((byte)4);
-                WriteString(b, bt.CommandName);
-                WriteString(b, bt.Text);
-                b.Write((byte)bt.ButtonType);
             }
             else
             {
@@ -271,11 +229,7 @@ namespace FarPoint.Web.Spread
             if (v == null) b.Write((byte)0);
             else if (v is string) { b.Write((byte)1); b.Write((string)v); }
             else if (v is int) { b.Write((byte)2); b.Write((int)v); }
-            else if (v is double) { b.Write((byte)3); b.Write((double)v); }
             else if (v is bool) { b.Write((byte)4); b.Write((bool)v); }
-            else if (v is decimal) { b.Write((byte)5); b.Write((decimal)v); }
-            else if (v is DateTime) { b.Write((byte)6); b.Write(((DateTime)v).ToBinary()); }
-            else if (v is long) { b.Write((byte)7); b.Write((long)v); }
             else { b.Write((byte)9); WriteBinary(b, v); }
         }
 
@@ -292,14 +246,11 @@ namespace FarPoint.Web.Spread
         internal static void Load(FpSpread spread, string state)
         {
             BinaryReader r = new BinaryReader(new DeflateStream(new MemoryStream(Convert.FromBase64String(state)), CompressionMode.Decompress));
-            if (r.ReadByte() != Version) return;
             ICellType[] types = new ICellType[r.ReadInt32()];
             for (int i = 0; i < types.Length; i++) types[i] = ReadCellType(r);
 
-            spread.ActiveSheetViewIndex = r.ReadInt32();
             spread.VerticalScrollBarPolicy = (ScrollBarPolicy)r.ReadByte();
             spread.HorizontalScrollBarPolicy = (ScrollBarPolicy)r.ReadByte();
-            spread.ShowHeaderSelection = r.ReadBoolean();
             PagerInfo p = spread.Pager;
             p.Position = (PagerPosition)r.ReadByte();
             p.Mode = (PagerMode)r.ReadByte();
@@ -311,24 +262,11 @@ namespace FarPoint.Web.Spread
             CommandBarInfo cb = spread.CommandBar;
             cb.Visible = r.ReadBoolean();
             cb.BackColor = ReadColor(r);
-            cb.ShowPDFButton = r.ReadBoolean();
             cb.ButtonType = (ButtonType)r.ReadByte();
-            string url = ReadString(r);
-            if (url != null) cb.Background = new Background { BackgroundImageUrl = url };
-            TitleInfo t = spread.TitleInfo;
-            t.BackColor = ReadColor(r);
-            ReadFont(r, t.Font);
-            t.ForeColor = ReadColor(r);
-            t.HorizontalAlign = (HorizontalAlign)r.ReadByte();
-            t.VerticalAlign = (VerticalAlign)r.ReadByte();
 
+            // The sheets built with the page are filled in place.
             int count = r.ReadInt32();
-            for (int i = 0; i < count; i++)
-            {
-                // The sheets built with the page are filled in place; further ones are added.
-                if (i >= spread.Sheets.Count) spread.Sheets.Add(new SheetView());
-                ReadSheet(r, spread.Sheets[i], types);
-            }
+            for (int i = 0; i < count; i++) ReadSheet(r, spread.Sheets[i], types);
         }
 
         private static void ReadSheet(BinaryReader r, SheetView s, ICellType[] types)
@@ -336,16 +274,11 @@ namespace FarPoint.Web.Spread
             s.rowCount = r.ReadInt32();
             s.columnCount = r.ReadInt32();
             s.headerRowCount = r.ReadInt32();
-            s.rowHeaderColumnCount = r.ReadInt32();
             s.PageSize = r.ReadInt32();
             s.AutoPostBack = r.ReadBoolean();
-            s.SheetName = ReadString(r);
-            s.AllowTableCorner = r.ReadBoolean();
             s.ColumnHeaderVisible = r.ReadBoolean();
             s.RowHeaderVisible = r.ReadBoolean();
             s.GridLineColor = ReadColor(r);
-            s.SelectionBackColor = ReadColor(r);
-            s.EditTemplateColumnCount = r.ReadInt32();
             s.ActiveRow = r.ReadInt32();
             s.ActiveColumn = r.ReadInt32();
             s.pageIndex = r.ReadInt32();
@@ -437,8 +370,6 @@ namespace FarPoint.Web.Spread
                 else f.size = new FontUnit(type);
             }
             if ((flags & 8) != 0) f.bold = r.ReadBoolean();
-            if ((flags & 16) != 0) f.italic = r.ReadBoolean();
-            if ((flags & 32) != 0) f.underline = r.ReadBoolean();
             return flags != 0;
         }
 
@@ -450,10 +381,6 @@ namespace FarPoint.Web.Spread
                     return new TextCellType();
                 case 2:
                     return new CheckBoxCellType { AutoPostBack = r.ReadBoolean() };
-                case 3:
-                    return new ImageCellType { ImageUrl = ReadString(r) };
-                case 4:
-                    return new ButtonCellType { CommandName = ReadString(r), Text = ReadString(r), ButtonType = (ButtonType)r.ReadByte() };
                 default:
                     return (ICellType)ReadBinary(r);
             }
@@ -476,11 +403,7 @@ namespace FarPoint.Web.Spread
                 case 0: return null;
                 case 1: return r.ReadString();
                 case 2: return r.ReadInt32();
-                case 3: return r.ReadDouble();
                 case 4: return r.ReadBoolean();
-                case 5: return r.ReadDecimal();
-                case 6: return DateTime.FromBinary(r.ReadInt64());
-                case 7: return r.ReadInt64();
                 default: return ReadBinary(r);
             }
         }

@@ -8,9 +8,9 @@ namespace FarPoint.Web.Spread
 {
     public enum ScrollBarPolicy { AsNeeded, Always, Never }
 
-    public enum PagerMode { Number, NextPrev, Both }
+    public enum PagerMode { Number, Both }
 
-    public enum PagerPosition { Bottom, Top, TopBottom }
+    public enum PagerPosition { Bottom, Top }
 
     public enum ButtonType { LinkButton, PushButton }
 
@@ -19,7 +19,7 @@ namespace FarPoint.Web.Spread
     {
         internal string name;
         internal FontUnit size = FontUnit.Empty;
-        internal bool? bold, italic, underline;
+        internal bool? bold;
         // A font reached through a column range passes every setting on to the fonts of the columns.
         internal SpreadFont[] targets;
 
@@ -41,26 +41,12 @@ namespace FarPoint.Web.Spread
             set { bold = value; if (targets != null) foreach (SpreadFont f in targets) f.Bold = value; }
         }
 
-        public bool Italic
-        {
-            get { return italic ?? false; }
-            set { italic = value; if (targets != null) foreach (SpreadFont f in targets) f.Italic = value; }
-        }
-
-        public bool Underline
-        {
-            get { return underline ?? false; }
-            set { underline = value; if (targets != null) foreach (SpreadFont f in targets) f.Underline = value; }
-        }
-
         internal void Under(SpreadFont lower)
         {
             if (lower == null) return;
             if (name == null) name = lower.name;
             if (size.IsEmpty) size = lower.size;
             if (bold == null) bold = lower.bold;
-            if (italic == null) italic = lower.italic;
-            if (underline == null) underline = lower.underline;
         }
 
         internal void CopyTo(FontInfo font)
@@ -68,8 +54,6 @@ namespace FarPoint.Web.Spread
             if (name != null) font.Name = name;
             if (!size.IsEmpty) font.Size = size;
             if (bold != null) font.Bold = bold.Value;
-            if (italic != null) font.Italic = italic.Value;
-            if (underline != null) font.Underline = underline.Value;
         }
     }
 
@@ -139,17 +123,7 @@ namespace FarPoint.Web.Spread
     /// <summary>The looks handed to a cell type when it paints a cell; the cell is drawn with what it holds afterwards.</summary>
     public class Appearance
     {
-        private SpreadFont font;
-
         public Color BackColor { get; set; }
-
-        public Color ForeColor { get; set; }
-
-        public HorizontalAlign HorizontalAlign { get; set; }
-
-        public VerticalAlign VerticalAlign { get; set; }
-
-        public SpreadFont Font { get { return font ?? (font = new SpreadFont()); } set { font = value; } }
     }
 
     /// <summary>Cell margins handed to a cell type when it paints a cell.</summary>
@@ -163,11 +137,6 @@ namespace FarPoint.Web.Spread
 
         public PagerInfo()
         {
-            Position = PagerPosition.Bottom;
-            Mode = PagerMode.Number;
-            Align = HorizontalAlign.NotSet;
-            ForeColor = Color.Empty;
-            BackColor = Color.Empty;
             PageCount = 10;
         }
 
@@ -197,8 +166,6 @@ namespace FarPoint.Web.Spread
         public CommandBarInfo()
         {
             Visible = true;
-            BackColor = Color.Empty;
-            ButtonType = ButtonType.LinkButton;
         }
 
         public bool Visible { get; set; }
@@ -215,14 +182,6 @@ namespace FarPoint.Web.Spread
     public class TitleInfo
     {
         private readonly SpreadFont font = new SpreadFont();
-
-        public TitleInfo()
-        {
-            BackColor = Color.Empty;
-            ForeColor = Color.Empty;
-            HorizontalAlign = HorizontalAlign.NotSet;
-            VerticalAlign = VerticalAlign.NotSet;
-        }
 
         public Color BackColor { get; set; }
 

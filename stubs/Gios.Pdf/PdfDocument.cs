@@ -112,17 +112,12 @@ namespace Gios.Pdf
         }
     }
 
-    // Font families are taken from the DejaVu fonts of Debian's fonts-dejavu-core: serif names
-    // (Book Antiqua, Times New Roman, ...) get DejaVu Serif, every other name DejaVu Sans; italic is simulated.
+    // The callers' font, Book Antiqua, is taken from DejaVu Serif of Debian's fonts-dejavu-core.
     class InstalledFontResolver : IFontResolver
     {
         public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
         {
-            bool serif = familyName.IndexOf("Sans", System.StringComparison.OrdinalIgnoreCase) < 0
-                && (familyName.IndexOf("Serif", System.StringComparison.OrdinalIgnoreCase) >= 0
-                    || familyName.IndexOf("Roman", System.StringComparison.OrdinalIgnoreCase) >= 0
-                    || familyName.IndexOf("Antiqua", System.StringComparison.OrdinalIgnoreCase) >= 0);
-            return new FontResolverInfo((serif ? "DejaVuSerif" : "DejaVuSans") + (isBold ? "-Bold" : ""), false, isItalic);
+            return new FontResolverInfo("DejaVuSerif" + (isBold ? "-Bold" : ""));
         }
 
         public byte[] GetFont(string faceName)

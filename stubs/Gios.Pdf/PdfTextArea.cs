@@ -75,9 +75,7 @@ namespace Gios.Pdf
     {
         internal static XFont ToXFont(Font font)
         {
-            XFontStyleEx style = (font.Bold ? XFontStyleEx.Bold : 0) | (font.Italic ? XFontStyleEx.Italic : 0)
-                | (font.Underline ? XFontStyleEx.Underline : 0) | (font.Strikeout ? XFontStyleEx.Strikeout : 0);
-            return new XFont(font.OriginalFontName ?? font.Name, font.SizeInPoints, style);
+            return new XFont(font.OriginalFontName ?? font.Name, font.SizeInPoints, font.Bold ? XFontStyleEx.Bold : XFontStyleEx.Regular);
         }
 
         internal static List<string> Lines(XGraphics g, XFont font, double width, string text)
@@ -111,10 +109,6 @@ namespace Gios.Pdf
             if ((alignment & (ContentAlignment.MiddleLeft | ContentAlignment.MiddleCenter | ContentAlignment.MiddleRight)) != 0)
             {
                 y += (box.Height - lines.Count * lineHeight) / 2;
-            }
-            else if ((alignment & (ContentAlignment.BottomLeft | ContentAlignment.BottomCenter | ContentAlignment.BottomRight)) != 0)
-            {
-                y += box.Height - lines.Count * lineHeight;
             }
             XStringFormat format = XStringFormats.TopLeft;
             if ((alignment & (ContentAlignment.TopCenter | ContentAlignment.MiddleCenter | ContentAlignment.BottomCenter)) != 0)

@@ -5,7 +5,7 @@ on 127.0.0.1 that records each message it is sent.
 
 GET <any path>?dest=NUMBERS&msg=TEXT (send_sms) or ?mno=NUMBERS&msg=TEXT (sendNewSMS) records one message
 for each comma-separated number and answers with their message ids, comma-separated, in the same order.
-GET /messages answers with the recorded messages, one JSON object a line: id, number, text, query.
+GET /messages answers with the recorded messages, one JSON object a line: id, number, text.
 Usage: smsgateway.py PORT
 """
 import json
@@ -30,7 +30,7 @@ class Handler(BaseHTTPRequestHandler):
                 ids = []
                 for number in (query.get("dest") or query.get("mno") or [""])[0].split(","):
                     ids.append(str(len(messages) + 1))
-                    messages.append({"id": ids[-1], "number": number, "text": text, "query": url.query})
+                    messages.append({"id": ids[-1], "number": number, "text": text})
                 body = ",".join(ids)
         data = body.encode()
         self.send_response(200)

@@ -1,5 +1,5 @@
 // Stands in for Microsoft SQL Server on 127.0.0.1: runs each T-SQL batch on one SQLite database, statement by
-// statement (IF/ELSE and BEGIN/END evaluated here), and hands back each statement's result set or row count
+// statement (IF/ELSE evaluated here), and hands back each statement's result set or row count
 // with the declared column types. The T-SQL functions the program calls are SQLite functions written here.
 using System;
 using System.Collections.Generic;
@@ -20,7 +20,7 @@ namespace SqlServer
 
     sealed class Engine
     {
-        public const int Select = 0xC1, Insert = 0xC3, Delete = 0xC4, Update = 0xC5;
+        public const int Select = 0xC1, Insert = 0xC3, Update = 0xC5;
         readonly SqliteConnection db;
         readonly object gate = new object();
         Dictionary<string, List<KeyValuePair<string, string>>> tables;
@@ -52,7 +52,6 @@ namespace SqlServer
         void Exec(Node n, IDictionary<string, object> prms, Action<Result> emit)
         {
             var rw = new Rewriter(tables, prms);
-            if (n is Block b) { foreach (var x in b.Body) Exec(x, prms, emit); return; }
             if (n is IfNode f)
             {
                 var cond = new List<Tok> { Tok.Id("select"), Tok.Id("case"), Tok.Id("when") };
@@ -66,14 +65,13 @@ namespace SqlServer
             }
             var st = ((Simple)n).T;
             string kind = st[0].T.ToLowerInvariant();
-            if (kind == "set" || kind == "use") return;
             Step(rw.Rewrite(st), prms, r =>
             {
-                r.Cmd = kind == "insert" ? Insert : kind == "update" ? Update : kind == "delete" ? Delete : kind == "select" ? Select : 0;
-                if (r.Names == null && r.Cmd != Insert && r.Cmd != Update && r.Cmd != Delete) r.Count = -1;
+                r.Cmd = kind == "insert" ? Insert : kind == "update" ? Update : kind == "select" ? Select : 0;
+                if (r.Names == null && r.Cmd != Insert && r.Cmd != Update) r.Count = -1;
                 emit(r);
             });
-            if (kind == "create" || kind == "drop" || kind == "alter" || kind == "select" && st.Any(t => t.Is("into"))) LoadSchema();
+            if (kind == "create") LoadSchema();
         }
 
         // Prepares and runs SQLite statements; a result set keeps each column's declared type.
@@ -93,12 +91,8 @@ namespace SqlServer
                         string name = raw.sqlite3_bind_parameter_name(stmt, i).utf8_to_string();
                         if (prms == null || !prms.TryGetValue(name, out var v)) throw new SqlError("Must declare the scalar variable \"" + name + "\".");
                         if (v == null) raw.sqlite3_bind_null(stmt, i);
-                        else if (v is long l) raw.sqlite3_bind_int64(stmt, i, l);
-                        else if (v is double d) raw.sqlite3_bind_double(stmt, i, d);
-                        else if (v is decimal m) raw.sqlite3_bind_double(stmt, i, (double)m);
                         else if (v is byte[] bytes) { if (bytes.Length == 0) raw.sqlite3_bind_zeroblob(stmt, i, 0); else raw.sqlite3_bind_blob(stmt, i, bytes); }
-                        else if (v is DateTime dt) raw.sqlite3_bind_text(stmt, i, Canon(dt));
-                        else raw.sqlite3_bind_text(stmt, i, Convert.ToString(v, Inv));
+                        else raw.sqlite3_bind_text(stmt, i, (string)v);
                     }
                     int nc = raw.sqlite3_column_count(stmt);
                     var r = new Result();
@@ -152,30 +146,25 @@ namespace SqlServer
         // ---- dates: stored as 'yyyy-MM-dd HH:mm:ss'; strings are read as SQL Server reads them (mdy) ----
 
         static readonly string[] Iso = { "yyyy-MM-dd HH:mm:ss", "yyyy-MM-dd HH:mm:ss.FFFFFFF", "yyyy-MM-dd", "yyyy-MM-ddTHH:mm:ss", "yyyy-MM-ddTHH:mm:ss.FFFFFFF", "yyyyMMdd", "yyyyMMdd HH:mm:ss" };
-        static readonly Dictionary<long, string> Styles = new Dictionary<long, string> { { 101, "MM/dd/yyyy" }, { 103, "dd/MM/yyyy" }, { 120, "yyyy-MM-dd HH:mm:ss" } };
+        static readonly Dictionary<long, string> Styles = new Dictionary<long, string> { { 103, "dd/MM/yyyy" }, { 120, "yyyy-MM-dd HH:mm:ss" } };
 
         public static string Canon(DateTime d) => d.ToString("yyyy-MM-dd HH:mm:ss", Inv);
 
-        public static bool TryDate(object v, bool isoOnly, long style, out DateTime d)
+        public static bool TryDate(object v, bool isoOnly, out DateTime d)
         {
             d = default;
             if (!(v is string s)) return false;
             s = s.Trim();
             if (DateTime.TryParseExact(s, Iso, Inv, DateTimeStyles.None, out d)) return true;
-            if (isoOnly) return false;
-            if (style == 103) return DateTime.TryParseExact(s, new[] { "d/M/yyyy", "d/M/yyyy H:m:s", "d/M/yy" }, Inv, DateTimeStyles.AllowWhiteSpaces, out d);
-            return DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out d);
+            return !isoOnly && DateTime.TryParse(s, Inv, DateTimeStyles.AllowWhiteSpaces, out d);
         }
 
         static object N(object v) => v is DBNull ? null : v;
 
-        static DateTime ToDate(object v, long style)
+        static DateTime ToDate(object v)
         {
-            v = N(v);
-            if (v is long l) return new DateTime(1900, 1, 1).AddDays(l);
-            if (v is double x) return new DateTime(1900, 1, 1).AddDays(x);
             if (v is string s && s.Trim().Length == 0) return new DateTime(1900, 1, 1);
-            if (TryDate(v, false, style, out var d)) return d;
+            if (TryDate(v, false, out var d)) return d;
             throw new SqlError("Conversion failed when converting date and/or time from character string.");
         }
 
@@ -183,40 +172,22 @@ namespace SqlServer
 
         void Functions()
         {
-            db.CreateFunction("tsql_datetime", (object[] a) => N(a[0]) == null ? null : Canon(ToDate(a[0], a.Length > 1 && N(a[1]) is long s ? s : 0)), true);
-            db.CreateFunction("year", (object v) => N(v) == null ? null : (object)(long)ToDate(v, 0).Year, true);
-            db.CreateFunction("month", (object v) => N(v) == null ? null : (object)(long)ToDate(v, 0).Month, true);
-            db.CreateFunction("day", (object v) => N(v) == null ? null : (object)(long)ToDate(v, 0).Day, true);
+            db.CreateFunction("tsql_datetime", (object v) => N(v) == null ? null : Canon(ToDate(v)), true);
+            db.CreateFunction("year", (object v) => N(v) == null ? null : (object)(long)ToDate(v).Year, true);
             db.CreateFunction("len", (object v) => N(v) == null ? null : (object)(long)Str(v).TrimEnd(' ').Length, true);
-            db.CreateFunction("getdate", () => Canon(DateTime.Now));
             db.CreateFunction("convert", (object[] a) => ConvertTo(a), true);
         }
 
-        // CONVERT(type, value[, style]): the type arrives as a string, e.g. 'varchar(10)'.
+        // CONVERT(type, value[, style]) to char, varchar or nvarchar: the type arrives as a string, e.g. 'varchar(10)'.
         static object ConvertTo(object[] a)
         {
-            string type = Convert.ToString(a[0], Inv).ToLowerInvariant();
+            string type = Convert.ToString(a[0], Inv);
             object v = N(a[1]);
             long style = a.Length > 2 && N(a[2]) is long s ? s : 0;
             if (v == null) return null;
-            int p = type.IndexOf('(');
-            string b = p < 0 ? type : type.Substring(0, p);
-            switch (b)
-            {
-                case "char": case "varchar": case "nchar": case "nvarchar":
-                    string text = style != 0 && Styles.TryGetValue(style, out var fmt) && TryDate(v, true, 0, out var d) ? d.ToString(fmt, Inv) : Str(v);
-                    string len = p < 0 ? "30" : type.Substring(p + 1).TrimEnd(')');
-                    int n = len == "max" ? int.MaxValue : int.Parse(len, Inv);
-                    return text.Length > n ? text.Substring(0, n) : text;
-                case "int": case "bigint": case "smallint": case "tinyint":
-                    if (v is long || v is double) return (long)Convert.ToDouble(v, Inv);
-                    if (long.TryParse(Str(v).Trim(), NumberStyles.Integer, Inv, out var l)) return l;
-                    throw new SqlError("Conversion failed when converting the varchar value '" + Str(v) + "' to data type " + b + ".");
-                case "datetime": case "date": case "smalldatetime":
-                    return Canon(ToDate(v, style));
-                default:
-                    return v;
-            }
+            string text = Styles.TryGetValue(style, out var fmt) && TryDate(v, true, out var d) ? d.ToString(fmt, Inv) : Str(v);
+            int n = int.Parse(type.Substring(type.IndexOf('(') + 1).TrimEnd(')'), Inv);
+            return text.Length > n ? text.Substring(0, n) : text;
         }
     }
 }

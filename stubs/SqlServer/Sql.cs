@@ -1,7 +1,7 @@
-// Stands in for Microsoft SQL Server on 127.0.0.1: splits a T-SQL batch into statements (IF/ELSE, BEGIN/END,
-// statements with no separator between them) and rewrites, token by token, the T-SQL forms this program uses
-// into SQLite: ISNULL, CONVERT, TOP n, N'' literals, [names], '+' between strings, SELECT ... INTO,
-// DELETE t, dates compared with or written into datetime columns, and T-SQL column types in CREATE TABLE.
+// Stands in for Microsoft SQL Server on 127.0.0.1: splits a T-SQL batch into statements (IF/ELSE, statements
+// with no separator between them) and rewrites, token by token, the T-SQL forms this program uses into SQLite:
+// ISNULL, CONVERT, TOP n, N'' literals, [names], '+' between strings, dates compared with or written into
+// datetime columns, and T-SQL column types in CREATE TABLE.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +9,7 @@ using System.Text;
 
 namespace SqlServer
 {
-    enum K { Id, Str, Num, Prm, Op, Bin }
+    enum K { Id, Str, Num, Prm, Op }
 
     sealed class Tok
     {
@@ -29,10 +29,7 @@ namespace SqlServer
                 switch (K)
                 {
                     case K.Str: return "'" + T.Replace("'", "''") + "'";
-                    case K.Bin: return "x'" + T + "'";
-                    case K.Id:
-                        return string.Join(".", Parts.Select((p, i) => Quoted[i] || !(p == "*" || p.All(c => char.IsLetterOrDigit(c) || c == '_'))
-                            ? "\"" + p.Replace("\"", "\"\"") + "\"" : p));
+                    case K.Id: return string.Join(".", Parts.Select((p, i) => Quoted[i] ? "\"" + p + "\"" : p));
                     default: return T;
                 }
             }
@@ -49,7 +46,6 @@ namespace SqlServer
     abstract class Node { }
     sealed class Simple : Node { public List<Tok> T; }
     sealed class IfNode : Node { public List<Tok> Cond; public Node Then, Else; }
-    sealed class Block : Node { public List<Node> Body; }
 
     static class Sql
     {
@@ -62,7 +58,6 @@ namespace SqlServer
                 char c = s[i];
                 if (char.IsWhiteSpace(c)) { i++; continue; }
                 if (c == '-' && i + 1 < n && s[i + 1] == '-') { while (i < n && s[i] != '\n') i++; continue; }
-                if (c == '/' && i + 1 < n && s[i + 1] == '*') { int e = s.IndexOf("*/", i + 2, StringComparison.Ordinal); i = e < 0 ? n : e + 2; continue; }
                 if (c == '\'' || ((c == 'N' || c == 'n') && i + 1 < n && s[i + 1] == '\''))
                 {
                     i += c == '\'' ? 1 : 2;
@@ -76,19 +71,10 @@ namespace SqlServer
                     r.Add(new Tok { K = K.Str, T = sb.ToString() });
                     continue;
                 }
-                if (c == '0' && i + 1 < n && (s[i + 1] == 'x' || s[i + 1] == 'X'))
-                {
-                    int b = i += 2;
-                    while (i < n && Uri.IsHexDigit(s[i])) i++;
-                    string h = s.Substring(b, i - b);
-                    r.Add(new Tok { K = K.Bin, T = h.Length % 2 == 1 ? "0" + h : h });
-                    continue;
-                }
                 if (char.IsDigit(c) || (c == '.' && i + 1 < n && char.IsDigit(s[i + 1])))
                 {
                     int b = i;
                     while (i < n && (char.IsDigit(s[i]) || s[i] == '.')) i++;
-                    if (i < n && (s[i] == 'e' || s[i] == 'E')) { i++; if (i < n && (s[i] == '+' || s[i] == '-')) i++; while (i < n && char.IsDigit(s[i])) i++; }
                     r.Add(new Tok { K = K.Num, T = s.Substring(b, i - b) });
                     continue;
                 }
@@ -99,17 +85,16 @@ namespace SqlServer
                     r.Add(new Tok { K = K.Prm, T = s.Substring(b, i - b) });
                     continue;
                 }
-                if (char.IsLetter(c) || c == '_' || c == '#' || c == '[' || c == '"')
+                if (char.IsLetter(c) || c == '_' || c == '[')
                 {
                     var parts = new List<string>();
                     var quoted = new List<bool>();
                     while (true)
                     {
                         char q = s[i];
-                        if (q == '[' || q == '"')
+                        if (q == '[')
                         {
-                            char end = q == '[' ? ']' : '"';
-                            int e = s.IndexOf(end, i + 1);
+                            int e = s.IndexOf(']', i + 1);
                             if (e < 0) throw new SqlError("Unclosed identifier " + s.Substring(i));
                             parts.Add(s.Substring(i + 1, e - i - 1)); quoted.Add(true); i = e + 1;
                         }
@@ -117,19 +102,19 @@ namespace SqlServer
                         else
                         {
                             int b = i;
-                            while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_' || s[i] == '#' || s[i] == '$')) i++;
-                            parts.Add(s.Substring(b, i - b)); quoted.Add(s[b] == '#');
+                            while (i < n && (char.IsLetterOrDigit(s[i]) || s[i] == '_')) i++;
+                            parts.Add(s.Substring(b, i - b)); quoted.Add(false);
                         }
-                        if (i + 1 < n && s[i] == '.' && (char.IsLetter(s[i + 1]) || s[i + 1] == '_' || s[i + 1] == '[' || s[i + 1] == '"' || s[i + 1] == '*')) { i++; continue; }
+                        if (i + 1 < n && s[i] == '.' && (char.IsLetter(s[i + 1]) || s[i + 1] == '_' || s[i + 1] == '[' || s[i + 1] == '*')) { i++; continue; }
                         break;
                     }
                     r.Add(new Tok { K = K.Id, T = string.Join(".", parts), Parts = parts.ToArray(), Quoted = quoted.ToArray() });
                     continue;
                 }
                 string two = i + 1 < n ? s.Substring(i, 2) : "";
-                if (two == "<>" || two == "!=" || two == ">=" || two == "<=" || two == "||" || two == "!<" || two == "!>")
+                if (two == "<>" || two == ">=" || two == "<=")
                 {
-                    r.Add(new Tok { K = K.Op, T = two == "!<" ? ">=" : two == "!>" ? "<=" : two });
+                    r.Add(new Tok { K = K.Op, T = two });
                     i += 2;
                     continue;
                 }
@@ -142,24 +127,17 @@ namespace SqlServer
         // ---- splitting a batch into statements ----
 
         static readonly HashSet<string> Starters = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
-            { "select", "insert", "update", "delete", "if", "else", "begin", "end", "set", "create", "drop", "truncate", "use" };
+            { "select", "insert", "update", "if", "else", "create" };
 
         public static List<Node> Parse(List<Tok> toks)
         {
             int p = 0;
-            return List(toks, ref p, false);
-        }
-
-        static List<Node> List(List<Tok> t, ref int p, bool untilEnd)
-        {
             var list = new List<Node>();
-            while (p < t.Count)
+            while (p < toks.Count)
             {
-                if (t[p].Op(";")) { p++; continue; }
-                if (untilEnd && t[p].Is("end")) { p++; return list; }
-                list.Add(Stmt(t, ref p));
+                if (toks[p].Op(";")) { p++; continue; }
+                list.Add(Stmt(toks, ref p));
             }
-            if (untilEnd) throw new SqlError("Incorrect syntax near the end of the batch: BEGIN without END.");
             return list;
         }
 
@@ -177,11 +155,6 @@ namespace SqlServer
                 if (q < t.Count && t[q].Is("else")) { p = q + 1; node.Else = Stmt(t, ref p); }
                 return node;
             }
-            if (t[p].Is("begin") && !(p + 1 < t.Count && (t[p + 1].Is("tran") || t[p + 1].Is("transaction"))))
-            {
-                p++;
-                return new Block { Body = List(t, ref p, true) };
-            }
             return new Simple { T = Collect(t, ref p, false) };
         }
 
@@ -191,30 +164,15 @@ namespace SqlServer
         {
             var r = new List<Tok>();
             int depth = 0, cases = 0;
-            bool values = false, select = false;
-            string first = cond ? "" : t[p].T.ToLowerInvariant();
             for (; p < t.Count; p++)
             {
                 var x = t[p];
-                if (depth == 0 && cases == 0 && (r.Count > 0 || cond))
-                {
-                    if (x.Op(";")) break;
-                    if (x.K == K.Id && x.Parts.Length == 1 && !x.Quoted[0] && Starters.Contains(x.T))
-                    {
-                        string k = x.T.ToLowerInvariant();
-                        var prev = r.Count > 0 ? r[r.Count - 1] : null;
-                        bool goesOn = k == "select" && (prev != null && (prev.Is("union") || prev.Is("all") || prev.Is("except") || prev.Is("intersect"))
-                                                         || first == "insert" && !values && !select)
-                                      || k == "set" && first == "update";
-                        if (!goesOn) break;
-                    }
-                }
+                if (depth == 0 && cases == 0 && (r.Count > 0 || cond)
+                    && (x.Op(";") || x.K == K.Id && x.Parts.Length == 1 && !x.Quoted[0] && Starters.Contains(x.T))) break;
                 if (x.Op("(")) depth++;
                 else if (x.Op(")")) depth--;
                 else if (x.Is("case")) cases++;
                 else if (x.Is("end") && cases > 0) cases--;
-                else if (depth == 0 && x.Is("values")) values = true;
-                else if (depth == 0 && x.Is("select") && r.Count > 0) select = true;
                 r.Add(x);
             }
             return r;
@@ -240,36 +198,18 @@ namespace SqlServer
             this.prms = prms;
         }
 
-        sealed class Frame { public string Close = ")"; public string Limit; public bool DtList, Ins; public int Item; }
+        sealed class Frame { public string Close = ")"; public string Limit; public bool Ins; public int Item; }
 
         public string Rewrite(List<Tok> st)
         {
-            st = new List<Tok>(st);
             string first = st[0].T.ToLowerInvariant();
-            if (first == "create" && st.Count > 1 && st[1].Is("table")) return CreateTable(st);
-            string prefix = "";
-            if (first == "select")
-            {
-                int d = 0;
-                for (int i = 0; i < st.Count - 1; i++)
-                {
-                    if (st[i].Op("(")) d++;
-                    else if (st[i].Op(")")) d--;
-                    else if (d == 0 && st[i].Is("into"))
-                    {
-                        prefix = "create table " + st[i + 1].Sql + " as ";
-                        st.RemoveRange(i, 2);
-                        break;
-                    }
-                }
-            }
-            if (first == "delete" && st.Count > 1 && !st[1].Is("from")) st.Insert(1, Tok.Id("from"));
+            if (first == "create") return CreateTable(st);
 
             for (int i = 1; i < st.Count; i++)
             {
                 var p = st[i - 1];
                 if (st[i].K != K.Id || !tables.ContainsKey(st[i].Last)) continue;
-                if (!(p.Is("from") || p.Is("join") || p.Is("update") || p.Is("into") || p.Op(",") || p.Is("delete"))) continue;
+                if (!(p.Is("from") || p.Is("join") || p.Is("update") || p.Is("into") || p.Op(","))) continue;
                 alias[st[i].T] = st[i].Last;
                 int j = i + 1;
                 if (j < st.Count && st[j].Is("as")) j++;
@@ -303,8 +243,8 @@ namespace SqlServer
                 var f = frames.Count > 0 ? frames.Peek() : top;
                 if (t.Is("top") && prev != null && (prev.Is("select") || prev.Is("distinct")) && next != null)
                 {
-                    if (next.Op("(") && i + 3 < st.Count) { f.Limit = st[i + 2].Sql; i += 3; }
-                    else { f.Limit = next.Sql; i++; }
+                    f.Limit = next.Sql;
+                    i++;
                     continue;
                 }
                 if (t.Op("("))
@@ -332,7 +272,6 @@ namespace SqlServer
                         i = j - 1;
                         continue;
                     }
-                    else if (prev != null && prev.Is("in") && i >= 2 && IsDt(st[i - 2])) nf.DtList = true;
                     else if (insDt != null && frames.Count == 0 && (prev != null && prev.Is("values") || afterValues && prev != null && prev.Op(",")))
                     {
                         nf.Ins = true;
@@ -355,7 +294,7 @@ namespace SqlServer
                     o.Add("||");
                     continue;
                 }
-                if (prev != null && next != null && (t.Op("=") || t.Op("<>") || t.Op("!=") || t.Op("<") || t.Op(">") || t.Op("<=") || t.Op(">=")))
+                if (prev != null && next != null && (t.Op("=") || t.Op("<>") || t.Op("<") || t.Op(">") || t.Op("<=") || t.Op(">=")))
                 {
                     if (IsDt(prev) && IsVal(next)) { o.Add(t.T); o.Add(Dt(next)); i++; continue; }
                     if (IsDt(next) && IsVal(prev)) o[o.Count - 1] = Dt(prev);
@@ -367,7 +306,7 @@ namespace SqlServer
                     continue;
                 }
                 if (IsVal(t) && prev != null && next != null && (prev.Op("(") || prev.Op(",")) && (next.Op(",") || next.Op(")"))
-                    && (f.DtList || f.Ins && f.Item < insDt.Length && insDt[f.Item]))
+                    && f.Ins && f.Item < insDt.Length && insDt[f.Item])
                 {
                     o.Add(Dt(t));
                     continue;
@@ -375,11 +314,11 @@ namespace SqlServer
                 o.Add(t.Sql);
             }
             if (top.Limit != null) o.Add("limit " + top.Limit);
-            return prefix + string.Join(" ", o);
+            return string.Join(" ", o);
         }
 
         // CREATE TABLE with T-SQL column types: (max) is dropped, text columns compare without case as SQL Server's
-        // default collation does, and IDENTITY becomes SQLite's INTEGER PRIMARY KEY AUTOINCREMENT.
+        // default collation does.
         string CreateTable(List<Tok> st)
         {
             var o = new List<string>();
@@ -390,8 +329,7 @@ namespace SqlServer
                 if (t.Op("(")) d++;
                 if (t.Op(")")) d--;
                 o.Add(t.Sql);
-                bool colStart = d == 1 && (t.Op("(") || t.Op(",")) && i + 2 < st.Count && st[i + 1].K == K.Id
-                                && !new[] { "constraint", "primary", "unique", "foreign", "check" }.Any(st[i + 1].Is);
+                bool colStart = d == 1 && (t.Op("(") || t.Op(",")) && i + 2 < st.Count && st[i + 1].K == K.Id;
                 if (!colStart) continue;
                 o.Add(st[i + 1].Sql);
                 string type = st[i + 2].T.ToLowerInvariant();
@@ -408,13 +346,7 @@ namespace SqlServer
                     o.Add(")");
                 }
                 else o.Add(type);
-                if (type.Contains("char") || type.Contains("text") || type == "sysname") o.Add("collate nocase");
-                if (i + 1 < st.Count && st[i + 1].Is("identity"))
-                {
-                    o[o.Count - 1] = "integer primary key autoincrement";
-                    i++;
-                    if (i + 1 < st.Count && st[i + 1].Op("(")) while (!st[i].Op(")")) i++;
-                }
+                if (type.Contains("char")) o.Add("collate nocase");
             }
             return string.Join(" ", o);
         }
@@ -441,7 +373,7 @@ namespace SqlServer
         }
 
         static bool IsDtType(string type) => type != null && (type.StartsWith("datetime", StringComparison.OrdinalIgnoreCase)
-            || type.StartsWith("smalldatetime", StringComparison.OrdinalIgnoreCase) || type.Equals("date", StringComparison.OrdinalIgnoreCase));
+            || type.Equals("date", StringComparison.OrdinalIgnoreCase));
 
         bool IsDt(Tok t) => t.K == K.Id && IsDtType(ColType(t));
         static bool IsVal(Tok t) => t.K == K.Str || t.K == K.Prm;
@@ -452,15 +384,14 @@ namespace SqlServer
             if (t.K == K.Str) return true;
             if (t.K == K.Prm) return prms != null && prms.TryGetValue(t.T, out var v) && v is string;
             var type = t.K == K.Id ? ColType(t) : null;
-            return type != null && (type.Contains("char") || type.Contains("text"));
+            return type != null && type.Contains("char");
         }
 
         bool IsNum(Tok t)
         {
             if (t.K == K.Num) return true;
-            if (t.K == K.Prm) return prms != null && prms.TryGetValue(t.T, out var v) && (v is long || v is double || v is decimal);
             var type = t.K == K.Id ? ColType(t) : null;
-            return type != null && !(type.Contains("char") || type.Contains("text") || IsDtType(type));
+            return type != null && !(type.Contains("char") || IsDtType(type));
         }
     }
 }

@@ -20,8 +20,6 @@ namespace SqlServer
         readonly Engine eng;
         byte packetId;
 
-        static Tds() { Encoding.RegisterProvider(CodePagesEncodingProvider.Instance); }
-
         public Tds(Stream s, Engine eng)
         {
             this.s = s;
@@ -135,14 +133,10 @@ namespace SqlServer
             w.Done(0xFD, 0, 0, 0);
         }
 
+        // The client calls sp_executesql only, by its procedure id: the statement, the parameter declarations, the values.
         void Rpc(W w, byte[] m)
         {
-            int p = Skip(m);
-            ushort nameLen = BitConverter.ToUInt16(m, p); p += 2;
-            string proc;
-            if (nameLen == 0xFFFF) { proc = BitConverter.ToUInt16(m, p) == 10 ? "sp_executesql" : "#" + BitConverter.ToUInt16(m, p); p += 2; }
-            else { proc = Encoding.Unicode.GetString(m, p, nameLen * 2); p += nameLen * 2; }
-            p += 2;  // option flags
+            int p = Skip(m) + 6;  // 0xFFFF, the procedure id, option flags
             var values = new List<object>();
             var prms = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
             while (p < m.Length && m[p] != 0x80 && m[p] != 0xFF)
@@ -154,13 +148,7 @@ namespace SqlServer
                 values.Add(v);
                 if (values.Count > 2 && name.Length > 0) prms[name] = v;
             }
-            if (!string.Equals(proc, "sp_executesql", StringComparison.OrdinalIgnoreCase) || values.Count == 0 || !(values[0] is string sql))
-            {
-                w.Error("Could not find stored procedure '" + proc + "'.");
-                w.Done(0xFE, DoneError, 0, 0);
-                return;
-            }
-            Execute(w, sql, prms, true);
+            Execute(w, (string)values[0], prms, true);
         }
 
         void Execute(W w, string sql, IDictionary<string, object> prms, bool proc)
@@ -187,61 +175,11 @@ namespace SqlServer
             byte t = m[p++];
             switch (t)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:   // INTN BITN FLTN MONEYN DATETIMN
-                {
-                    p++;
-                    int len = m[p++];
-                    int at = p;
-                    p += len;
-                    if (len == 0) return null;
-                    if (t == 0x26) return len == 1 ? m[at] : len == 2 ? BitConverter.ToInt16(m, at) : len == 4 ? (long)BitConverter.ToInt32(m, at) : BitConverter.ToInt64(m, at);
-                    if (t == 0x68) return m[at] != 0 ? 1L : 0L;
-                    if (t == 0x6D) return len == 4 ? BitConverter.ToSingle(m, at) : BitConverter.ToDouble(m, at);
-                    if (t == 0x6E) return len == 4 ? BitConverter.ToInt32(m, at) / 10000m : ((long)BitConverter.ToInt32(m, at) << 32 | BitConverter.ToUInt32(m, at + 4)) / 10000m;
-                    if (len == 4) return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(m, at)).AddMinutes(BitConverter.ToUInt16(m, at + 2));
-                    return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(m, at)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(m, at + 4) * 10 / 3.0));
-                }
-                case 0x6A: case 0x6C:   // DECIMALN NUMERICN
-                {
-                    p++;
-                    int scale = m[p + 1];
-                    p += 2;
-                    int len = m[p++];
-                    int at = p;
-                    p += len;
-                    if (len == 0) return null;
-                    var mag = new BigInteger(m.Skip(at + 1).Take(len - 1).Concat(new byte[] { 0 }).ToArray());
-                    return (m[at] == 1 ? 1 : -1) * (decimal)mag / (decimal)BigInteger.Pow(10, scale);
-                }
-                case 0x28:   // DATEN
-                {
-                    int len = m[p++];
-                    p += len;
-                    return len == 0 ? null : (object)new DateTime(1, 1, 1).AddDays(m[p - 3] | m[p - 2] << 8 | m[p - 1] << 16);
-                }
-                case 0x2A:   // DATETIME2N
-                {
-                    int scale = m[p++], len = m[p++];
-                    int at = p;
-                    p += len;
-                    if (len == 0) return null;
-                    long time = 0;
-                    for (int i = len - 4; i >= 0; i--) time = time << 8 | m[at + i];
-                    var day = new DateTime(1, 1, 1).AddDays(m[p - 3] | m[p - 2] << 8 | m[p - 1] << 16);
-                    return day.AddTicks(time * (long)Math.Pow(10, 7 - scale));
-                }
-                case 0x24:   // GUID
-                {
-                    p++;
-                    int len = m[p++];
-                    p += len;
-                    return len == 0 ? null : new Guid(m.Skip(p - len).Take(len).ToArray()).ToString();
-                }
-                case 0xE7: case 0xA7: case 0xEF: case 0xAF: case 0xA5: case 0xAD:   // N/VARCHAR, N/CHAR, VAR/BINARY
+                case 0xE7: case 0xA5: case 0xAD:   // NVARCHAR, VARBINARY, BINARY
                 {
                     int max = BitConverter.ToUInt16(m, p);
                     p += 2;
-                    bool text = t != 0xA5 && t != 0xAD;
+                    bool text = t == 0xE7;
                     if (text) p += 5;
                     byte[] b;
                     if (max == 0xFFFF)
@@ -262,8 +200,7 @@ namespace SqlServer
                         b = m.Skip(p).Take(n).ToArray();
                         p += n;
                     }
-                    if (!text) return b;
-                    return t == 0xE7 || t == 0xEF ? Encoding.Unicode.GetString(b) : Encoding.GetEncoding(1252).GetString(b);
+                    return text ? Encoding.Unicode.GetString(b) : (object)b;
                 }
                 default:
                     throw new SqlError("The stand-in does not support parameters of TDS type 0x" + t.ToString("X2") + ".");
@@ -272,7 +209,7 @@ namespace SqlServer
 
         // ---- result sets: each column's TDS type comes from its declared type, else from its values ----
 
-        enum T { I1, I2, I4, I8, Bit, Dec, F8, F4, Dt, Str, Bin }
+        enum T { I4, I8, Bit, Dec, F8, Dt, Str, Bin }
 
         sealed class Col
         {
@@ -290,21 +227,13 @@ namespace SqlServer
             var args = i < 0 ? new string[0] : decl.Substring(i + 1).TrimEnd(')').Split(',');
             switch (b)
             {
-                case "tinyint": return new Col { T = T.I1 };
-                case "smallint": return new Col { T = T.I2 };
-                case "int": case "integer": return new Col { T = T.I4 };
-                case "bigint": return new Col { T = T.I8 };
+                case "int": return new Col { T = T.I4 };
                 case "bit": return new Col { T = T.Bit };
-                case "decimal": case "numeric":
+                case "decimal":
                     return new Col { T = T.Dec, P = args.Length > 0 ? int.Parse(args[0]) : 18, S = args.Length > 1 ? int.Parse(args[1]) : 0 };
-                case "money": return new Col { T = T.Dec, P = 19, S = 4 };
-                case "smallmoney": return new Col { T = T.Dec, P = 10, S = 4 };
-                case "float": return new Col { T = T.F8 };
-                case "real": return new Col { T = T.F4 };
-                case "datetime": case "smalldatetime": case "date": case "datetime2": return new Col { T = T.Dt };
-                case "char": case "varchar": case "nchar": case "nvarchar": case "text": case "ntext": case "sysname": case "uniqueidentifier":
-                    return new Col { T = T.Str };
-                case "binary": case "varbinary": case "image": return new Col { T = T.Bin };
+                case "datetime": case "date": return new Col { T = T.Dt };
+                case "varchar": case "nvarchar": return new Col { T = T.Str };
+                case "image": return new Col { T = T.Bin };
                 default: return null;
             }
         }
@@ -313,13 +242,13 @@ namespace SqlServer
         {
             switch (c.T)
             {
-                case T.I1: case T.I2: case T.I4: case T.I8: case T.Bit:
+                case T.I4: case T.I8: case T.Bit:
                     if (!(v is long l)) return v is double d && d == Math.Floor(d) && Accepts(c, (long)d);
-                    return c.T == T.I1 ? l >= 0 && l <= 255 : c.T == T.I2 ? l >= short.MinValue && l <= short.MaxValue : c.T == T.I4 ? l >= int.MinValue && l <= int.MaxValue : true;
+                    return c.T != T.I4 || l >= int.MinValue && l <= int.MaxValue;
                 case T.Dec:
                     return Dec(v, out var m) && Math.Abs(decimal.Round(m, c.S)) < (decimal)Math.Pow(10, Math.Min(c.P - c.S, 28));
-                case T.F8: case T.F4: return v is long || v is double;
-                case T.Dt: return Engine.TryDate(v, false, 0, out _);
+                case T.F8: return v is long || v is double;
+                case T.Dt: return Engine.TryDate(v, false, out _);
                 case T.Str: return !(v is byte[]);
                 default: return v is byte[];
             }
@@ -368,14 +297,11 @@ namespace SqlServer
                 w.U16(0x0001);   // nullable
                 switch (col.T)
                 {
-                    case T.I1: w.B(0x26); w.B(1); break;
-                    case T.I2: w.B(0x26); w.B(2); break;
                     case T.I4: w.B(0x26); w.B(4); break;
                     case T.I8: w.B(0x26); w.B(8); break;
                     case T.Bit: w.B(0x68); w.B(1); break;
                     case T.Dec: w.B(0x6A); w.B(17); w.B((byte)col.P); w.B((byte)col.S); break;
                     case T.F8: w.B(0x6D); w.B(8); break;
-                    case T.F4: w.B(0x6D); w.B(4); break;
                     case T.Dt: w.B(0x6F); w.B(8); break;
                     case T.Str: w.B(0xE7); w.U16(col.Max ? 0xFFFF : 8000); w.Bytes(Collation); break;
                     default: w.B(0xA5); w.U16(col.Max ? 0xFFFF : 8000); break;
@@ -399,9 +325,9 @@ namespace SqlServer
             }
             switch (c.T)
             {
-                case T.I1: case T.I2: case T.I4: case T.I8: case T.Bit:
+                case T.I4: case T.I8: case T.Bit:
                     long l = v is double d ? (long)d : (long)v;
-                    int size = c.T == T.I1 || c.T == T.Bit ? 1 : c.T == T.I2 ? 2 : c.T == T.I4 ? 4 : 8;
+                    int size = c.T == T.Bit ? 1 : c.T == T.I4 ? 4 : 8;
                     w.B((byte)size);
                     for (int i = 0; i < size; i++) w.B((byte)(c.T == T.Bit ? (l != 0 ? 1 : 0) : l >> (8 * i)));
                     break;
@@ -417,10 +343,9 @@ namespace SqlServer
                     break;
                 }
                 case T.F8: w.B(8); w.Bytes(BitConverter.GetBytes(Convert.ToDouble(v, CultureInfo.InvariantCulture))); break;
-                case T.F4: w.B(4); w.Bytes(BitConverter.GetBytes(Convert.ToSingle(v, CultureInfo.InvariantCulture))); break;
                 case T.Dt:
                 {
-                    Engine.TryDate(v, false, 0, out var t);
+                    Engine.TryDate(v, false, out var t);
                     w.B(8);
                     w.U32((uint)(t.Date - new DateTime(1900, 1, 1)).Days);
                     w.U32((uint)Math.Round(t.TimeOfDay.TotalMilliseconds * 3 / 10));
