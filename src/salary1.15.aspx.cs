@@ -314,7 +314,7 @@ public partial class salary1 : System.Web.UI.Page
                                                                 }
                                                             }
 
-                                                            ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, 320, ylocgrayren, 50, 50), ContentAlignment.MiddleRight, spldall_valuess);
+                                                            ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, 320, ylocgrayren, 50, 50), ContentAlignment.MiddleRight, spsplitvv[3]);
                                                             page1.Add(ptaHeader);
                                                         }
 
@@ -736,7 +736,7 @@ public partial class salary1 : System.Web.UI.Page
                                                                 }
                                                             }
 
-                                                            ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, 320, ylocgrayren, 50, 50), ContentAlignment.MiddleRight, spldall_valuess);
+                                                            ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, 320, ylocgrayren, 50, 50), ContentAlignment.MiddleRight, spsplitvv[3]);
                                                             page1.Add(ptaHeader);
 
 

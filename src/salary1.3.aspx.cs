@@ -1100,7 +1100,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 double sum = 0;
                                 double sum1 = 0;
                                 // Per-staff allowances are separated by '\' and their fields by
-                                // ';': 0 name, 1 mode, 2 amount, 3 a second amount. The loop stops
+                                // ';': 0 name, 1 mode, 2 rate or fixed amount, 3 the amount paid. The loop stops
                                 // before the last element, so the text is expected to end with a
                                 // '\'.
                                 string[] spt = allw2.Split('\\');
@@ -1115,7 +1115,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                     string splv = spl1[0];
                                     string splv1 = spl1[3];
 
-                                    string getallw = spl1[2];
+                                    string getallw = spl1[3];
                                     string splv2 = spl1[3];
                                     sumaa1 = Math.Round(sumaa1, 0);
                                     string[] sptt = getallw.Split('-');
@@ -1154,8 +1154,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                             fpsalary.Sheets[0].Cells[sno2 - 1, j].Locked = true;
                                             sum = Convert.ToDouble(sumaa) + sum;
                                             cnt1++;
-                                            // Any matched allowance in Percent mode writes its raw
-                                            // amount text into DA % (column 21). If several do,
+                                            // Any matched allowance in Percent mode writes its rate
+                                            // text into DA % (column 21). If several do,
                                             // the last one in the staff's list stays.
                                             if (spl1[1] == "Percent")
                                             {

@@ -39,15 +39,15 @@ public class PdfJobsTests(Stack stack)
     }
 
     [Theory]
-    [InlineData("salcer", "27000.00")]
-    [InlineData("btn_salarynew", "since 15-Jun-2012")]
-    public async Task SalaryCertificateOfTheTickedStaffCarriesThePrintSettings(string button, string expected)
+    [InlineData("Format 3", "salcer", "27000.00", "Twenty Seven Thousand")]
+    [InlineData("Format 3", "btn_salarynew", "since 15-Jun-2012", "Twenty Seven Thousand")]
+    [InlineData("Format 1", "salcer", "Dearness Allowance 2500 ")] // the Percent allowance's amount paid, not its rate
+    public async Task SalaryCertificateOfTheTickedStaffCarriesThePrintSettings(string format, string button, params string[] expected)
     {
-        var b = await Statement("Format 3");
-        await b.Post(button, ("fpsalary$r2c1", "on"));
+        var b = await Statement(format);
+        await b.Post(button, (format == "Format 1" ? "fpsalary$r1c1" : "fpsalary$r2c1", "on"));
         var text = PdfText(b.Body);
-        foreach (var s in new[] { "Kavitha S", "Chemistry", "Twenty Seven Thousand", "PRINCIPAL",
-            "Certified that the above particulars are true.", expected })
+        foreach (var s in expected.Concat(["Kavitha S", "Chemistry", "PRINCIPAL", "Certified that the above particulars are true."]))
             Assert.Contains(s, text);
         Assert.DoesNotContain("Mohan R", text);
     }

@@ -62,6 +62,7 @@ public class SalaryStatementTests(Stack stack)
         Assert.EndsWith("|4200|500|1000|5700||79000|-||", rows[9]);
         Assert.EndsWith("|1200|200|500|1900||21300|-||", rows[13]);
         Assert.Contains("|107900|107900|-||5400|700|1500|7600||100300|", rows[14]);
+        Assert.Equal(("3200", "9200"), (rows[6].Split('|')[20], rows[14].Split('|')[9])); // DA paid: Arun's, the grand total
         Assert.Equal("ONE LAKH THREE HUNDRED", rows[^1]);
     }
 
