@@ -135,6 +135,9 @@ public class DAccess2
         response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
         response.AddHeader("Content-Disposition", "attachment; filename=\"" + reportName + ".xlsx\"");
         response.BinaryWrite(output.ToArray());
+        // Nothing written after the workbook reaches the browser, should the page go on after End.
+        response.Flush();
+        response.SuppressContent = true;
         response.End();
     }
 

@@ -23,6 +23,7 @@ public class ExportPrintTests(Stack stack)
     {
         var b = await Statement();
         await b.Post("btnexcel", ("txtexcel", "May Salary"));
+        Assert.Equal("PK\x05\x06"u8.ToArray(), b.Body[^22..^18]); // the zip's end record closes the download
         using var zip = new ZipArchive(new MemoryStream(b.Body));
         Assert.Contains("name=\"May Salary\"", Part(zip, "xl/workbook.xml"));
         var strings = Part(zip, "xl/sharedStrings.xml");
