@@ -376,6 +376,8 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
             return;
         }
         string monyear = compdate.Month + "/" + compdate.Year;
+        // Every ticked staff member's 'comp' category is found before any day is written.
+        ArrayList cmds = new ArrayList(), sets = new ArrayList();
         foreach (int i in rows)
         {
             string staffcode = FpSpread.Sheets[0].Cells[i, 2].Text;
@@ -389,6 +391,13 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
                 alert("No Compensation Leave Category Found");
                 return;
             }
+            cmds.Add(cmd);
+            sets.Add(ds);
+        }
+        for (int k = 0; k < cmds.Count; k++)
+        {
+            SqlCommand cmd = (SqlCommand)cmds[k];
+            DataSet ds = (DataSet)sets[k];
             string shortname = Convert.ToString(ds.Tables[0].Rows[0]["shortname"]);
             string day = "[" + ds.Tables[1].Columns[3 + compdate.Day].ColumnName + "]";
             if (ds.Tables[1].Rows.Count > 0)

@@ -219,7 +219,7 @@ public partial class Staff_ManualAttnd : System.Web.UI.Page, System.Web.SessionS
             }
             Hashtable hat = new Hashtable();
             hat.Add("@collegecode", ddlcollege.SelectedValue);
-            string sql = "select sm.staff_code,sm.staff_name from staffmaster sm,stafftrans st,hrdept_master h where sm.staff_code=st.staff_code and st.latestrec=1 and h.dept_code=st.dept_code and sm.resign=0 and sm.settled=0 and sm.college_code=@collegecode";
+            string sql = "select sm.staff_code,sm.staff_name from staffmaster sm,stafftrans st,hrdept_master h where sm.staff_code=st.staff_code and st.latestrec=1 and h.dept_code=st.dept_code and h.college_code=sm.college_code and sm.resign=0 and sm.settled=0 and sm.college_code=@collegecode";
             if (txt_stfcode.Text.Trim() != "")
             {
                 sql += " and sm.staff_code=@staffcode";

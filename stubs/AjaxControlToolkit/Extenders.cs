@@ -1,8 +1,9 @@
 // Stands in for the AjaxControlToolkit library (CalendarExtender, FilteredTextBoxExtender, FilterTypes,
 // AutoCompleteExtender, CollapsiblePanelExtender). Written from this program's callers (the compiled
-// pages in src/ASP): only the members they set. These keep their settings and add nothing to the page:
-// dates are typed in, any character can be typed, no completion list is offered, the panel stays open.
+// pages in src/ASP): only the members they set. All but AutoCompleteExtender keep their settings and add
+// nothing to the page: dates are typed in, any character can be typed, the panel stays open.
 using System;
+using System.Web.UI;
 
 namespace AjaxControlToolkit
 {
@@ -52,6 +53,27 @@ namespace AjaxControlToolkit
         public string CompletionListItemCssClass { get; set; }
 
         public string CompletionListHighlightedItemCssClass { get; set; }
+
+        // Once the box holds MinimumPrefixLength characters and the typing pauses for CompletionInterval ms,
+        // posts {prefixText, count} as JSON to ServicePath/ServiceMethod (the page's own path when ServicePath
+        // is empty) and offers the answer's list under the box as a datalist; choosing one puts it in the box.
+        protected override void OnPreRender(EventArgs e)
+        {
+            base.OnPreRender(e);
+            Control target = FindNamed(TargetControlID);
+            if (!Enabled || target == null)
+            {
+                return;
+            }
+            string url = (string.IsNullOrEmpty(ServicePath) ? Page.Request.FilePath : ResolveUrl(ServicePath)) + "/" + ServiceMethod;
+            RegisterScript("(function(){var t=document.getElementById('" + target.ClientID + "');if(!t)return;var w,l=document.createElement('datalist');"
+                + "l.id=t.id+'_list';t.parentNode.appendChild(l);t.setAttribute('list',l.id);t.setAttribute('autocomplete','off');"
+                + "t.addEventListener('input',function(){clearTimeout(w);if(t.value.length<" + MinimumPrefixLength + ")return;w=setTimeout(function(){"
+                + "var x=new XMLHttpRequest();x.open('POST','" + url + "');x.setRequestHeader('Content-Type','application/json; charset=utf-8');"
+                + "x.onload=function(){if(x.status!=200)return;l.innerHTML='';JSON.parse(x.responseText).d.forEach(function(s){"
+                + "var o=document.createElement('option');o.value=s;l.appendChild(o);});};"
+                + "x.send(JSON.stringify({prefixText:t.value,count:" + CompletionSetCount + "}));}," + CompletionInterval + ");});})();");
+        }
     }
 
     public class CollapsiblePanelExtender : ExtenderControlBase

@@ -36,6 +36,10 @@ public sealed class Browser(string url)
         await Post("btngo", [("cblmonth", month), ("ddlyear2", year), ("tbseattype", "Department(1)"), ("tbblood", "Category(1)"), .. fields]);
     }
 
+    // Posts JSON to the path as a page's script does, in this browser's session; the answer's text.
+    public async Task<string> PostJson(string path, string json) =>
+        await (await http.PostAsync(path, new StringContent(json, System.Text.Encoding.UTF8, "application/json"))).Content.ReadAsStringAsync();
+
     // The rows of the grid with the given ID, each as its cells' texts (a text box's value) joined by "|".
     public List<string> Rows(string grid) => Doc.QuerySelectorAll($"#ctl00_MainContent_{grid} tr").Select(r => string.Join("|", r.Children.Select(c =>
         c.QuerySelector("input[type=text]") is IHtmlInputElement i ? i.Value.Trim() : c.TextContent.Trim()))).ToList();

@@ -1,3 +1,5 @@
+using System.Text;
+using System.Text.RegularExpressions;
 using AngleSharp.Html.Dom;
 using Xunit;
 
@@ -28,7 +30,7 @@ public class StaffManualAttndTests(Stack stack)
         // Row 1 is Ravi N (MA01); day d is column 3 + d.
         Assert.Contains("Ravi N", Text(b, "FpSpread"));
         Assert.Equal(["P-P", "A-P", "LOP-LOP", "CL-CL", ""], Enumerable.Range(4, 5).Select(c => Cell(b, 1, c)));
-        Assert.Contains("Uma P", Text(b, "FpSpread"));
+        Assert.Equal(["MA01", "MA02", "MA03"], b.Rows("FpSpread").Skip(2).Select(r => r.Split('|')[2])); // each once
     }
 
     [Fact]
@@ -66,6 +68,16 @@ public class StaffManualAttndTests(Stack stack)
         Assert.DoesNotContain("Ravi N", Text(b, "FpSpread"));
         await b.PostBack("txt_stfname", ("txt_stfname", "Sita L"));
         Assert.Equal("MA02", ((IHtmlInputElement)b.Field("txt_stfcode")).Value);
+    }
+
+    // The staff code box's look-up: the page method its extender's script names, called as the script calls it.
+    [Fact]
+    public async Task StaffCodeLookUpOffersTheCollegesCodesThatBeginWithTheTypedText()
+    {
+        var b = await Browser.SignIn(stack.Url, "HRMOD/Staff_ManualAttnd.aspx", ("collegecode", "51"));
+        var call = Regex.Match(Encoding.UTF8.GetString(b.Body), @"'([^']*/GetStaffCode)'.*?count:(\d+)");
+        Assert.Equal("{\"d\":[\"MA01\",\"MA02\",\"MA03\"]}", await b.PostJson(call.Groups[1].Value, $"{{\"prefixText\":\"MA\",\"count\":{call.Groups[2].Value}}}"));
+        Assert.Equal("{\"d\":[\"MA01\"]}", await b.PostJson(call.Groups[1].Value, "{\"prefixText\":\"MA\",\"count\":1}"));
     }
 
     [Fact]

@@ -1,7 +1,7 @@
 -- Rows for the staff manual attendance tests: college 51 (Attendance College), user 1 with rights to Nursing.
 -- Nursing has Ravi N (MA01) and Sita L (MA02), Pharmacy has Uma P (MA03); the leave CL; the pay month June
 -- 2024 with the pay of MA01 and MA02; June attendance of MA01 (present, absent forenoon, loss of pay, casual
--- leave on days 1 to 4) and MA03 (present on day 1).
+-- leave on days 1 to 4) and MA03 (present on day 1). College 52 also has a department coded MAD1, and MA04.
 insert into collinfo (college_code, collname, address1, address2, address3, pincode) values (51, 'Attendance College', 'Park Road', 'Town', '', '600051')
 insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('MAD1', 'Nursing', 'NUR', 51, 1, 1)
 insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('MAD2', 'Pharmacy', 'PHA', 51, 2, 2)
@@ -24,3 +24,5 @@ insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdat
 insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, stftype, leavedetail, Cur_Lop, Pre_Lop, bsalary, basic_alone, Actual_Basic, G_Pay, grade_pay, netadd, netded, netsal, allowances, deductions) values ('MA02', 51, 2024, 6, '2024-06-01', '2024-06-30', 'Teaching', '30;0;0', 0, 0, 18000, 18000, 18000, 0, 0, 19800, 1100, 18700, 'DA;Percent;10;1800;\', 'PF;Amount;1100;1100;\')
 insert into staff_attnd (staff_code, mon_year, college_code, [1], [2], [3], [4]) values ('MA01', '6/2024', 51, 'P-P', 'A-P', 'LOP-LOP', 'CL-CL')
 insert into staff_attnd (staff_code, mon_year, college_code, [1]) values ('MA03', '6/2024', 51, 'P-P')
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code, priority, priority1) values ('MAD1', 'Nursing', 'NUR', 52, 1, 1)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, resign, settled) values ('MA04', 'Vani R', 'MAA4', 52, 0, 0)

@@ -1,6 +1,7 @@
 -- Rows for the compensation leave setting tests: college 61 (Compensation College), department Physics with
 -- rights for user 1, three staff (CL01, CL02 Lecturers, CL03 Professor), the leave category COMP with status
--- 'comp', and March 2024 attendance of CL01 with compensation leave on day 5.
+-- 'comp', and March 2024 attendance of CL01 with compensation leave on day 5. College 62 has no 'comp'
+-- category; its Lecturer CL04 works in its department CLD2.
 insert into collinfo (college_code, collname) values (61, 'Compensation College')
 insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('CLD1', 'Physics', 'PHY', 61)
 insert into hr_privilege (dept_code, user_code) values ('CLD1', 1)
@@ -16,3 +17,9 @@ insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_c
 insert into leave_category (shortname, status, college_code) values ('COMP', 'comp', 61)
 insert into leave_category (shortname, status, college_code) values ('CL', 'leave', 61)
 insert into staff_attnd (staff_code, mon_year, college_code, [1], [5]) values ('CL01', '3/2024', 61, 'P-P', 'COMP-COMP')
+insert into collinfo (college_code, collname) values (62, 'Second Compensation College')
+insert into hrdept_master (dept_code, dept_name, dept_acronym, college_code) values ('CLD2', 'Physics', 'PHY', 62)
+insert into hr_privilege (dept_code, user_code) values ('CLD2', 1)
+insert into desig_master (desig_code, desig_name, desig_acronym, collegecode) values ('CLG1', 'Lecturer', 'LEC', 62)
+insert into staffmaster (staff_code, staff_name, appl_no, college_code, resign, settled) values ('CL04', 'Deepa V', 'CLA4', 62, 0, 0)
+insert into stafftrans (staff_code, latestrec, dept_code, desig_code, category_code, stftype) values ('CL04', 1, 'CLD2', 'CLG1', 'CLC1', 'Teaching')
