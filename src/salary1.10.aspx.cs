@@ -394,6 +394,7 @@ public partial class salary1 : System.Web.UI.Page
                             {
                                 dep = Convert.ToString(dvstaff[0]["dept_code"]);
                             }
+                            netsalary = 0;
                             dssmssalary.Tables[2].DefaultView.RowFilter = " PayYear='" + ddlyear2.SelectedValue.ToString() + "' and PayMonth='" + cblmonth.SelectedValue.ToString() + "' and staff_code='" + staffcode.ToString() + "'";
                             DataView monthly = dssmssalary.Tables[2].DefaultView;
                             if (monthly.Count > 0)
@@ -429,7 +430,7 @@ public partial class salary1 : System.Web.UI.Page
                             }
                         }
                     }
-                    if (SendSMSCount > 0 && chkEmail.Checked == false)
+                    if (SendSMSCount > 0)
                     {
                         img_div1.Visible = true;
                         lblsavealert.Text = "Message has been sent Successfully!";
@@ -450,6 +451,7 @@ public partial class salary1 : System.Web.UI.Page
                             btnsendsms.Visible = true;
                             btnsendsms.Focus();
                             string staffcode = fpsalary.Sheets[0].Cells[i, 2].Tag.ToString();
+                            netsalary = 0;
                             dssmssalary.Tables[2].DefaultView.RowFilter = " PayYear='" + ddlyear2.SelectedValue.ToString() + "' and PayMonth='" + cblmonth.SelectedValue.ToString() + "' and staff_code='" + staffcode.ToString() + "'";
                             DataView monthly = dssmssalary.Tables[2].DefaultView;
                             if (monthly.Count > 0)
@@ -512,6 +514,7 @@ public partial class salary1 : System.Web.UI.Page
                             int d;
                             if (!int.TryParse(mobileno1, out d))
                             {
+                                netsalary = 0;
                                 dssmssalary.Tables[2].DefaultView.RowFilter = " PayYear='" + ddlyear2.SelectedValue.ToString() + "' and PayMonth='" + cblmonth.SelectedValue.ToString() + "' and staff_code='" + staffcode.ToString() + "'";
                                 DataView monthly = dssmssalary.Tables[2].DefaultView;
                                 if (monthly.Count > 0)
@@ -555,7 +558,7 @@ public partial class salary1 : System.Web.UI.Page
                             }
                         }
                     }
-                    if (SendSMSCount > 0 && chkEmail.Checked == false)
+                    if (SendSMSCount > 0)
                     {
                         img_div1.Visible = true;
                         lblsavealert.Text = "Message has been sent Successfully!";
@@ -578,6 +581,7 @@ public partial class salary1 : System.Web.UI.Page
                             string staffcode = fpsalary.Sheets[0].Cells[i, 2].Text.ToString();
                             if (staffcode.Trim() != "" && staffcode.Trim() != null)
                             {
+                                netsalary = 0;
                                 dssmssalary.Tables[2].DefaultView.RowFilter = " PayYear='" + ddlyear2.SelectedValue.ToString() + "' and PayMonth='" + cblmonth.SelectedValue.ToString() + "' and staff_code='" + staffcode.ToString() + "'";
                                 DataView monthly = dssmssalary.Tables[2].DefaultView;
                                 if (monthly.Count > 0)
@@ -616,9 +620,10 @@ public partial class salary1 : System.Web.UI.Page
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
-
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
     }
     public void sendemail(string mail, string text, string staffdet)
@@ -678,6 +683,8 @@ public partial class salary1 : System.Web.UI.Page
                     smtpC.UseDefaultCredentials = false;
                     smtpC.Credentials = NetworkCred;
                     smtpC.Send(email);//Email Sending Process
+                    email.Dispose();
+                    smtpC.Dispose();
                     count++;
 
                 }
@@ -701,8 +708,10 @@ public partial class salary1 : System.Web.UI.Page
 
             }
         }
-        catch
+        catch (Exception ex)
         {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
     }
     public int send_sms(string user_id, string collegecode, string usercode, string mobilenos, string message, string isstaff)
@@ -719,7 +728,7 @@ public partial class salary1 : System.Web.UI.Page
                 username = spiltapi[0].ToString();
                 pass_word = spiltapi[1].ToString();
             }
-            string urlpath = System.Configuration.ConfigurationManager.AppSettings["SMSGatewayURL"] + "?uname=" + user_id + "&pass=" + pass_word + "&send=" + username + "&dest=" + mobilenos + "&msg=" + message;
+            string urlpath = System.Configuration.ConfigurationManager.AppSettings["SMSGatewayURL"] + "?uname=" + user_id + "&pass=" + pass_word + "&send=" + username + "&dest=" + mobilenos + "&msg=" + Uri.EscapeDataString(message);
             System.Net.WebRequest request = System.Net.WebRequest.Create(urlpath);
             System.Net.WebResponse response = request.GetResponse();
             System.IO.Stream receiveStream = response.GetResponseStream();
@@ -745,9 +754,10 @@ public partial class salary1 : System.Web.UI.Page
                 d2.update_method_wo_parameter(insqry, "Text");
             }
         }
-        catch
+        catch (Exception ex)
         {
-
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
         return count;
     }

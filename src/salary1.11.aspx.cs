@@ -38,7 +38,7 @@ public partial class salary1 : System.Web.UI.Page
             string URl1 = GetSMSURL(collegecode, DegreeCode);
             // Only the request copy is URL-escaped. The stored copy keeps the raw text, and the
             // N'' prefix keeps Unicode characters.
-            string mess = Uri.EscapeUriString(message);
+            string mess = Uri.EscapeDataString(message);
             // GetSMSURL returns an empty string when there is no settings row or the lookup fails.
             // This length check then skips sending altogether.
             if (URl1.Length > 25)
@@ -79,8 +79,10 @@ public partial class salary1 : System.Web.UI.Page
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
         return functionReturn;
     }
@@ -187,7 +189,6 @@ public partial class salary1 : System.Web.UI.Page
                     con.Close();
                     con.Open();
                     cmd1.ExecuteNonQuery();
-                    con.Close();
                 }
                 else
                 {
@@ -203,6 +204,12 @@ public partial class salary1 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
+        }
+        finally
+        {
+            con.Close();
         }
     }
 
@@ -386,9 +393,9 @@ public partial class salary1 : System.Web.UI.Page
                     english.Append(digits[hundreds] + "Hundred ");
                 if (digit > 0 || tens > 0)
                 {
-                    // The units group gets "and" even when it has no hundreds, so 1005 reads "One
-                    // Thousand and Five".
-                    if (hundreds > 0 || i == 0)
+                    // The units group after a higher group gets "and" even when it has no hundreds,
+                    // so 1005 reads "One Thousand and Five"; 45 alone reads "Forty Five".
+                    if (hundreds > 0 || (i == 0 && last > 0))
                         english.Append(" and ");
                     if (tens == 0)
                         english.Append(digits[digit]);

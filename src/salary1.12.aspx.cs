@@ -46,9 +46,10 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
             }
         }
-        catch
+        catch (Exception ex)
         {
-
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
     }
 }

@@ -149,6 +149,7 @@ public partial class salary1 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            d2.sendErrorMail(ex, Convert.ToString(Session["collegecode"]), "salary1.aspx");
         }
     }
 
@@ -192,6 +193,7 @@ public partial class salary1 : System.Web.UI.Page
         }
         catch (Exception ex)
         {
+            d2.sendErrorMail(ex, Convert.ToString(Session["collegecode"]), "salary1.aspx");
         }
     }
 
@@ -839,7 +841,7 @@ public partial class salary1 : System.Web.UI.Page
             int up = d2.update_method_wo_parameter(insquery, "Text");
             if (up > 0)
             {
-                alertpopwindow.Visible = false;
+                printpopup.Visible = false;
                 img_div1.Visible = true;
                 lblsavealert.Visible = true;
                 lblsavealert.Text = "Saved Successfully!";

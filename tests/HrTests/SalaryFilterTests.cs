@@ -111,12 +111,13 @@ public class SalaryFilterTests(Stack stack)
         Assert.Equal(("", ""), (Text(b, "txt_print"), Text(b, "txt_certificate")));
         await b.Post("btn_printSave", ("txt_print", "Principal"), ("txt_certificate", "This is to certify that"));
         Assert.Equal("Saved Successfully!", Shown(b, "lblsavealert")!.TextContent);
-        await b.Post("btn_printexit");
         Assert.Null(Shown(b, "printpopup"));
 
         b = await Open("414");
         await Link(b, "lnk_btn_print");
         Assert.Equal(("Principal", "This is to certify that"), (Text(b, "txt_print"), Text(b, "txt_certificate")));
+        await b.Post("btn_printexit");
+        Assert.Null(Shown(b, "printpopup"));
     }
 
     // A list of one allowance is saved without a comma and is shown again all the same.

@@ -44,6 +44,19 @@ public class SalaryStatementTests(Stack stack)
         Assert.Equal("2000|5700|||700||||", rows[^1]);
     }
 
+    // User 210 keeps one allowance a staff type (DA for teaching, HRA for non teaching): the pay lists only that one.
+    [Fact]
+    public async Task Format2ListsOnlyTheUsersStaffTypeAllowance()
+    {
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", "7"), ("usercode", "210"));
+        await b.PostBack("chkselect", ("chkselect", "on"));
+        await b.PostBack("chkcategory", ("chkcategory", "on"));
+        await b.Post("btngo", ("cblmonth", "6"), ("ddlyear2", "2023"), ("ddlreport", "Format 2"));
+        var rows = b.Rows("fpsalary");
+        Assert.StartsWith("1||Arun V , BOT , PROF-   Pay @30000+2000+3200,", rows[5]);
+        Assert.Contains(rows, r => r.Contains("|Banu K , BOT , CLK-   Pay @15000+0+1000,"));
+    }
+
     [Fact]
     public async Task Format4ShowsOneRowAStaffMemberWithGradePayCountedOnce()
     {

@@ -29,4 +29,18 @@ public class SmsMailTests(Stack stack)
             Assert.Contains("JVBERi0", mail); // the attachment begins with "%PDF-"
         }
     }
+
+    // Sent for December, a month with no pay row for Mani K (college 210, acronym "K&M"), with e-mail ticked too.
+    [Fact]
+    public async Task SmsForAMonthWithoutPayGivesThatStaffNoOtherNetSalaryAndSaysItWasSent()
+    {
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", "210"));
+        await b.GoFormat3("KMD1", "KMC1", "11", "2019", ("chksms", "on"), ("chkEmail", "on"));
+        await b.Post("btnsendsms", ("fpsalary$r2c1", "on"), ("fpsalary$r4c1", "on"), ("cblmonth", "12")); // Kala M, Mani K
+
+        Assert.Equal("Message has been sent Successfully!", b.Doc.GetElementById("ctl00_MainContent_lblsavealert")!.TextContent.Trim());
+        var sms = (await new HttpClient().GetStringAsync(stack.SmsUrl + "messages")).Split('\n', StringSplitOptions.RemoveEmptyEntries)
+            .Select(l => JsonDocument.Parse(l).RootElement).Single(m => m.GetProperty("number").GetString() == "9000021002");
+        Assert.Equal("Your Net Salary of Rs.0 for the month of December 2019  has been credited to your S.B.account.-K&M", sms.GetProperty("text").GetString());
+    }
 }

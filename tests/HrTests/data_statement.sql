@@ -34,3 +34,7 @@ insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdat
 insert into monthlypay (staff_code, college_code, PayYear, PayMonth, fdate, tdate, latestrec, stftype, dept_name, desig_name, leavedetail, LOP, Cur_Lop, Pre_Lop, Tot_Lop, pay_band, grade_pay, G_Pay, Basic, AGP, IncrementAmt, IncrementTime, bsalary, basic_alone, Actual_Basic, daamt, PF_Salary, ESI_Salary, pf, fpf, netadd, netaddact, netded, netsal, allowances, deductions, staffholdSet) values ('STA4', 7, 2023, 6, '2023-06-01', '2023-06-30', 1, 'Teaching', 'Zoology', 'Professor', '30;0;0', 0, 0, 0, 0, 0, 0, 0, 20000, 0, 0, 0, 20000, 20000, 20000, 2000, 20000, 0, 1200, 780, 23200, 23200, 1900, 21300, 'DA;Percent;10;2000;\HRA;Amount;1200;1200;\', 'PF;Amount;1200;1200;\PT;Amount;200;200;\LIC;Amount;500;500;\', '')
 insert into staff_attnd (staff_code, mon_year, college_code, [4], [5], [6], [7]) values ('STA1', '6/2023', 7, 'P-P', 'A-A', 'A-P', 'P-P')
 insert into staff_attnd (staff_code, mon_year, college_code, [11], [12], [13]) values ('STA2', '6/2023', 7, 'P-P', 'CL-CL', 'P-P')
+-- User 210 has rights to both departments and keeps one staff-type allowance each: DA for teaching, HRA for non teaching.
+insert into hr_privilege (dept_code, user_code) values ('STD1', 210)
+insert into hr_privilege (dept_code, user_code) values ('STD2', 210)
+insert into Master_Settings (usercode, settings, value) values (210, 'StaffType Allowance', 'DA;HRA')
