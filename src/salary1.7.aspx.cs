@@ -277,7 +277,7 @@ public partial class salary1 : System.Web.UI.Page
                         int cntrow = 0;
                         // Both arrays are indexed from 1 by category position, and index 0 is
                         // never used. At most 49 leave categories fit; a 50th row throws, which
-                        // the outer catch swallows, and no further slips are built.
+                        // the outer catch shows in lblnorec, and no further slips are built.
                         string[] shortname = new string[50];
                         double[] cntsummer = new double[50];
                         // Only the month numbers are compared, not the years. In this branch days
@@ -346,7 +346,7 @@ public partial class salary1 : System.Web.UI.Page
                                                     // 1.0 and "A-B" adds 0.5, while B gets the other 0.5
                                                     // on its own pass. A non-empty cell without '-'
                                                     // throws at the second field, and the outer catch
-                                                    // then ends the whole run.
+                                                    // then shows the error and ends the whole run.
                                                     string[] spltvalue = getvalue.Split('-');
                                                     string first = "";
                                                     string second = "";
@@ -719,9 +719,9 @@ public partial class salary1 : System.Web.UI.Page
                                 }
                                 if (grdp != 0)
                                 {
-                                    FpSpread1.Sheets[0].Cells[xx, 0].Text = "Pay Band";
+                                    FpSpread1.Sheets[0].Cells[xx, 0].Text = "Grade Pay";
                                     FpSpread1.Sheets[0].Cells[xx, 1].Text = grdpay.ToString();
-                                    
+                                    xx++;
                                 }
                                 FpSpread1.Sheets[0].Cells[xx, 1].Text = basi.ToString();
                                 xx++;
@@ -850,7 +850,7 @@ public partial class salary1 : System.Web.UI.Page
                             allowas1 = dr4["allowances"].ToString();
                             int cnt = 0;
                             int yvalue = 0;
-                            int to_rows = 0;
+                            int to_rows = tot_col - 1;
                             // Same '\' and ';' layout as above, and again the last piece is never
                             // read. Field 0 is the name, and field 3 is the amount shown. Fields 2
                             // and 3 must both parse as numbers for every entry, including
@@ -865,11 +865,9 @@ public partial class salary1 : System.Web.UI.Page
                                 double tsvalue = 0;
                                 tsvalue = 0;
                                 net_net1 = 0;
-                                // get_cnt is reset at the top of each pass, so after the loop it
-                                // holds only the last entry's rounded difference of fields 2 and
-                                // 3. For a last entry "Z;x;1200;1000" it ends as 200, and for
-                                // "Z;x;1000;1200" as -200.
-                                get_cnt = 0;
+                                // get_cnt sums each entry's rounded difference of fields 2 and 3.
+                                // An entry "Z;x;1200;1000" adds 200, and "Z;x;1000;1200" adds
+                                // -200.
                                 string allow2 = splallow5[3];
                                 string basc = splallow5[2];
                                 net_net1 = Convert.ToDouble(basc) - Convert.ToDouble(allow2);
@@ -928,10 +926,6 @@ public partial class salary1 : System.Web.UI.Page
                                     }
                                 }
                             }
-                            if (lop_day != 0)
-                            {
-                                lop_day = lop_day + get_cnt;
-                            }
                             string tot_ear;
                             tot_ear = "";
                             tot_ear = dr4["netadd"].ToString();
@@ -978,6 +972,7 @@ public partial class salary1 : System.Web.UI.Page
                                         FpSpread1.Sheets[0].Cells[to_rows + 10, 2].Font.Name = "Book Antiqua";
                                         FpSpread1.Sheets[0].Cells[to_rows + 10, 3].Font.Size = FontUnit.XLarge;
                                         FpSpread1.Sheets[0].Cells[to_rows + 10, 3].Font.Name = "Book Antiqua";
+                                        ss1++;
                                     }
                                 }
                                 else
@@ -1049,6 +1044,7 @@ public partial class salary1 : System.Web.UI.Page
                                             FpSpread1.Sheets[0].Cells[to_rows + 10, 2].Font.Name = "Book Antiqua";
                                             FpSpread1.Sheets[0].Cells[to_rows + 10, 3].Font.Size = FontUnit.XLarge;
                                             FpSpread1.Sheets[0].Cells[to_rows + 10, 3].Font.Name = "Book Antiqua";
+                                            ss1++;
                                         }
                                     }
                                     else
@@ -1110,6 +1106,7 @@ public partial class salary1 : System.Web.UI.Page
                                             FpSpread1.Sheets[0].Cells[to_rows + 10, 2].Font.Name = "Book Antiqua";
                                             FpSpread1.Sheets[0].Cells[to_rows + 10, 3].Font.Size = FontUnit.XLarge;
                                             FpSpread1.Sheets[0].Cells[to_rows + 10, 3].Font.Name = "Book Antiqua";
+                                            ss1++;
                                         }
                                     }
                                     else
@@ -1288,9 +1285,10 @@ public partial class salary1 : System.Web.UI.Page
                 }
             }
         }
-        catch
+        catch (Exception ex)
         {
-
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
 
     }

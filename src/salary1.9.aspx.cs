@@ -120,7 +120,7 @@ public partial class salary1 : System.Web.UI.Page
                     {
                         date_rcd_2 = spllit_alloo_stat[ip].ToString();
                         splst_allow_sate_1 = date_rcd_2.Split('\\');
-                        if (!spll_allo_tag.ContainsKey(splst_allow_sate_1[0]))
+                        if (!spll_allo_tag.ContainsKey(splst_allow_sate_1[0].ToLower()))
                         {
                             spll_allo_tag.Add(splst_allow_sate_1[0].ToLower(), splst_allow_sate_1[1]);
                         }
@@ -993,10 +993,11 @@ public partial class salary1 : System.Web.UI.Page
                         }
                         if (gradepay6 != 0)
                         {
-                            FpSpread1.Sheets[0].Cells[snr8, 0].Text = "Pay Band";
+                            FpSpread1.Sheets[0].Cells[snr8, 0].Text = "Grade Pay";
                             FpSpread1.Sheets[0].Cells[snr8, 1].Text = grade_pay9.ToString();
                             FpSpread1.Sheets[0].Cells[snr8, 1].Locked = true;
                             FpSpread1.Sheets[0].Cells[snr8, 0].Locked = true;
+                            snr8++;
                         }
 
                         if (chkactual.Checked == true)
@@ -1147,7 +1148,7 @@ public partial class salary1 : System.Web.UI.Page
                         basic_alone = Convert.ToDouble(drr5["basic_alone"].ToString());
                         lop = Convert.ToDouble(drr5["lop"].ToString());
 
-                        lop = Math.Round(lop1, 2);
+                        lop = Math.Round(lop, 2);
                         if (lop != 0)
                         {
                             lop1 = Convert.ToDouble(lop);
@@ -1234,11 +1235,11 @@ public partial class salary1 : System.Web.UI.Page
                             string[] spl_all_1 = spl_allo.Split(';');
                             double eaa = 0;
                             basic4 = 0;
-                            basic3 = 0;
                             string lopdet = spl_all_1[3];
                             string bsalary = spl_all_1[2];
                             // basic4 is the gap between fields 2 and 3, rounded to a whole number.
-                            // For example, 1000 and 950.4 give 49.6, which rounds to 50.
+                            // For example, 1000 and 950.4 give 49.6, which rounds to 50. basic3
+                            // sums the gaps of all the entries.
                             basic4 = Convert.ToDouble(bsalary) - Convert.ToDouble(lopdet);
                             basic4 = Math.Round(basic4);
                             basic3 += basic4;
@@ -1946,9 +1947,10 @@ public partial class salary1 : System.Web.UI.Page
 
             FpSpread1.SaveChanges();
         }
-        catch
+        catch (Exception ex)
         {
-
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
     }
 }
