@@ -19,8 +19,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
     // saved as its own file in ~/Report/ (btnsendsms_Click mails that file).
     public void loadindstaffpayslip(string staffcode, PdfDocument slipdocument = null)
     {
-        // Every exception is caught below and discarded, so a bad field or a failed parse produces
-        // no file and no message.
+        // Every exception is caught below and shown in lblnorec, so a bad field or a failed parse
+        // produces no file but a message.
         try
         {
             #region
@@ -311,8 +311,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         // The leave count runs over one month when the second slash field of the
                         // from and to texts match. Otherwise it runs from the from-day to the
                         // month end in the selected month, then from day 1 to the to-day in the
-                        // next month. The counts in toofficialcount are not reset between the two
-                        // passes.
+                        // next month. The counts in toofficialcount are cleared between the two
+                        // passes, so each pass lists its own month's leaves.
                         if (fromyear == tomonth)
                         {
                             for (; columnval <= fsdate_int; columnval++)
@@ -360,7 +360,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             }
                             for (int n = 1; n <= countrcol; n++)
                             {
-                                if (linkname[n] != "LA")
+                                if (linkname[n] != "la")
                                 {
                                     if (toofficialcount[n] != 0)
                                     {
@@ -419,7 +419,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
                             for (int n = 1; n <= countrcol; n++)
                             {
-                                if (linkname[n] != "LA")
+                                if (linkname[n] != "la")
                                 {
                                     if (toofficialcount[n] != 0)
                                     {
@@ -427,6 +427,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                     }
                                 }
                             }
+                            Array.Clear(toofficialcount, 0, toofficialcount.Length);
                             // The second pass reads the following month's leave row, from day 1 up
                             // to the to-day.
                             dssmssalary.Tables[4].DefaultView.RowFilter = " mon_year='" + monthsplt1 + "' and staff_code='" + staffcode + "'";
@@ -466,7 +467,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             }
                             for (int n = 1; n <= countrcol; n++)
                             {
-                                if (linkname[n] != "LA")
+                                if (linkname[n] != "la")
                                 {
                                     if (toofficialcount[n] != 0)
                                     {
@@ -709,7 +710,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
 
                             ptc = new PdfTextArea(Fontsvalue, System.Drawing.Color.Black,
-                            new PdfArea(pdfdocument, 230, earcount, 50, 50), System.Drawing.ContentAlignment.MiddleRight, BasicSalaryAlone.ToString());
+                            new PdfArea(pdfdocument, 230, earcount, 50, 50), System.Drawing.ContentAlignment.MiddleRight, sTestString2);
                             pdfpage1.Add(ptc);
                         }
                         
@@ -850,7 +851,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         falocatcount = actpercent.ToString();
                                     }
 
-                                    if (!allowactper.ContainsKey(correctvalue[0].ToString()))
+                                    if (!allowactper.ContainsKey(correctvalue[0].ToString().Trim().ToLower()))
                                     {
                                         allowactper.Add(correctvalue[0].ToString().Trim().ToLower(), falocatcount);
                                     }
@@ -1166,6 +1167,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 // original shape.
                                 System.Drawing.Image ResizedImage = img.GetThumbnailImage(400, 400, null, new IntPtr());
                                 ResizedImage.Save(Server.MapPath(@"~/UploadFiles/Officeseal/" + filename + ".jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+                                ResizedImage.Dispose();
+                                img.Dispose();
                             }
                             // The stream is released whether or not the seal bytes were empty.
                             memoryStream.Dispose();
@@ -1233,8 +1236,10 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             }
             #endregion
         }
-        catch
+        catch (Exception ex)
         {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
     }
 }

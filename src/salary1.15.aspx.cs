@@ -1446,6 +1446,8 @@ public partial class salary1 : System.Web.UI.Page
                     Response.ContentType = "application/pdf";
 
                     Response.WriteFile(dt1 + dt12);
+                    Response.Flush();
+                    Response.SuppressContent = true;
                 }
             }
             else

@@ -562,6 +562,8 @@ public partial class salary1 : System.Web.UI.Page
 
                     Response.ContentType = "application/pdf";
                     Response.WriteFile(Directorypathstudent + sFileName);
+                    Response.Flush();
+                    Response.SuppressContent = true;
 
                 }
                 #endregion comment Report
@@ -575,6 +577,8 @@ public partial class salary1 : System.Web.UI.Page
         }
         catch (Exception pdf)
         {
+            lblnorec.Visible = true;
+            lblnorec.Text = pdf.ToString();
         }
     }
 }

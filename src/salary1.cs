@@ -584,9 +584,10 @@ public partial class salary1 : System.Web.UI.Page
     /// "Pay Slip": the pay slips of the month in cblmonth and the year in ddlyear2 for the staff
     /// ticked in fpsalary (a ticked Select box in column 1 beside a staff code in the Tag of column
     /// 2), one page each as loadindstaffpayslip draws them, in one PDF saved to ~/Report/ and sent
-    /// to the browser. dssmssalary (the tables loadindstaffpayslip reads, in btnsendsms_Click's order,
-    /// table 6 with the date of join for the "Date of Join" option), alloworder and deduct are loaded
-    /// as btnsendsms_Click loads them.
+    /// to the browser; a slip that fails shows its error in lblnorec instead of the PDF. dssmssalary
+    /// (the tables loadindstaffpayslip reads, in btnsendsms_Click's order, table 6 with the date of
+    /// join for the "Date of Join" option), alloworder and deduct are loaded as btnsendsms_Click
+    /// loads them.
     /// </summary>
     private void loadpayslip()
     {
@@ -634,7 +635,7 @@ public partial class salary1 : System.Web.UI.Page
                     slipcount++;
                 }
             }
-            if (slipcount > 0)
+            if (slipcount > 0 && lblnorec.Visible == false)
             {
                 string filename = System.DateTime.Now.ToString("ddMMyyyyhhmmsstt") + "PaySlip.pdf";
                 pdfdocument.SaveToFile(Server.MapPath("~/Report/") + filename);
@@ -643,7 +644,7 @@ public partial class salary1 : System.Web.UI.Page
                 Response.ContentType = "application/pdf";
                 Response.WriteFile(Server.MapPath("~/Report/") + filename);
             }
-            else
+            else if (slipcount == 0)
             {
                 ScriptManager.RegisterStartupScript(this, typeof(Page), this.UniqueID, "alert('Please Select Staff and then Proceed')", true);
             }

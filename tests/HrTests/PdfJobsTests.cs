@@ -7,8 +7,8 @@ using Xunit;
 
 namespace HrTests;
 
-// The salary page's PDF jobs on the rows of data_pdf.sql (college 2, March 2021, Kavitha S and Mohan R):
-// pay slips, salary certificates and the office seal.
+// The salary page's PDF jobs on the rows of data_pdf.sql (college 2, March 2021, Kavitha S and Mohan R; colleges 220
+// and 221, 2022): pay slips, salary certificates and the office seal.
 [Collection("stack")]
 public class PdfJobsTests(Stack stack)
 {
@@ -65,14 +65,43 @@ public class PdfJobsTests(Stack stack)
         Assert.Contains("/Subtype/Image", Encoding.Latin1.GetString(b.Body));
     }
 
-    // Signs in to college 2 and shows the statement of March 2021 in the given format.
-    async Task<Browser> Statement(string format)
+    [Theory]
+    [InlineData("2")] // 1 to 28 February
+    [InlineData("3")] // 26 March to 25 April: March's days, then April's
+    public async Task PaySlipWithDaysListsEachLeaveTakenOnceLeavingOutLA(string month)
     {
-        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", "2"));
+        var b = await Statement("Format 1", "220", "2022", month);
+        await b.Post("btnpayslip", ("fpsalary$r1c1", "on"), ("chkdays", "on"));
+        Assert.Contains("No.of Leave Taken   : CL-1 No.of Days Absent", PdfText(b.Body));
+    }
+
+    [Fact]
+    public async Task PaySlipOfStaffListingAnAllowanceTwiceIsBuilt()
+    {
+        var b = await Statement("Format 3", "221", "2022", "3");
+        await b.Post("btnpayslip", ("fpsalary$r2c1", "on"));
+        Assert.Contains("Ravi K", PdfText(b.Body));
+    }
+
+    [Theory]
+    [InlineData("btnpayslip")]
+    [InlineData("btn_salarynew")]
+    public async Task PdfWithAPayRowLackingFiguresShowsTheErrorInstead(string button)
+    {
+        var b = await Statement("Format 3", "221", "2022", "3");
+        await b.Post(button, ("fpsalary$r2c1", "on"), ("fpsalary$r4c1", "on"));
+        Assert.DoesNotContain("%PDF", Encoding.Latin1.GetString(b.Body));
+        Assert.Contains("FormatException", b.Doc.QuerySelector("[id$=lblnorec]")?.TextContent);
+    }
+
+    // Signs in to the college (2 by default) and shows the statement of the month (March 2021) in the given format.
+    async Task<Browser> Statement(string format, string college = "2", string year = "2021", string month = "3")
+    {
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", college));
         await b.PostBack("cbldepttype$0", ("cbldepttype$0", "on"));
         await b.PostBack("cblcategory$0", ("cblcategory$0", "on"));
         if (format != "Format 1") await b.PostBack("ddlreport", ("ddlreport", format));
-        await b.Post("btngo", ("ddlyear2", "2021"), ("cblmonth", "3"));
+        await b.Post("btngo", ("ddlyear2", year), ("cblmonth", month));
         return b;
     }
 
