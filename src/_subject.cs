@@ -9,7 +9,9 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 lblnorec.Text = "Please Enter Your Report Name";
                 lblnorec.Visible = true;
             }
-        } catch {
+        } catch (System.Exception ex) {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
         }
     }
 }

@@ -905,7 +905,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
             DateTime froaDate = Convert.ToDateTime(spl[1] + '/' + spl[0] + '/' + spl[2]);
             DateTime toDate = Convert.ToDateTime(spl1[1] + '/' + spl1[0] + '/' + spl1[2]);
 
-            DataSet ds2 = d2.select_method_wo_parameter("select * from staff_attnd where mon_year between '" + froaDate.ToString("M/yyyy") + "' and '" + toDate.ToString("M/yyyy") + "'", "Text");
+            DataSet ds2 = d2.select_method_wo_parameter("select * from staff_attnd where mon_year in ('" + froaDate.ToString("M/yyyy") + "','" + toDate.ToString("M/yyyy") + "')", "Text");
             ArrayList arrt = new ArrayList();
             int holcnt = 0;
             fpsalary.Sheets[0].RowCount = fpsalary.Sheets[0].RowCount + 1;
@@ -936,7 +936,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                 {
                     if (checkInculdeCarry)
                     {
-                        if (gv % stff == 0 && gv > 0)
+                        if (stff > 0 && gv % stff == 0 && gv > 0)
                         {
                             Coord = fpsalary.Sheets[0].RowCount - stff;
                             fpsalary.Sheets[0].RowCount = fpsalary.Sheets[0].RowCount + 2;
@@ -950,7 +950,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
 
                             for (int jh = 14; jh < fpsalary.Sheets[0].ColumnCount - 2; jh++)
                             {
-                                if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
+                                if (jh != colpos - 1 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
                                 {
                                     IntMTotal = 0;
                                     for (int l = Coord; l < fpsalary.Sheets[0].RowCount - 2; l++)
@@ -994,7 +994,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                             fpsalary.Sheets[0].SpanModel.Add(fpsalary.Sheets[0].RowCount - 1, 0, 1, 13);
                             for (int jh = 14; jh < fpsalary.Sheets[0].ColumnCount - 2; jh++)
                             {
-                                if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
+                                if (jh != colpos - 1 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
                                 {
                                     IntMTotal = 0;
                                     for (int l = 0; l < fpsalary.Sheets[0].RowCount - 2; l++)
@@ -1175,7 +1175,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                         fpsalary.Sheets[0].Cells[rowstr - 1, 17].HorizontalAlign = HorizontalAlign.Left;
                         fpsalary.Sheets[0].Cells[rowstr - 1, 17].Locked = true;
 
-                        fpsalary.Sheets[0].Cells[rowstr - 1, 14].Text = Convert.ToString(Convert.ToInt32(curAB / 2));
+                        fpsalary.Sheets[0].Cells[rowstr - 1, 14].Text = Convert.ToString(Convert.ToDouble(curAB) / 2);
                         fpsalary.Sheets[0].Cells[rowstr - 1, 14].HorizontalAlign = HorizontalAlign.Center;
                         fpsalary.Sheets[0].Cells[rowstr - 1, 14].Locked = true;
 
@@ -1286,7 +1286,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                         fpsalary.Sheets[0].Cells[rowstr - 1, 17].Text = dateWise;
                         fpsalary.Sheets[0].Cells[rowstr - 1, 17].HorizontalAlign = HorizontalAlign.Left;
                         fpsalary.Sheets[0].Cells[rowstr - 1, 17].Locked = true;
-                        fpsalary.Sheets[0].Cells[rowstr - 1, 14].Text = Convert.ToString(Convert.ToInt32(curAB / 2));
+                        fpsalary.Sheets[0].Cells[rowstr - 1, 14].Text = Convert.ToString(Convert.ToDouble(curAB) / 2);
                         fpsalary.Sheets[0].Cells[rowstr - 1, 14].HorizontalAlign = HorizontalAlign.Left;
                         fpsalary.Sheets[0].Cells[rowstr - 1, 14].Locked = true;
                         fpsalary.Sheets[0].Cells[rowstr - 1, 11].Text = Convert.ToString(lop);
@@ -1443,7 +1443,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                                         valacVal = Math.Round(valacVal, 0, MidpointRounding.AwayFromZero);
                                         actval = valacVal.ToString();
                                     }
-                                    if (!allhash.ContainsKey(spl_allosStr[0].ToString()))
+                                    if (!allhash.ContainsKey(spl_allosStr[0].ToString().Trim().ToLower()))
                                     {
                                         allhash.Add(spl_allosStr[0].ToString().Trim().ToLower(), actval);
                                     }
@@ -1602,7 +1602,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                         stuadap_adv12.Fill(stuadaset_adv12);
                         if (stuadaset_adv12.Tables[0].Rows.Count > 0)
                         {
-                            collect_amount = 0;
+                            month_amount = 0;
                             for (int stuadv = 0; stuadv < stuadaset_adv12.Tables[0].Rows.Count; stuadv++)
                             {
                                 string deductionsstr7x = "";
@@ -1795,8 +1795,10 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                             fpsalary.Sheets[0].Cells[rowstr - 1, (bn - 2)].HorizontalAlign = HorizontalAlign.Right;
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        lblnorec.Visible = true;
+                        lblnorec.Text = ex.ToString();
                     }
 
                     //deduction seperation
@@ -1889,7 +1891,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     {
                         fpsalary.Sheets[0].Cells[rowstr - 1, 22].Text = "0";
                     }
-                    fpsalary.Sheets[0].Cells[rowstr - 1, 25].Text = Math.Round(Convert.ToDouble(bsc), 0, MidpointRounding.AwayFromZero).ToString();
+                    fpsalary.Sheets[0].Cells[rowstr - 1, 25].Text = Math.Round(Convert.ToDouble(bsc != "" ? bsc : "0"), 0, MidpointRounding.AwayFromZero).ToString();
                     fpsalary.Sheets[0].Cells[rowstr - 1, 25].Locked = true;
                     fpsalary.Sheets[0].Cells[rowstr - 1, 25].HorizontalAlign = HorizontalAlign.Right;
                     fpsalary.Sheets[0].Cells[rowstr - 1, 24].Text = Math.Round(Convert.ToDouble(existbasic), 0, MidpointRounding.AwayFromZero).ToString();
@@ -2402,7 +2404,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].SpanModel.Add(fpsalary.Sheets[0].RowCount - 2, 0, 1, 13);
                     for (int jhL = 14; jhL < fpsalary.Sheets[0].ColumnCount - 2; jhL++)
                     {
-                        if (jhL != fpsalary.Sheets[0].ColumnCount - 6 && jhL != colheder - 1 && jhL != colpos - 3 && jhL != nbfallow - 1)
+                        if (jhL != colpos - 1 && jhL != colheder - 1 && jhL != colpos - 3 && jhL != nbfallow - 1)
                         {
                             IntMTotal = 0;
                             for (int totL = Coord; totL < fpsalary.Sheets[0].RowCount - 2; totL++)
@@ -2446,7 +2448,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].SpanModel.Add(fpsalary.Sheets[0].RowCount - 1, 0, 1, 13);
                     for (int jh = 13; jh < fpsalary.Sheets[0].ColumnCount - 2; jh++)
                     {
-                        if (jh != fpsalary.Sheets[0].ColumnCount - 6 && jh != 13 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
+                        if (jh != colpos - 1 && jh != 13 && jh != colheder - 1 && jh != colpos - 3 && jh != nbfallow - 1)
                         {
                             IntMTotal = 0;
                             for (int l = 0; l < fpsalary.Sheets[0].RowCount - 2; l++)
@@ -2481,8 +2483,8 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                                         if (tempf.Trim() != "" && tempf.Trim() != "0")
                                         {
                                             int noOfDigits = Convert.ToInt32(tempf);
-                                            string bankFormName1 = fpsalary.Sheets[0].Cells[l, fpsalary.Sheets[0].ColumnCount - 4].Text.ToString();
-                                            string bankFormName2 = fpsalary.Sheets[0].Cells[l, fpsalary.Sheets[0].ColumnCount - 3].Text.ToString();
+                                            string bankFormName1 = fpsalary.Sheets[0].Cells[l, colpos - 3].Text.ToString();
+                                            string bankFormName2 = fpsalary.Sheets[0].Cells[l, colpos - 2].Text.ToString();
                                             if (bankFormName1.Trim() != "" && bankFormName2.Trim() != "")
                                             {
                                                 int digitCheck = 0;
@@ -2517,9 +2519,9 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                                                     digitTemp = bankFormName1 + bankFormName2;
                                                 }
 
-                                                fpsalary.Sheets[0].Cells[l, fpsalary.Sheets[0].ColumnCount - 2].CellType = txt;
-                                                fpsalary.Sheets[0].Cells[l, fpsalary.Sheets[0].ColumnCount - 2].Text = digitTemp;
-                                                fpsalary.Sheets[0].Cells[l, fpsalary.Sheets[0].ColumnCount - 2].Font.Size = FontUnit.Large;
+                                                fpsalary.Sheets[0].Cells[l, colpos - 1].CellType = txt;
+                                                fpsalary.Sheets[0].Cells[l, colpos - 1].Text = digitTemp;
+                                                fpsalary.Sheets[0].Cells[l, colpos - 1].Font.Size = FontUnit.Large;
                                             }
                                         }
                                     }

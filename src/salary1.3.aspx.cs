@@ -1041,10 +1041,16 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                             }
                                         }
                                     }
+                                    // cntvalue still holds the from-month count: the LOP Days
+                                    // column takes both months, Current Month the to month.
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 11].Text = (cntvalue + lopfirsthalf + lopsecondhalf).ToString();
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 1].CellType = chkall1;
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 8].Text = dr1["stftype"].ToString();
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 10].Text = wrkingday.ToString();
                                     cntvalue = lopfirsthalf + lopsecondhalf;
-                                    fpsalary.Sheets[0].Cells[sno2 - 1, 12].Text = cntvalue.ToString();
-                                    fpsalary.Sheets[0].Cells[sno2 - 1, 12].Locked = true;
-                                    fpsalary.Sheets[0].Cells[sno2 - 1, 12].HorizontalAlign = HorizontalAlign.Center;
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 13].Text = cntvalue.ToString();
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 13].Locked = true;
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 13].HorizontalAlign = HorizontalAlign.Center;
                                     if (lopdates != "")
                                     {
                                         lopdates = lopdates.Substring(1, lopdates.Length - 1);
@@ -1117,6 +1123,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
                                     string getallw = spl1[3];
                                     string splv2 = spl1[3];
+                                    sumaa1 = Convert.ToDouble(splv1);
                                     sumaa1 = Math.Round(sumaa1, 0);
                                     string[] sptt = getallw.Split('-');
                                     // Only the part of the amount before any '-' is used. A blank
@@ -1373,7 +1380,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 {
                                     fpsalary.Sheets[0].Columns[7].Visible = true;
                                 }
-                                // LOP days: column 11 for a single-month period, columns 11 and 12
+                                // LOP days: column 11 for a single-month period, columns 11 to 13
                                 // for a two-month one.
                                 if (cblsearch.Items[6].Selected == true)
                                 {
@@ -1385,6 +1392,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                     {
                                         fpsalary.Sheets[0].Columns[11].Visible = true;
                                         fpsalary.Sheets[0].Columns[12].Visible = true;
+                                        fpsalary.Sheets[0].Columns[13].Visible = true;
                                     }
                                 }
                                 if (cblsearch.Items[7].Selected == true)

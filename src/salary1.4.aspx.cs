@@ -6,6 +6,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.OleDb;
+using System.Globalization;
 using FarPoint.Web.Spread.Model;
 
 public partial class salary1 : System.Web.UI.Page
@@ -83,58 +84,65 @@ public partial class salary1 : System.Web.UI.Page
 
     /// <summary>
     /// The box is read as day/month/year. The first two fields are swapped to month/day/year before
-    /// parsing. Fewer than two slashes throws, and text that will not parse throws a
-    /// FormatException.
+    /// parsing, whatever the server's culture. A date without two slashes or that will not parse
+    /// is reported in lblnorec.
     /// </summary>
     protected void Txtentryfrom_TextChanged(object sender, EventArgs e)
     {
-        string txtt = Txtentryfrom.Text;
-        string[] arrdob;
-        string ennewdob;
+        try
+        {
+            string txtt = Txtentryfrom.Text;
+            string[] arrdob;
+            string ennewdob;
 
-        System.DateTime endat;
-        string str;
-        string datemass = "";
-        string endate = "";
-        string endate1 = "";
+            System.DateTime endat;
+            string str;
+            string datemass = "";
+            string endate = "";
+            string endate1 = "";
 
-        string[] massen;
-        string[] arrendat;
-        arrdob = txtt.Split('/');
-        ennewdob = arrdob[1].ToString() + "/" + arrdob[0].ToString() + "/" + arrdob[2].ToString();
-        str = "";
-        str = Txtentryfrom.Text;
-        string dt = System.Convert.ToDateTime(ennewdob).ToString();
-        datemass = "";
-        endate = "";
-        endate1 = "";
+            string[] massen;
+            string[] arrendat;
+            arrdob = txtt.Split('/');
+            ennewdob = arrdob[1].ToString() + "/" + arrdob[0].ToString() + "/" + arrdob[2].ToString();
+            str = "";
+            str = Txtentryfrom.Text;
+            string dt = System.Convert.ToDateTime(ennewdob, CultureInfo.InvariantCulture).ToString();
+            datemass = "";
+            endate = "";
+            endate1 = "";
 
-        datemass = Txtentryfrom.Text;
-        string txt = datemass;
+            datemass = Txtentryfrom.Text;
+            string txt = datemass;
 
 
-        char[] delimiterChars = { '/' };
-        massen = txt.Split(delimiterChars);
-        datemass = massen[1].ToString() + "/" + massen[0].ToString() + "/" + massen[2].ToString();
+            char[] delimiterChars = { '/' };
+            massen = txt.Split(delimiterChars);
+            datemass = massen[1].ToString() + "/" + massen[0].ToString() + "/" + massen[2].ToString();
 
-        System.DateTime endat1 = Convert.ToDateTime(datemass);
+            System.DateTime endat1 = Convert.ToDateTime(datemass, CultureInfo.InvariantCulture);
 
-        // The end is one month on less a day, e.g. 15/01/2023 gives 14/02/2023. AddMonths clamps
-        // to the month's last day, so 31/01/2023 gives 28/02 and then 27/02/2023.
-        DateTime newDate = endat1.AddMonths(1);
-        endat = newDate.AddDays(-1);
-        endate = endat.ToString();
+            // The end is one month on less a day, e.g. 15/01/2023 gives 14/02/2023. AddMonths clamps
+            // to the month's last day, so 31/01/2023 gives 28/02 and then 27/02/2023.
+            DateTime newDate = endat1.AddMonths(1);
+            endat = newDate.AddDays(-1);
+            endate = endat.ToString(CultureInfo.InvariantCulture);
 
-        // Splitting on the space drops the time part before the fields are swapped back to
-        // day/month/year.
-        char[] delimiterChars1 = { ' ' };
-        arrendat = endate.Split(delimiterChars1);
+            // Splitting on the space drops the time part before the fields are swapped back to
+            // day/month/year.
+            char[] delimiterChars1 = { ' ' };
+            arrendat = endate.Split(delimiterChars1);
 
-        string arrfull = arrendat[0];
-        char[] delimiterChars3 = { '/' };
-        massen = arrfull.Split(delimiterChars3);
-        endate1 = massen[1].ToString() + "/" + massen[0].ToString() + "/" + massen[2].ToString();
-        Txtentryto.Text = endate1.ToString();
-
+            string arrfull = arrendat[0];
+            char[] delimiterChars3 = { '/' };
+            massen = arrfull.Split(delimiterChars3);
+            endate1 = massen[1].ToString() + "/" + massen[0].ToString() + "/" + massen[2].ToString();
+            Txtentryto.Text = endate1.ToString();
+        }
+        catch (Exception ex)
+        {
+            lblnorec.Visible = true;
+            lblnorec.Text = ex.ToString();
+        }
     }
 }

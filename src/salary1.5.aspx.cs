@@ -362,6 +362,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 // caption spans dedcount1 columns in header row 0.
                 col = fpsalary.Sheets[0].ColumnCount;
                 int cc = 0;
+                int dd = 0;
 
                 fpsalary.Sheets[0].ColumnCount = fpsalary.Sheets[0].ColumnCount + Convert.ToInt32(dedcount1);
                 allcoun = fpsalary.Sheets[0].ColumnCount + 1;
@@ -378,12 +379,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 {
                     for (int k = 1; k < 3; k++)
                     {
+                        // cc counts the names placed, dd walks the deductions string and
+                        // cbldeduction together as aaaa does for the earnings: an unchecked item
+                        // advances dd and the same header row is tried again.
                         if (cc < dedcount)
                         {
-                            if (cbldeduction.Items[search1].Selected == true)
+                            if (cbldeduction.Items[dd].Selected == true)
                             {
                                 fpsalary.Sheets[0].Columns[col + search1].Visible = true;
-                                string[] alteredtedsplt = editdedutsplt[cc].Split('\\');
+                                string[] alteredtedsplt = editdedutsplt[dd].Split('\\');
 
                                 string ddeduction = alteredtedsplt[0].ToString();
                                 fpsalary.Sheets[0].ColumnHeader.Cells[k, col + search1].Text = ddeduction;
@@ -403,12 +407,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                     }
                                 }
                                 cc++;
-
+                                dd++;
                             }
                             else
                             {
-                                fpsalary.Sheets[0].ColumnHeader.Cells[k, col + search1].Text = editdedutsplt[cc];
                                 fpsalary.Sheets[0].ColumnHeader.Cells[k, col + search1].HorizontalAlign = HorizontalAlign.Center;
+                                dd++;
+                                k--;
                             }
                         }
                     }
@@ -650,17 +655,17 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             int ii = Convert.ToInt16(uyuyuo[1].ToString());
             int ij = Convert.ToInt16(zxc[1].ToString());
             // The batch returns three tables. Tables[0] holds the pay rows, Tables[1] holds
-            // attendance for the month-year range, and Tables[2] holds the comp leave short names
+            // attendance for the from and to months, and Tables[2] holds the comp leave short names
             // that count toward the LOP date list.
             sql = sql + ";";
             sqlParams.Add(new SqlParameter("@frommonyear", ii + "/" + uyuyuo[2]));
             sqlParams.Add(new SqlParameter("@tomonyear", ij + "/" + zxc[2]));
-            sql += "select * from staff_attnd where mon_year between @frommonyear and @tomonyear";
+            sql += "select * from staff_attnd where mon_year in (@frommonyear, @tomonyear)";
 
             sql = sql + "  select shortname  from leave_category where status ='comp' and college_code =@collegecode";
-            // ds_str holds every stafftrans row, unfiltered. It is filtered per staff code further
-            // down, and the first row of that view is used.
-            string sql_str = " select allowances,deductions,staff_code from stafftrans";
+            // ds_str holds the latest stafftrans row of every staff. It is filtered per staff code
+            // further down, and the first row of that view is used.
+            string sql_str = " select allowances,deductions,staff_code from stafftrans where latestrec=1";
             DataSet ds_str = new DataSet();
             ds_str = d2.select_method_wo_parameter(sql_str, "text");
 
@@ -751,7 +756,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             }
                         }
                     }
-                    if (bfcount < tt_staff_count)
+                    if (bfcount < tt_staff_count || tt_staff_count < 1)
                     {
                         bfcount++;
                         fpsalary.Sheets[0].RowCount = fpsalary.Sheets[0].RowCount + 2;
@@ -1269,8 +1274,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
                                             if (alllowance1[2].Trim().Contains('-'))
                                             {
-                                                tecadd = Convert.ToString(alllowance1[3].Split('-')[1]);
-                                                hraa = Convert.ToString(alllowance1[3].Split('-')[1]);
+                                                tecadd = Convert.ToString(alllowance1[2].Split('-')[1]);
+                                                hraa = Convert.ToString(alllowance1[2].Split('-')[1]);
                                             }
                                             else
                                             {
@@ -1848,9 +1853,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             }
                         }
                         // Stepping row back makes the next pass handle the same staff record after
-                        // the C/O rows. tt_staff_count must be at least 1: with 0 or less, bfcount
-                        // < tt_staff_count is never true, so this branch runs on every pass and
-                        // the loop never advances past the record.
+                        // the C/O rows. A tt_staff_count of 0 or less never comes here: the staff
+                        // then all go on one page.
                         row--;
                     }
                 }

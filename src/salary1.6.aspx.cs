@@ -463,7 +463,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                     {
                         debasic = 0;
                     }
-                    fpsalary.Sheets[0].Cells[ic, 8].Text = Convert.ToString(Math.Round(Convert.ToDouble(bsalary), 0, MidpointRounding.AwayFromZero));
+                    fpsalary.Sheets[0].Cells[ic, 8].Text = Convert.ToString(Math.Round(debasic, 0, MidpointRounding.AwayFromZero));
                     fpsalary.Sheets[0].Cells[ic, 8].HorizontalAlign = HorizontalAlign.Right;
                     fpsalary.Sheets[0].Cells[ic, 8].VerticalAlign = VerticalAlign.Middle;
                     string dePay_band = ds5.Tables[0].Rows[ic]["G_Pay"].ToString();
@@ -521,7 +521,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                         fpsalary.Sheets[0].Cells[ic, 12].HorizontalAlign = HorizontalAlign.Right;
                         fpsalary.Sheets[0].Cells[ic, 12].VerticalAlign = VerticalAlign.Middle;
                     }
-                    else if (employeerfpf > debasic)
+                    else
                     {
                         fpsalary.Sheets[0].Cells[ic, 12].Text = Convert.ToString(Math.Round(Convert.ToDouble(debasic), 0, MidpointRounding.AwayFromZero));
                         fpsalary.Sheets[0].Cells[ic, 12].HorizontalAlign = HorizontalAlign.Right;

@@ -285,7 +285,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
             if (allow1.Trim() != "")
             {
                 cblallowance.Items.Add(allow1);
-                cblallowance.Items[i].Selected = true;
+                cblallowance.Items[cblallowance.Items.Count - 1].Selected = true;
             }
         }
         int i2 = 0;
@@ -316,7 +316,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                 if (allow1.Trim() != "")
                 {
                     cbldeduction.Items.Add(allow1);
-                    cbldeduction.Items[i].Selected = true;
+                    cbldeduction.Items[cbldeduction.Items.Count - 1].Selected = true;
                 }
             }
             else
@@ -324,7 +324,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                 if (sallow1[i].Trim() != "")
                 {
                     cbldeduction.Items.Add(sallow1[i]);
-                    cbldeduction.Items[i].Selected = true;
+                    cbldeduction.Items[cbldeduction.Items.Count - 1].Selected = true;
                 }
             }
 

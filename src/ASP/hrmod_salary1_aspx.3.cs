@@ -40,7 +40,7 @@ namespace ASP {
             // This applies the page's stylesheet theme before the explicit properties are set. Any
             // value set below overrides the theme's value, so moving this call lower would let the
             // theme win instead.
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "chkEmail";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -63,7 +63,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.btn_salarynew = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "btn_salarynew";
             @__ctrl.Visible = false;
             @__ctrl.Text = "Salary Certificate Formate 2";
@@ -83,7 +83,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Label();
             this.lblreport = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblreport";
             @__ctrl.Text = "Report";
             @__ctrl.Font.Bold = true;
@@ -154,7 +154,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.DropDownList();
             this.ddlreport = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "ddlreport";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -177,7 +177,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.rddept = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "rddept";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -193,7 +193,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.chkactual = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "chkactual";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -211,7 +211,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.chkcontribution = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "chkcontribution";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -227,7 +227,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Label();
             this.lblstaffcnt = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblstaffcnt";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -245,7 +245,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.TextBox();
             this.txt_staff = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "txt_staff";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Size = System.Web.UI.WebControls.FontUnit.Medium;
@@ -267,7 +267,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.btngo = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "btngo";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -285,7 +285,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cbkincludeCarryTot = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cbkincludeCarryTot";
             @__ctrl.Text = "Include Carry over";
             @__ctrl.Font.Bold = true;
@@ -304,7 +304,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.chk_bf = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "chk_bf";
             @__ctrl.Text = "Include Borrow From";
             @__ctrl.Font.Bold = true;
@@ -320,7 +320,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cb_hold = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cb_hold";
             @__ctrl.Text = "Include Salary Hold Staff";
             @__ctrl.Font.Names = new string[] {
@@ -338,7 +338,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.chkdays = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "chkdays";
             @__ctrl.Text = "Attendance Details";
             @__ctrl.Font.Bold = true;
@@ -354,7 +354,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.btnslip = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "btnslip";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -377,7 +377,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Label();
             this.lblselect = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblselect";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -398,7 +398,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.tn_format2 = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "tn_format2";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -416,7 +416,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.Button2 = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "Button2";
             @__ctrl.Text = "Print";
             @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(57);
@@ -437,7 +437,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.salcer = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "salcer";
             @__ctrl.Text = "Salary Certificate";
             @__ctrl.Width = System.Web.UI.WebControls.Unit.Pixel(138);
@@ -458,7 +458,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Button();
             this.btnpayslip = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "btnpayslip";
             @__ctrl.Text = "Pay Slip";
             @__ctrl.Height = System.Web.UI.WebControls.Unit.Pixel(33);
@@ -477,7 +477,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cbdateofjoin = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cbdateofjoin";
             @__ctrl.Text = "Date of Join";
             // These options have no AutoPostBack. Their Checked state is read only when another
@@ -492,7 +492,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cbRound = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cbRound";
             @__ctrl.Text = "Round Off";
             @__ctrl.Visible = false;
@@ -505,7 +505,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cbrupesinwords = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cbrupesinwords";
             @__ctrl.Text = "Net Amount in Words";
             @__ctrl.Font.Bold = true;
@@ -522,7 +522,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cbAuthor = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cbAuthor";
             @__ctrl.Font.Bold = true;
             @__ctrl.Visible = false;
@@ -543,7 +543,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Label();
             this.lblauthor = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblauthor";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {
@@ -560,7 +560,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.TextBox();
             this.txt_author = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "txt_author";
             @__ctrl.Font.Bold = true;
             // A disabled text box does not post its value back. txt_author keeps its server-side
@@ -581,7 +581,7 @@ namespace ASP {
             @__ctrl = new AjaxControlToolkit.FilteredTextBoxExtender();
             this.FilteredTextBoxExtender4 = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "FilteredTextBoxExtender4";
             // TargetControlID must match the ID of txt_author exactly. If that control is renamed,
             // the extender can no longer find its target and typed input stops being filtered.
@@ -600,7 +600,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.CheckBox();
             this.cbincludeBasicpay = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "cbincludeBasicpay";
             // The text is negated: Checked means basic pay is left out. Code that reads this box
             // must treat true as exclusion.
@@ -619,7 +619,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Panel();
             this.Panel8 = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "Panel8";
             @__ctrl.BackImageUrl = "~/Menu/Top Band-2.jpg";
             @__ctrl.Height = System.Web.UI.WebControls.Unit.Pixel(16);
@@ -638,7 +638,7 @@ namespace ASP {
             @__ctrl = new System.Web.UI.WebControls.Label();
             this.lblnorec = @__ctrl;
             @__ctrl.TemplateControl = this;
-            this.ApplyStyleSheetSkin(this);
+            @__ctrl.ApplyStyleSheetSkin(this.Page);
             @__ctrl.ID = "lblnorec";
             @__ctrl.Font.Bold = true;
             @__ctrl.Font.Names = new string[] {

@@ -1,3 +1,4 @@
+using AngleSharp.Html.Dom;
 using Xunit;
 
 namespace HrTests;
@@ -5,6 +6,7 @@ namespace HrTests;
 // The salary statement of June 2023 (GO) in Format 1, Format 2, Format 4 and Department Wise, on the rows of
 // data_statement.sql (college 7): the amounts, totals, carry-over rows, amount in words, the allowance and deduction
 // columns, LOP from the attendance cells, and the page's messages for a missing year, department or category.
+// College 230 has the pay month October 2023, running from 26 September to 25 October.
 [Collection("stack")]
 public class SalaryStatementTests(Stack stack)
 {
@@ -20,6 +22,16 @@ public class SalaryStatementTests(Stack stack)
         return b.Rows("fpsalary");
     }
 
+    // GO for October 2023 in college 230 on one department, ticked by its code, and every category.
+    async Task<List<string>> Go230(string format, string dept, string user = "230", params (string, string)[] fields)
+    {
+        var b = await Browser.SignIn(stack.Url, "HRMOD/salary1.aspx", ("collegecode", "230"), ("usercode", user));
+        await b.PostBack("chkcategory", ("chkcategory", "on"));
+        ((IHtmlInputElement)b.Doc.QuerySelector($"input[type=checkbox][value='{dept}']")!).IsChecked = true;
+        await b.Post("btngo", [("cblmonth", "10"), ("ddlyear2", "2023"), ("ddlreport", format), ("tbseattype", "Department(1)"), .. fields]);
+        return b.Rows("fpsalary");
+    }
+
     static string Row(List<string> rows, string start) => rows.Single(r => r.StartsWith(start) || r.Contains("|" + start));
 
     [Fact]
@@ -32,6 +44,23 @@ public class SalaryStatementTests(Stack stack)
         Assert.Equal(["Arun V", "Banu K", "Charles D", "Divya S"], rows.Skip(3).Take(4).Select(r => r.Split('|')[2]));
         Assert.Contains("|9200|9200|5700|1000|107900|107900||-||5400|700|1500|-|-|-|-|-|7600||100300|", Row(rows, "Total|"));
         Assert.Equal("Total Amount : One Lakh Three Hundred", rows[9]);
+    }
+
+    // Nila repays 500 of her advance of 5000 this month; Navin, listed after her, repays nothing of his 3000.
+    [Fact]
+    public async Task Format1AdvanceBalanceTakesOffTheStaffsOwnRepaymentOnly()
+    {
+        var rows = await Go230("Format 1", "MD2");
+        Assert.Contains("|5000|0|500|4500|1400|", Row(rows, "Nila"));
+        Assert.Contains("|3000|0||3000|720|", Row(rows, "Navin"));
+    }
+
+    // Of the optional columns after Net Pay only Gratuity is ticked: Total Ded is totalled all the same.
+    [Fact]
+    public async Task Format1TotalsTheDeductionsWhicheverColumnsFollowNetPay()
+    {
+        var rows = await Go230("Format 1", "MD2", "231", ("cblsearch$42", ""), ("cblsearch$43", ""), ("cblsearch$46", ""));
+        Assert.Contains("|2120||27580|", Row(rows, "Total|"));
     }
 
     [Fact]
@@ -82,9 +111,31 @@ public class SalaryStatementTests(Stack stack)
         Assert.Contains(amounts, Row(rows, staff));
     }
 
+    // PF unticked: PT and LIC head the one deduction column and take Arun's amounts.
+    [Fact]
+    public async Task Format2HeadsTheTickedDeductionsWhenTheFirstIsUnticked()
+    {
+        var rows = await Go("Format 2", ("cbldeduction$0", ""));
+        Assert.Equal(["|Grade Pay|DA|CCA|PT", "Category|HRA|LIC"], rows[1..3]);
+        Assert.EndsWith("|37700|200|3000|34700.00|", Row(rows, "Arun V"));
+    }
+
+    // In college 230 Pavi's stafftrans lists DA twice and HRA at a rate range, Zara has no basic salary and Mala
+    // has the SPL incentive (an allowance that incentives_master flags 1).
+    [Theory]
+    [InlineData("Format 1", "MD3", "Pavi", "|25000|25000|2500|2500|1500||29000|29000|")]
+    [InlineData("Format 2", "MD3", "Pavi", "Pay @25000+0+2500+1500+0+0,")]
+    [InlineData("Format 1", "MD4", "Zara", "|0|0|||8000||8000|8000|")]
+    [InlineData("Format 4", "MD4", "Zara", "|LEC|0|0.00|0|")]
+    [InlineData("Department Wise", "MD1", "Mala", "|1200.00|700|230001|")]
+    public async Task StaffRowsShowTheirPayWhateverTheirListsOrBasic(string format, string dept, string staff, string amounts)
+    {
+        Assert.Contains(amounts, Row(await Go230(format, dept), staff));
+    }
+
     // Arun: 5 June absent all day, 6 June in the forenoon; Banu: casual leave (a 'comp' leave category) on 12 June.
     [Theory]
-    [InlineData("Format 1", "Arun V", "|30|1.5|0|1|5/6/2023,6/6/2023|")]
+    [InlineData("Format 1", "Arun V", "|30|1.5|0|1.5|5/6/2023,6/6/2023|")]
     [InlineData("Format 1", "Banu K", "|30|0|0|0|12/6/2023|")]
     [InlineData("Format 2", "Non Teaching|01/07/2015", "|0|12/6/2023|")]
     [InlineData("Department Wise", "Arun V", "|30|1.5|5,6|")]
@@ -94,14 +145,27 @@ public class SalaryStatementTests(Stack stack)
         Assert.Contains(lop, Row(await Go(format), staff));
     }
 
-    // Two staff a page: C/O holds the page's total net pay, B/F the total so far; unticked, only the closing rows.
+    // College 230's October pay runs over two months: Mala was absent on 28 September and the forenoon of 3 October.
     [Theory]
-    [InlineData("Format 1", "on", "C/O 51200,B/F 51200,C/O 49100,Total 100300")]
-    [InlineData("Format 1", "", "C/O 100300,Total 100300")]
-    [InlineData("Format 2", "on", "C/O 51200,B/F 51200,C/O 49100,TOTAL 100300")]
-    public async Task CarryOverRowsComeEveryNStaff(string format, string includeCarry, string expected)
+    [InlineData("Format 1", "Mala", "|30|1.5|0|1.5|0.5|28/9/2023,3/10/2023|")]
+    [InlineData("Format 2", "Teaching|01/06/2020", "|1.5|1.0|0.5|28/9/2023,3/10/2023|")]
+    [InlineData("Department Wise", "Mala", "|Teaching|01/06/2020|30|1.5|1|0.5|28,3|")]
+    public async Task LopOfATwoMonthPayPeriodComesFromBothMonths(string format, string staff, string lop)
     {
-        var rows = await Go(format, ("txt_staff", "2"), ("cbkincludeCarryTot", includeCarry));
+        Assert.Contains(lop, Row(await Go230(format, "MD1"), staff));
+    }
+
+    // Two staff a page: C/O holds the page's total net pay, B/F the total so far; unticked, only the closing rows.
+    // With 0 staff a page, all go on one page.
+    [Theory]
+    [InlineData("Format 1", "2", "on", "C/O 51200,B/F 51200,C/O 49100,Total 100300")]
+    [InlineData("Format 1", "2", "", "C/O 100300,Total 100300")]
+    [InlineData("Format 2", "2", "on", "C/O 51200,B/F 51200,C/O 49100,TOTAL 100300")]
+    [InlineData("Format 1", "0", "on", "C/O 100300,Total 100300")]
+    [InlineData("Format 2", "0", "on", "C/O 100300,TOTAL 100300")]
+    public async Task CarryOverRowsComeEveryNStaff(string format, string staff, string includeCarry, string expected)
+    {
+        var rows = await Go(format, ("txt_staff", staff), ("cbkincludeCarryTot", includeCarry));
         var carry = rows.Where(r => r.Split('|')[0] is "C/O" or "B/F" or "Total" or "TOTAL").ToList();
         Assert.Equal(expected.Split(',').Select(e => e.Split(' ')[0]), carry.Select(r => r.Split('|')[0]));
         Assert.All(carry.Zip(expected.Split(',')), p => Assert.Contains("|" + p.Second.Split(' ')[1] + "|", p.First));
