@@ -599,7 +599,7 @@ public partial class salary1 : System.Web.UI.Page
             sqlcommand = sqlcommand + " select shortname,college_code from leave_category where college_code=@collegecode;";
             sqlcommand = sqlcommand + " select * from monthlypay where PayYear=@payyear and PayMonth=@paymonth and college_code=@collegecode;";
             sqlcommand = sqlcommand + " select linkvalue,college_code from inssettings where linkname='Calculate LOP from Attendance' and college_code=@collegecode;";
-            sqlcommand = sqlcommand + " select * from staff_attnd where mon_year between @frommonth and @tomonth;";
+            sqlcommand = sqlcommand + " select * from staff_attnd where mon_year in (@frommonth, @tomonth);";
             sqlcommand = sqlcommand + " select sm.staff_name,sm.staff_code,hd.dept_name,dm.desig_name,sm.pfnumber,sm.bankaccount,ct.category_name,st.allowances as actallowance,st.dept_code,st.payscale as payscale from staffmaster sm,stafftrans st,hrdept_master hd,desig_master dm,staffcategorizer ct where sm.staff_code=st.staff_code and hd.dept_code=st.dept_code and st.desig_code=dm.desig_code and st.category_code=ct.category_code and sm.resign=0 and sm.settled=0 and st.latestrec=1 and sm.college_code=@collegecode;";
             sqlcommand = sqlcommand + " select sm.staff_code,convert(nvarchar(15),sa.date_of_birth,103) as dob,convert(nvarchar(15),sm.join_date,103) as doj from staffmaster sm,staff_appl_master sa where sm.appl_no=sa.appl_no;";
             sqlcommand = sqlcommand + " select * from incentives_master where college_code=@collegecode";
@@ -643,6 +643,8 @@ public partial class salary1 : System.Web.UI.Page
                 Response.AddHeader("Content-Disposition", "attachment; filename=" + filename);
                 Response.ContentType = "application/pdf";
                 Response.WriteFile(Server.MapPath("~/Report/") + filename);
+                Response.Flush();
+                Response.SuppressContent = true;
             }
             else if (slipcount == 0)
             {

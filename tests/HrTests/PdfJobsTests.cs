@@ -68,6 +68,7 @@ public class PdfJobsTests(Stack stack)
     [Theory]
     [InlineData("2")] // 1 to 28 February
     [InlineData("3")] // 26 March to 25 April: March's days, then April's
+    [InlineData("9")] // 26 September to 25 October
     public async Task PaySlipWithDaysListsEachLeaveTakenOnceLeavingOutLA(string month)
     {
         var b = await Statement("Format 1", "220", "2022", month);
