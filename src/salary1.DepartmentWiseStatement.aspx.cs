@@ -19,7 +19,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
     /// group, a Department Total, a Grand Total and the net pay in words. The checked cblsearch
     /// items are saved as the 'Salary1 report' setting.
     /// </summary>
-    public void func_format3()
+    public void func_deptwise()
     {
         try
         {

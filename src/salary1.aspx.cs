@@ -576,7 +576,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         }
         else if (ddlreport.SelectedItem.Text.ToString() == "Department Wise")
         {
-            func_format3();
+            func_deptwise();
             chkEmail.Visible = true;
             chksms.Visible = true;
             txtsms.Visible = false;
@@ -584,7 +584,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         }
         else if (ddlreport.SelectedItem.Text.ToString() == "Format 3")
         {
-            func_Format4();
+            func_format3();
 
             chkEmail.Visible = true;
             chksms.Visible = true;

@@ -79,7 +79,7 @@ public partial class salary1 : System.Web.UI.Page
     /// every txt_staff staff members. The last row is the TOTAL row. The last three columns are
     /// Mobile No, EMail and a hidden one, where the SMS and e-mail senders look for the contacts.
     /// </summary>
-    private void func_Format4()
+    private void func_format3()
     {
         try
         {
