@@ -38,8 +38,8 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
     int total_amount = 0;
     int SendSMSCount;
 
-    int seatcount = 0;
-    int bloodcount = 0;
+    int deptcount = 0;
+    int categorycount = 0;
 
     #endregion
 
@@ -353,21 +353,21 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
     {
         clear();
         pseattype.Focus();
-        string seatname = "";
-        string seattype = "";
+        string deptname = "";
+        string deptcode = "";
         for (int i = 0; i < cbldepttype.Items.Count; i++)
         {
             if (cbldepttype.Items[i].Selected == true)
             {
-                seatname = cbldepttype.Items[i].Text;
-                seattype = cbldepttype.Items[i].Value.ToString();
-                // seatcount starts at 0 on each request, so it counts only the items selected now.
-                seatcount++;
+                deptname = cbldepttype.Items[i].Text;
+                deptcode = cbldepttype.Items[i].Value;
+                // deptcount starts at 0 on each request, so it counts only the items selected now.
+                deptcount++;
 
-                tbseattype.Text = "Department" + "(" + seatcount.ToString() + ")";
+                tbseattype.Text = "Department" + "(" + deptcount.ToString() + ")";
             }
         }
-        if (seatcount == 0)
+        if (deptcount == 0)
         {
             // btngo_Click tests for this exact placeholder text to decide that no department is
             // chosen. The two strings must stay identical.
@@ -377,26 +377,26 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         {
 
 
-            Label newlb = seatlabel();
-            newlb.Text = " " + seatname + " ";
-            newlb.ID = "lbl1-" + seattype.ToString();
-            ImageButton newch = seatimage();
-            newch.ID = "imgbut1_" + seattype.ToString();
-            newch.Click += new ImageClickEventHandler(seatimg_Click);
+            Label newlb = deptlabel();
+            newlb.Text = " " + deptname + " ";
+            newlb.ID = "lbl1-" + deptcode;
+            ImageButton newch = deptimage();
+            newch.ID = "imgbut1_" + deptcode;
+            newch.Click += new ImageClickEventHandler(deptimg_Click);
 
 
 
 
         }
-        seatcnt = seatcount;
+        seatcnt = deptcount;
 
 
 
     }
 
-     public void seatimg_Click(object sender, ImageClickEventArgs e)
+     public void deptimg_Click(object sender, ImageClickEventArgs e)
         {
-        seatcount--;
+        deptcount--;
         ImageButton img_btn = sender as ImageButton;
 
         // The button's CommandArgument is read as the item's index in cbldepttype. A non-numeric
@@ -407,7 +407,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
 
 
         cbldepttype.Items[tbindex].Selected = false;
-        tbseattype.Text = "Department" + "(" + seatcount.ToString() + ")";
+        tbseattype.Text = "Department" + "(" + deptcount.ToString() + ")";
         // A count of zero puts back the placeholder that btngo_Click checks for.
         if (tbseattype.Text == "Department(0)")
         {
@@ -417,7 +417,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
 
 
 
-     public Label seatlabel()
+     public Label deptlabel()
      {
         Label newlb = new Label();
         ViewState["lseatcontrol"] = true;
@@ -425,7 +425,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         return newlb;
 
      }
-     public ImageButton seatimage()
+     public ImageButton deptimage()
      {
         ImageButton newchk = new ImageButton();
         newchk.ImageUrl = "xb.jpeg";
@@ -440,20 +440,20 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
     protected void cblcategory_SelectedIndexChanged(object sender, EventArgs e)
     {
         clear();
-        string bloodname = "";
-        string bloodtype = "";
+        string categoryname = "";
+        string categorycode = "";
         for (int i = 0; i < cblcategory.Items.Count; i++)
         {
             if (cblcategory.Items[i].Selected == true)
             {
-                bloodname = cblcategory.Items[i].Text;
-                bloodtype = cblcategory.Items[i].Value.ToString();
-                bloodcount++;
+                categoryname = cblcategory.Items[i].Text;
+                categorycode = cblcategory.Items[i].Value;
+                categorycount++;
 
-                tbblood.Text = "Category" + "(" + bloodcount.ToString() + ")";
+                tbblood.Text = "Category" + "(" + categorycount.ToString() + ")";
             }
         }
-        if (bloodcount == 0)
+        if (categorycount == 0)
         {
             // The same placeholder check in btngo_Click applies to the category box.
             tbblood.Text = "---Select---";
@@ -462,22 +462,22 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         {
 
 
-            Label newlb = bloodlabel();
-            newlb.Text = " " + bloodname + " ";
-            ImageButton newch = bloodimage();
-            newch.ID = "imgbut2_" + bloodtype.ToString();
-            newch.Click += new ImageClickEventHandler(bloodimg_Click);
+            Label newlb = categorylabel();
+            newlb.Text = " " + categoryname + " ";
+            ImageButton newch = categoryimage();
+            newch.ID = "imgbut2_" + categorycode;
+            newch.Click += new ImageClickEventHandler(categoryimg_Click);
         }
-        bloodcnt = bloodcount;
+        bloodcnt = categorycount;
     }
 
-   public void bloodimg_Click(object sender, ImageClickEventArgs e)
+   public void categoryimg_Click(object sender, ImageClickEventArgs e)
     {
-        bloodcount--;
+        categorycount--;
         ImageButton img_btn = sender as ImageButton;
         int tbindex = Convert.ToInt32(img_btn.CommandArgument);
         cblcategory.Items[tbindex].Selected = false;
-        tbblood.Text = "Degree" + "(" + bloodcount.ToString() + ")";
+        tbblood.Text = "Degree" + "(" + categorycount.ToString() + ")";
         // The label uses "Degree" rather than "Category". The placeholder comes back only when the
         // text equals "Degree(0)".
         if (tbblood.Text == "Degree(0)")
@@ -486,7 +486,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         }
 
     }
-    public Label bloodlabel()
+    public Label categorylabel()
     {
         Label newlb = new Label();
         ViewState["lseatcontrol"] = true;
@@ -494,7 +494,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         return newlb;
 
     }
-    public ImageButton bloodimage()
+    public ImageButton categoryimage()
     {
         ImageButton newchk = new ImageButton();
         newchk.ImageUrl = "xb.jpeg";
