@@ -3,7 +3,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
         try {
             string reportName = txtexcel.Text;
             // A name made only of spaces counts as blank, so the prompt shows instead.
-            if (reportName.ToString().Trim() != "") {
+            if (reportName.Trim() != "") {
                 d2.printexcelreport(fpsalary, reportName);
             } else {
                 lblnorec.Text = "Please Enter Your Report Name";

@@ -596,7 +596,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
             txt_author.Text = "";
             txt_author.Visible = true;
             lblauthor.Visible = true;
-            salcer.Visible = !false;//--format3
+            salcer.Visible = true;
             cbincludeBasicpay.Visible = true;
         }
         //==========For pdf template
