@@ -205,7 +205,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             fpsalary.ActiveSheetView.Columns[21].Font.Size = FontUnit.Large;
 
             // These starting values are replaced once an incentives_master row is read.
-            int unionstaff_padding_col = 30;
+            int allowcol = 30;
             int accflt = 30;
 
             //----------------------search allowance
@@ -225,9 +225,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             {
                 string getvalueallow = drgetallow["allowances"].ToString();
                 string[] splitallow = getvalueallow.Split(';');
-                splitallow.GetUpperBound(0);
-                unionstaff_padding_col = 22;
-                splitallow.GetUpperBound(0);
+                allowcol = 22;
                 int getcnt = 0;
                 int spcnt = 0;
                 int getcnt1 = 0;
@@ -268,10 +266,10 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 fpsalary.Sheets[0].ColumnCount = fpsalary.Sheets[0].ColumnCount + getcnt1;
                 if (getcnt1 != 0)
                 {
-                    fpsalary.Sheets[0].ColumnHeader.Cells[0, unionstaff_padding_col].Text = "Allowances";
-                    fpsalary.Sheets[0].ColumnHeader.Cells[0, unionstaff_padding_col].HorizontalAlign = HorizontalAlign.Center;
-                    fpsalary.Sheets[0].ColumnHeader.Cells[0, unionstaff_padding_col].Column.Width = 750;
-                    fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(0, unionstaff_padding_col, 1, getcnt1);
+                    fpsalary.Sheets[0].ColumnHeader.Cells[0, allowcol].Text = "Allowances";
+                    fpsalary.Sheets[0].ColumnHeader.Cells[0, allowcol].HorizontalAlign = HorizontalAlign.Center;
+                    fpsalary.Sheets[0].ColumnHeader.Cells[0, allowcol].Column.Width = 750;
+                    fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(0, allowcol, 1, getcnt1);
                     // The loop walks cblallowance in step with allow_arry. A checklist item whose
                     // text differs from the current name is passed over by holding i back and
                     // moving cnto on. The checklist must therefore list the allowances in the same
@@ -285,14 +283,14 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             {
                                 if (cblallowance.Items[cnto].Text == allow_arry[i])
                                 {
-                                    fpsalary.Sheets[0].Columns[unionstaff_padding_col + i].Visible = true;
-                                    fpsalary.Sheets[0].Columns[unionstaff_padding_col + i].HorizontalAlign = HorizontalAlign.Center;
-                                    fpsalary.Sheets[0].Columns[unionstaff_padding_col + i].Visible = true;
-                                    fpsalary.Sheets[0].ColumnHeader.Cells[1, unionstaff_padding_col + i].Text = allow_arry[i];
-                                    fpsalary.Sheets[0].ColumnHeader.Cells[1, unionstaff_padding_col + i].Column.Width = 100;
-                                    fpsalary.ActiveSheetView.Columns[unionstaff_padding_col + i].Font.Size = FontUnit.Large;
-                                    fpsalary.ActiveSheetView.Columns[unionstaff_padding_col + i].Font.Name = "Book Antiqua";
-                                    fpsalary.Sheets[0].ColumnHeader.Cells[1, unionstaff_padding_col + i].HorizontalAlign = HorizontalAlign.Center;
+                                    fpsalary.Sheets[0].Columns[allowcol + i].Visible = true;
+                                    fpsalary.Sheets[0].Columns[allowcol + i].HorizontalAlign = HorizontalAlign.Center;
+                                    fpsalary.Sheets[0].Columns[allowcol + i].Visible = true;
+                                    fpsalary.Sheets[0].ColumnHeader.Cells[1, allowcol + i].Text = allow_arry[i];
+                                    fpsalary.Sheets[0].ColumnHeader.Cells[1, allowcol + i].Column.Width = 100;
+                                    fpsalary.ActiveSheetView.Columns[allowcol + i].Font.Size = FontUnit.Large;
+                                    fpsalary.ActiveSheetView.Columns[allowcol + i].Font.Name = "Book Antiqua";
+                                    fpsalary.Sheets[0].ColumnHeader.Cells[1, allowcol + i].HorizontalAlign = HorizontalAlign.Center;
                                 }
                                 else
                                 {
@@ -304,13 +302,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             {
                                 if (cblallowance.Items[cnto].Text == allow_arry[i])
                                 {
-                                    fpsalary.Sheets[0].Columns[unionstaff_padding_col + i].Visible = false;
+                                    fpsalary.Sheets[0].Columns[allowcol + i].Visible = false;
                                 }
                                 else
                                 {
                                     i--;
                                 }
-                                fpsalary.Sheets[0].Columns[unionstaff_padding_col + i].HorizontalAlign = HorizontalAlign.Center;
+                                fpsalary.Sheets[0].Columns[allowcol + i].HorizontalAlign = HorizontalAlign.Center;
                                 cnto++;
                             }
                         }
@@ -364,7 +362,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 int i1 = splitdeduction.GetUpperBound(0);
                 col = fpsalary.Sheets[0].ColumnCount;
                 fpsalary.Sheets[0].ColumnCount = fpsalary.Sheets[0].ColumnCount + i1;
-                unionstaff_padding_col = fpsalary.Sheets[0].ColumnCount + 1;
+                allowcol = fpsalary.Sheets[0].ColumnCount + 1;
                 // With no deduction columns added, colheder is pulled back onto the last existing
                 // column so the header write below stays inside the sheet.
                 if (colheder >= fpsalary.Sheets[0].ColumnCount)
