@@ -784,18 +784,18 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 string deptname = "";
                                 string deptacr = "";
                                 string basic1 = "";
-                                string bscentry = "";
-                                string agpentry = "";
-                                string incntaprep = "";
+                                string agp = "";
+                                string incamt = "";
+                                string inctimes = "";
                                 string desigacra = "";
                                 string netdds = "";
                                 string designame = "";
                                 string bsalary = "";
                                 string staffty = "";
-                                string dedn = "";
+                                string existbasic = "";
                                 string netsal = "";
                                 string netadd = "";
-                                string tcec = "";
+                                string staffcode = "";
                                 fpsalary.Sheets[0].SetColumnWidth(0, 100);
                                 fpsalary.Sheets[0].SetColumnWidth(2, 250);
                                 fpsalary.Sheets[0].SetColumnWidth(3, 150);
@@ -807,18 +807,18 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 fpsalary.Sheets[0].SetColumnWidth(11, 75);
 
                                 string ddl = Txtentryfrom.Text.ToString();
-                                string tt = "";
-                                string wrkcnt = "";
-                                string ddar = "";
+                                string tomonthtext = "";
+                                string toyear = "";
+                                string tomonthyear = "";
                                 string[] dd1 = ddl.Split('/');
-                                tcec = dr1["staff_code"].ToString();
+                                staffcode = dr1["staff_code"].ToString();
                                 joindate = dr1["joindate"].ToString();
 
                                 // The first ';'-separated part of leavedetail is shown as working
                                 // days.
-                                string wrkdday = dr1["leavedetail"].ToString();
-                                string[] tetrec = wrkdday.Split(';');
-                                string wrkingday = tetrec[0].ToString();
+                                string leavedetail = dr1["leavedetail"].ToString();
+                                string[] leaveparts = leavedetail.Split(';');
+                                string wrkingday = leaveparts[0];
 
                                 int cnt = 0;
                                 // y is the from-date year, used only to size the from month.
@@ -826,20 +826,19 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
                                 string ddf = Txtentryto.Text.ToString();
                                 string[] dd2 = ddf.Split('/');
-                                tt = dd2[0].ToString();
-                                wrkcnt = s1[2].ToString();
+                                toyear = s1[2];
 
                                 string frommonthtext = dd1[1].ToString();
                                 int frommonth = Convert.ToInt16(frommonthtext);
-                                tt = s1[1].ToString();
-                                int tomonth = Convert.ToInt16(tt);
+                                tomonthtext = s1[1];
+                                int tomonth = Convert.ToInt16(tomonthtext);
                                 string fromyear = dd1[2].ToString();
                                 // mon_year keys are built from the parsed month without a leading
                                 // zero. A from date of day 26, month 03 gives "3/yyyy", and a to
-                                // date in month 04 gives ddar "4/yyyy". staff_attnd.mon_year must
+                                // date in month 04 gives "4/yyyy". staff_attnd.mon_year must
                                 // use the same form to match.
                                 string frommonthyear = frommonth.ToString() + "/" + fromyear;
-                                ddar = tomonth.ToString() + "/" + wrkcnt;
+                                tomonthyear = tomonth.ToString() + "/" + toyear;
                                 int todays = Convert.ToInt32(dd2[0].ToString());
                                 string fromday = dd1[0].ToString();
                                 cnt = Convert.ToInt32(fromday);
@@ -868,8 +867,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         con1.Open();
                                         SqlCommand cmd4 = new SqlCommand(sql1, con1);
                                         cmd4.Parameters.AddWithValue("@frommonthyear", frommonthyear);
-                                        cmd4.Parameters.AddWithValue("@tomonthyear", ddar);
-                                        cmd4.Parameters.AddWithValue("@staffcode", tcec);
+                                        cmd4.Parameters.AddWithValue("@tomonthyear", tomonthyear);
+                                        cmd4.Parameters.AddWithValue("@staffcode", staffcode);
                                         SqlDataReader dr4 = cmd4.ExecuteReader();
                                         while (dr4.Read())
                                         {
@@ -953,7 +952,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         con1.Open();
                                         SqlCommand cmd4 = new SqlCommand(sql1, con1);
                                         cmd4.Parameters.AddWithValue("@monthyear", frommonthyear);
-                                        cmd4.Parameters.AddWithValue("@staffcode", tcec);
+                                        cmd4.Parameters.AddWithValue("@staffcode", staffcode);
                                         SqlDataReader dr4 = cmd4.ExecuteReader();
                                         while (dr4.Read())
                                         {
@@ -1003,8 +1002,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         con1.Close();
                                         con1.Open();
                                         SqlCommand cmd5 = new SqlCommand(sql1, con1);
-                                        cmd5.Parameters.AddWithValue("@monthyear", ddar);
-                                        cmd5.Parameters.AddWithValue("@staffcode", tcec);
+                                        cmd5.Parameters.AddWithValue("@monthyear", tomonthyear);
+                                        cmd5.Parameters.AddWithValue("@staffcode", staffcode);
                                         SqlDataReader dr5 = cmd5.ExecuteReader();
                                         while (dr5.Read())
                                         {
@@ -1065,12 +1064,12 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 designame = dr1["designame"].ToString();
                                 deptacr = dr1["dept_acronym"].ToString();
                                 basic1 = dr1["Basic"].ToString();
-                                bscentry = dr1["AGP"].ToString();
-                                agpentry = dr1["IncrementAmt"].ToString();
-                                incntaprep = dr1["IncrementTime"].ToString();
+                                agp = dr1["AGP"].ToString();
+                                incamt = dr1["IncrementAmt"].ToString();
+                                inctimes = dr1["IncrementTime"].ToString();
                                 desigacra = dr1["desig_acronym"].ToString();
                                 bsalary = dr1["bsalary"].ToString();
-                                dedn = dr1["basic_alone"].ToString();
+                                existbasic = dr1["basic_alone"].ToString();
                                 staffty = dr1["stftype"].ToString();
                                 netadd = dr1["netadd"].ToString();
                                 netdds = dr1["netded"].ToString();
@@ -1087,7 +1086,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 0].HorizontalAlign = HorizontalAlign.Center;
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 2].Text = staffname.ToString();
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 2].Locked = true;
-                                fpsalary.Sheets[0].Cells[sno2 - 1, 2].Tag = tcec.ToString();
+                                fpsalary.Sheets[0].Cells[sno2 - 1, 2].Tag = staffcode;
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 4].Text = deptname.ToString();
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 4].Locked = true;
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 5].Text = deptacr.ToString();
@@ -1242,10 +1241,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         }
                                     }
                                 }
-                                // Placement follows the column numbers, not the variable names:
-                                // basic1 is Basic (15), bscentry is AGP (16), incntaprep is
-                                // IncrementTime (17, No. of Increment) and agpentry is
-                                // IncrementAmt (18, Increment in Rs). A blank value is shown as 0.
+                                // Basic (15), AGP (16), No. of Increment (17) and Increment in Rs
+                                // (18). A blank value is shown as 0.
                                 if (basic1 != "")
                                 {
                                     fpsalary.Sheets[0].Cells[sno2 - 1, 15].Text = basic1.ToString();
@@ -1254,25 +1251,25 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 {
                                     fpsalary.Sheets[0].Cells[sno2 - 1, 15].Text = "0";
                                 }
-                                if (bscentry != "")
+                                if (agp != "")
                                 {
-                                    fpsalary.Sheets[0].Cells[sno2 - 1, 16].Text = bscentry.ToString();
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 16].Text = agp;
                                 }
                                 else
                                 {
                                     fpsalary.Sheets[0].Cells[sno2 - 1, 16].Text = "0";
                                 }
-                                if (agpentry != "")
+                                if (incamt != "")
                                 {
-                                    fpsalary.Sheets[0].Cells[sno2 - 1, 18].Text = agpentry.ToString();
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 18].Text = incamt;
                                 }
                                 else
                                 {
                                     fpsalary.Sheets[0].Cells[sno2 - 1, 18].Text = "0";
                                 }
-                                if (incntaprep != "")
+                                if (inctimes != "")
                                 {
-                                    fpsalary.Sheets[0].Cells[sno2 - 1, 17].Text = incntaprep.ToString();
+                                    fpsalary.Sheets[0].Cells[sno2 - 1, 17].Text = inctimes;
                                 }
                                 else
                                 {
@@ -1281,10 +1278,10 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 20].Text = bsalary.ToString();
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 20].Locked = true;
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 20].HorizontalAlign = HorizontalAlign.Right;
-                                fpsalary.Sheets[0].Cells[sno2 - 1, 19].Text = dedn.ToString();
+                                fpsalary.Sheets[0].Cells[sno2 - 1, 19].Text = existbasic;
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 19].Locked = true;
                                 fpsalary.Sheets[0].Cells[sno2 - 1, 19].HorizontalAlign = HorizontalAlign.Right;
-                                sum = Convert.ToDouble(dedn) + sum;
+                                sum = Convert.ToDouble(existbasic) + sum;
                                 //-------------------------
                                 string getallows = dr1["netaddact"].ToString();
                                 if (getallows.Trim() != "" && getallows != null)
