@@ -386,8 +386,8 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                     Double degradep = 0;
                     Double debasicgrado = 0;
                     string detotal = "";
-                    string desname = "";
-                    string designacr = "";
+                    string deptname = "";
+                    string deptacr = "";
                     string deductionvalue = "";
                     double employeerfpf = 0;
                     string tot_deductionval = ds5.Tables[0].Rows[ic]["deduct"].ToString();
@@ -433,24 +433,24 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                     fpsalary.Sheets[0].Cells[ic, 3].CellType = textheader;
                     fpsalary.Sheets[0].Cells[ic, 3].HorizontalAlign = HorizontalAlign.Left;
                     fpsalary.Sheets[0].Cells[ic, 3].VerticalAlign = VerticalAlign.Middle;
-                    desname = ds5.Tables[0].Rows[ic]["deptname"].ToString();
-                    fpsalary.Sheets[0].Cells[ic, 4].Text = desname;
+                    deptname = ds5.Tables[0].Rows[ic]["deptname"].ToString();
+                    fpsalary.Sheets[0].Cells[ic, 4].Text = deptname;
                     fpsalary.Sheets[0].Cells[ic, 4].HorizontalAlign = HorizontalAlign.Left;
                     fpsalary.Sheets[0].Cells[ic, 4].VerticalAlign = VerticalAlign.Middle;
-                    designacr = ds5.Tables[0].Rows[ic]["dept_acronym"].ToString();
-                    fpsalary.Sheets[0].Cells[ic, 5].Text = designacr;
+                    deptacr = ds5.Tables[0].Rows[ic]["dept_acronym"].ToString();
+                    fpsalary.Sheets[0].Cells[ic, 5].Text = deptacr;
                     fpsalary.Sheets[0].Cells[ic, 5].HorizontalAlign = HorizontalAlign.Left;
                     fpsalary.Sheets[0].Cells[ic, 5].VerticalAlign = VerticalAlign.Middle;
-                    string hrdname = ds5.Tables[0].Rows[ic]["designame"].ToString();
-                    fpsalary.Sheets[0].Cells[ic, 6].Text = hrdname;
+                    string designame = ds5.Tables[0].Rows[ic]["designame"].ToString();
+                    fpsalary.Sheets[0].Cells[ic, 6].Text = designame;
                     fpsalary.Sheets[0].Cells[ic, 6].HorizontalAlign = HorizontalAlign.Left;
                     fpsalary.Sheets[0].Cells[ic, 6].VerticalAlign = VerticalAlign.Middle;
                     string desacronym = ds5.Tables[0].Rows[ic]["desig_acronym"].ToString();
                     fpsalary.Sheets[0].Cells[ic, 7].Text = desacronym;
                     fpsalary.Sheets[0].Cells[ic, 7].HorizontalAlign = HorizontalAlign.Left;
                     fpsalary.Sheets[0].Cells[ic, 7].VerticalAlign = VerticalAlign.Middle;
-                    string resched = ds5.Tables[0].Rows[ic]["resign"].ToString();
-                    if (resched.Trim().ToLower() == "true" || resched.Trim() == "1")
+                    string resign = ds5.Tables[0].Rows[ic]["resign"].ToString();
+                    if (resign.Trim().ToLower() == "true" || resign.Trim() == "1")
                     {
                         fpsalary.Sheets[0].Rows[ic].BackColor = System.Drawing.Color.Pink;
                     }
@@ -493,17 +493,17 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                     int i3;
                     for (i3 = 0; i3 < spretotal.GetUpperBound(0); i3++)
                     {
-                        string[] serty = Convert.ToString(spretotal[i3]).Split(';');
-                        if (serty.GetUpperBound(0) > 0)
+                        string[] itempart = spretotal[i3].Split(';');
+                        if (itempart.GetUpperBound(0) > 0)
                         {
-                            string earheadname = Convert.ToString(serty[0]);
-                            Double totalamt = Convert.ToDouble(serty[3]);
+                            string earheadname = itempart[0];
+                            Double totalamt = Convert.ToDouble(itempart[3]);
                             if (itemcolhdrtag.Contains(earheadname))
                             {
-                                int reshfjtcol = Convert.ToInt32(itemcolhdrtag[earheadname]);
-                                fpsalary.Sheets[0].Cells[ic, reshfjtcol].Text = Convert.ToString(Math.Round(Convert.ToDouble(totalamt), 0, MidpointRounding.AwayFromZero));
-                                fpsalary.Sheets[0].Cells[ic, reshfjtcol].HorizontalAlign = HorizontalAlign.Right;
-                                fpsalary.Sheets[0].Cells[ic, reshfjtcol].VerticalAlign = VerticalAlign.Middle;
+                                int allowcol = Convert.ToInt32(itemcolhdrtag[earheadname]);
+                                fpsalary.Sheets[0].Cells[ic, allowcol].Text = Convert.ToString(Math.Round(totalamt, 0, MidpointRounding.AwayFromZero));
+                                fpsalary.Sheets[0].Cells[ic, allowcol].HorizontalAlign = HorizontalAlign.Right;
+                                fpsalary.Sheets[0].Cells[ic, allowcol].VerticalAlign = VerticalAlign.Middle;
                                 if (earheadname.Trim() == "DA")
                                 {
                                     debasic = debasic + totalamt;
@@ -537,47 +537,44 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
                     fpsalary.Sheets[0].Cells[ic, totn].VerticalAlign = VerticalAlign.Middle;
                     //deductions
                     deductionvalue = ds5.Tables[0].Rows[ic]["deductions"].ToString();
-                    int staffcunt = 0;
                     string[] spretotald = deductionvalue.Split('\\');
                     int i4;
                     for (i4 = 0; i4 < spretotald.GetUpperBound(0); i4++)
                     {
-                        string[] serty = Convert.ToString(spretotald[i4]).Split(';');
-                        if (serty.GetUpperBound(0) > 0)
+                        string[] itempart = spretotald[i4].Split(';');
+                        if (itempart.GetUpperBound(0) > 0)
                         {
-                            string deheadname = Convert.ToString(serty[0]);
-                            Double totaldeamt = Convert.ToDouble(serty[3]);
+                            string deheadname = itempart[0];
+                            Double totaldeamt = Convert.ToDouble(itempart[3]);
                             if (dedcolhdrtag.Contains(deheadname))
                             {
-                                int reshfjtdcol = Convert.ToInt32(dedcolhdrtag[deheadname]);
-                                fpsalary.Sheets[0].Cells[ic, reshfjtdcol].Text = Convert.ToString(Math.Round(totaldeamt, 0, MidpointRounding.AwayFromZero));
-                                fpsalary.Sheets[0].Cells[ic, reshfjtdcol].HorizontalAlign = HorizontalAlign.Right;
-                                fpsalary.Sheets[0].Cells[ic, reshfjtdcol].VerticalAlign = VerticalAlign.Middle;
-                                staffcunt = reshfjtdcol;
+                                int deduccol = Convert.ToInt32(dedcolhdrtag[deheadname]);
+                                fpsalary.Sheets[0].Cells[ic, deduccol].Text = Convert.ToString(Math.Round(totaldeamt, 0, MidpointRounding.AwayFromZero));
+                                fpsalary.Sheets[0].Cells[ic, deduccol].HorizontalAlign = HorizontalAlign.Right;
+                                fpsalary.Sheets[0].Cells[ic, deduccol].VerticalAlign = VerticalAlign.Middle;
                                 totaldeduction = totaldeduction + totaldeamt;
                             }
                         }
                     }
                     if (otdcolhdrtag.Count > 0)
                     {
-                        int grosspay = Convert.ToInt32(otdcolhdrtag["FPF"]);
+                        int pfcol = Convert.ToInt32(otdcolhdrtag["FPF"]);
                         Double fpfam = Convert.ToDouble(ds5.Tables[0].Rows[ic]["fpf"]);
-                        fpsalary.Sheets[0].Cells[ic, grosspay].Text = Convert.ToString(Math.Round(fpfam, 0, MidpointRounding.AwayFromZero));
-                        fpsalary.Sheets[0].Cells[ic, grosspay].HorizontalAlign = HorizontalAlign.Right;
-                        fpsalary.Sheets[0].Cells[ic, grosspay].VerticalAlign = VerticalAlign.Middle;
-                        grosspay = Convert.ToInt32(otdcolhdrtag["Difference"]);
+                        fpsalary.Sheets[0].Cells[ic, pfcol].Text = Convert.ToString(Math.Round(fpfam, 0, MidpointRounding.AwayFromZero));
+                        fpsalary.Sheets[0].Cells[ic, pfcol].HorizontalAlign = HorizontalAlign.Right;
+                        fpsalary.Sheets[0].Cells[ic, pfcol].VerticalAlign = VerticalAlign.Middle;
+                        pfcol = Convert.ToInt32(otdcolhdrtag["Difference"]);
                         Double fpamt = Convert.ToDouble(ds5.Tables[0].Rows[ic]["pf"]) - fpfam;
-                        fpsalary.Sheets[0].Cells[ic, grosspay].Text = Convert.ToString(Math.Round(fpamt, 0, MidpointRounding.AwayFromZero));
-                        fpsalary.Sheets[0].Cells[ic, grosspay].HorizontalAlign = HorizontalAlign.Right;
-                        fpsalary.Sheets[0].Cells[ic, grosspay].VerticalAlign = VerticalAlign.Middle;
+                        fpsalary.Sheets[0].Cells[ic, pfcol].Text = Convert.ToString(Math.Round(fpamt, 0, MidpointRounding.AwayFromZero));
+                        fpsalary.Sheets[0].Cells[ic, pfcol].HorizontalAlign = HorizontalAlign.Right;
+                        fpsalary.Sheets[0].Cells[ic, pfcol].VerticalAlign = VerticalAlign.Middle;
                     }
                     int totdn = Convert.ToInt32(othcolhdrtag["tot3"]);
                     fpsalary.Sheets[0].Cells[ic, totdn].Text = Convert.ToString(Math.Round(totaldeduction, 0, MidpointRounding.AwayFromZero));
                     fpsalary.Sheets[0].Cells[ic, totdn].HorizontalAlign = HorizontalAlign.Right;
                     fpsalary.Sheets[0].Cells[ic, totdn].VerticalAlign = VerticalAlign.Middle;
-                    staffcunt++;
-                    string totsdfsa = Convert.ToString(Convert.ToDouble(totalretmu) - Convert.ToDouble(totaldeduction));
-                    fpsalary.Sheets[0].Cells[ic, totdn + 1].Text = Convert.ToString(Math.Round(Convert.ToDouble(totsdfsa), 0, MidpointRounding.AwayFromZero));
+                    string netsalary = Convert.ToString(totalretmu - totaldeduction);
+                    fpsalary.Sheets[0].Cells[ic, totdn + 1].Text = Convert.ToString(Math.Round(Convert.ToDouble(netsalary), 0, MidpointRounding.AwayFromZero));
                     fpsalary.Sheets[0].Cells[ic, totdn + 1].HorizontalAlign = HorizontalAlign.Right;
                     fpsalary.Sheets[0].Cells[ic, totdn + 1].VerticalAlign = VerticalAlign.Middle;
                 }
