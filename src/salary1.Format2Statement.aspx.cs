@@ -215,7 +215,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             // Stays 14 when incentives_master has no row for the college, because the header block
             // that recomputes it is skipped.
             int allcoun = 14;
-            int aaaa = 0;
+            int allowindex = 0;
 
 
             sql1 = "select * from incentives_master where college_code=@collegecode";
@@ -269,25 +269,25 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         fpsalary.ActiveSheetView.Columns[14].Font.Name = "Book Antiqua";
                         fpsalary.Sheets[0].ColumnHeader.Cells[0, 14].HorizontalAlign = HorizontalAlign.Center;
                     }
-                    // aaaa walks the split allowances string and cblallowance together, which
+                    // allowindex walks the split allowances string and cblallowance together, which
                     // assumes the checkbox list has the same items in the same order as the
-                    // string. An unchecked item advances aaaa and decrements loo, so the same
+                    // string. An unchecked item advances allowindex and decrements loo, so the same
                     // header row is tried again with the next entry. Entries are read only while
-                    // aaaa is below the split's upper bound, so the final split element is never
+                    // allowindex is below the split's upper bound, so the final split element is never
                     // placed; when the list ends with ';' that element is the empty tail.
                     for (int search1 = 1; search1 <= allcount; search1++)
                     {
                         for (int loo = 1; loo < 3; loo++)
                         {
-                            if (aaaa < allupper)
+                            if (allowindex < allupper)
                             {
-                                if (cblallowance.Items[aaaa].Selected == true)
+                                if (cblallowance.Items[allowindex].Selected == true)
                                 {
                                     fpsalary.Sheets[0].Columns[allcoun + search1].Visible = true;
                                     fpsalary.Sheets[0].Columns[allcoun + search1].HorizontalAlign = HorizontalAlign.Center;
                                     fpsalary.Sheets[0].Columns[allcoun + search1].Visible = true;
                                     string all1 = "";
-                                    all1 = allosplt[aaaa];
+                                    all1 = allosplt[allowindex];
                                     // incentives_master entries are separated by ';', and the
                                     // header text is the part before the first '\'. The monthlypay
                                     // and stafftrans strings parsed further down use the reverse
@@ -313,11 +313,11 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                             fpsalary.Sheets[0].ColumnHeaderSpanModel.Add(loo, allcoun + search1, 2, 1);
                                         }
                                     }
-                                    aaaa++;
+                                    allowindex++;
                                 }
                                 else
                                 {
-                                    aaaa++;
+                                    allowindex++;
                                     loo--;
                                     fpsalary.Sheets[0].Columns[allcoun + search1].HorizontalAlign = HorizontalAlign.Center;
                                 }
@@ -380,7 +380,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                     for (int k = 1; k < 3; k++)
                     {
                         // cc counts the names placed, dd walks the deductions string and
-                        // cbldeduction together as aaaa does for the earnings: an unchecked item
+                        // cbldeduction together as allowindex does for the earnings: an unchecked item
                         // advances dd and the same header row is tried again.
                         if (cc < dedcount)
                         {
@@ -646,20 +646,16 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 sql += " order by hrdept_master.dept_name,len(staffmaster.staff_code),staffmaster.staff_code";
 
             }
-            string uyyu = Txtentryfrom.Text.ToString();
-            string yuio = Txtentryto.Text.ToString();
-            string[] uyuyuo = uyyu.Split('/');
-            string[] zxc = yuio.Split('/');
             // Convert.ToInt16 drops a leading zero, so the month-year parameters take the form
             // "4/yyyy", not "04/yyyy". The mon_year filters further down are built the same way.
-            int ii = Convert.ToInt16(uyuyuo[1].ToString());
-            int ij = Convert.ToInt16(zxc[1].ToString());
+            int frommonthno = Convert.ToInt16(fromsplit[1]);
+            int tomonthno = Convert.ToInt16(tosplit[1]);
             // The batch returns three tables. Tables[0] holds the pay rows, Tables[1] holds
             // attendance for the from and to months, and Tables[2] holds the comp leave short names
             // that count toward the LOP date list.
             sql = sql + ";";
-            sqlParams.Add(new SqlParameter("@frommonyear", ii + "/" + uyuyuo[2]));
-            sqlParams.Add(new SqlParameter("@tomonyear", ij + "/" + zxc[2]));
+            sqlParams.Add(new SqlParameter("@frommonyear", frommonthno + "/" + fromsplit[2]));
+            sqlParams.Add(new SqlParameter("@tomonyear", tomonthno + "/" + tosplit[2]));
             sql += "select * from staff_attnd where mon_year in (@frommonyear, @tomonyear)";
 
             sql = sql + "  select shortname  from leave_category where status ='comp' and college_code =@collegecode";
@@ -766,7 +762,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         int sno = Convert.ToInt32(fpsalary.Sheets[0].RowCount);
                         tn_format2.Visible = true;
                         chkactual.Visible = true;
-                        string staffname = ""; string deptname = ""; string categeryst = ""; string staffcode = ""; string designame = ""; string bsalary = "";
+                        string staffname = ""; string deptname = ""; string joindate = ""; string staffcode = ""; string designame = ""; string bsalary = "";
                         string dept_ac = ""; string desig_ac = "";
                         string Actual = ""; string stafftype = "";
                         string get_gradepay = "";
@@ -787,8 +783,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         string month = "";
                         string[] fromsplit1 = fromdate.Split('/');
                         staffcode = shortleave.Tables[0].Rows[row]["staff_code"].ToString();
-                        // categeryst holds the join date in dd/MM/yyyy form, shown in column 8.
-                        categeryst = shortleave.Tables[0].Rows[row]["joindate"].ToString();
+                        joindate = shortleave.Tables[0].Rows[row]["joindate"].ToString();
                         fpsalary.Sheets[0].AddSpanCell(sno - 2, 1, 2, 1);
                         fpsalary.Sheets[0].AddSpanCell(sno - 2, 0, 2, 1);
 
@@ -1108,7 +1103,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         fpsalary.Sheets[0].Cells[sno - 2, 2].Text = staffname.ToString();
                         fpsalary.Sheets[0].Cells[sno - 2, 2].Font.Bold = true;
                         fpsalary.Sheets[0].Cells[sno - 2, 2].Tag = staffcode.ToString();
-                        fpsalary.Sheets[0].Cells[sno - 1, 8].Text = categeryst.ToString();
+                        fpsalary.Sheets[0].Cells[sno - 1, 8].Text = joindate;
                         string pre_lop = ""; string cur_lop = "";
                         // DV01, DV02 and dv1 all point at Tables[0].DefaultView, so each new
                         // RowFilter replaces the previous one. The per-staff loop still reads
