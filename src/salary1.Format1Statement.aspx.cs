@@ -902,10 +902,10 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
 
             string[] spl = FromDate.Split('/');
             string[] spl1 = ToDate.Split('/');
-            DateTime froaDate = Convert.ToDateTime(spl[1] + '/' + spl[0] + '/' + spl[2]);
+            DateTime fromDate = Convert.ToDateTime(spl[1] + '/' + spl[0] + '/' + spl[2]);
             DateTime toDate = Convert.ToDateTime(spl1[1] + '/' + spl1[0] + '/' + spl1[2]);
 
-            DataSet ds2 = d2.select_method_wo_parameter("select * from staff_attnd where mon_year in ('" + froaDate.ToString("M/yyyy") + "','" + toDate.ToString("M/yyyy") + "')", "Text");
+            DataSet ds2 = d2.select_method_wo_parameter("select * from staff_attnd where mon_year in ('" + fromDate.ToString("M/yyyy") + "','" + toDate.ToString("M/yyyy") + "')", "Text");
             ArrayList arrt = new ArrayList();
             int holcnt = 0;
             fpsalary.Sheets[0].RowCount = fpsalary.Sheets[0].RowCount + 1;
@@ -1312,7 +1312,6 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].Cells[rowstr - 1, 13].Locked = true;
                     name = ds1.Tables[0].Rows[gv]["staff_name"].ToString();
                     holcnt++;
-                    string memtype = ds1.Tables[0].Rows[gv]["staff_code"].ToString();
                     deptname = ds1.Tables[0].Rows[gv]["deptname"].ToString();
                     desigs = ds1.Tables[0].Rows[gv]["designame"].ToString();
                     dpt = ds1.Tables[0].Rows[gv]["dept_acronym"].ToString();
@@ -1366,7 +1365,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].Cells[rowstr - 1, 1].HorizontalAlign = HorizontalAlign.Center;
                     fpsalary.Sheets[0].Cells[rowstr - 1, 2].Text = name.ToString();
                     fpsalary.Sheets[0].Cells[rowstr - 1, 2].Tag = staffCode.ToString();
-                    fpsalary.Sheets[0].Cells[rowstr - 1, 3].Text = memtype.ToString();
+                    fpsalary.Sheets[0].Cells[rowstr - 1, 3].Text = staffCode;
                     fpsalary.Sheets[0].Cells[rowstr - 1, 3].Locked = true;
                     fpsalary.Sheets[0].Cells[rowstr - 1, 5].Text = deptname.ToString();
                     fpsalary.Sheets[0].Cells[rowstr - 1, 5].Locked = true;
@@ -1389,7 +1388,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                     fpsalary.Sheets[0].Cells[rowstr - 1, 7].HorizontalAlign = HorizontalAlign.Left;
 
                     Dictionary<string, string> allhash = new Dictionary<string, string>();
-                    ds1.Tables[1].DefaultView.RowFilter = "staff_code='" + memtype + "'";
+                    ds1.Tables[1].DefaultView.RowFilter = "staff_code='" + staffCode + "'";
                     DataView dv2 = ds1.Tables[1].DefaultView;
                     if (dv2.Count > 0)
                     {
@@ -1558,13 +1557,13 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                             adv_amount = "";
                             for (int adv = 0; adv < dadef.Tables[0].Rows.Count; adv++)
                             {
-                                string staffhoda1_ = "";
-                                staffhoda1_ = dadef.Tables[0].Rows[adv]["name"].ToString();
-                                string[] staffhoda2 = staffhoda1_.Split('-');
-                                string poppop1 = staffhoda2[0];
-                                if (poppop1 != "" && staffhoda2[0] != "0")
+                                string advname = "";
+                                advname = dadef.Tables[0].Rows[adv]["name"].ToString();
+                                string[] advnameparts = advname.Split('-');
+                                string advstaffcode = advnameparts[0];
+                                if (advstaffcode != "" && advnameparts[0] != "0")
                                 {
-                                    if (poppop1 == staffCode)
+                                    if (advstaffcode == staffCode)
                                     {
                                         if (adv_amount == "")
                                         {
@@ -1592,7 +1591,7 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                             fpsalary.Sheets[0].Cells[rowstr - 1, (bn - 5)].HorizontalAlign = HorizontalAlign.Right;
                         }
                         //------------- Deducted previous month ------------
-                        int hati = 0;
+                        int loanfound = 0;
                         string ins_ded12 = "";
                         string staffcodeadv = "";
                         ins_ded12 = "select * from stafftrans where staff_code = @staffcode and latestrec = '1'";
@@ -1614,14 +1613,14 @@ public partial class salary1 : System.Web.UI.Page, IRequiresSessionState
                                 {
                                     string checkpat1 = sploadansw12[spadansw12];
                                     string[] sploanpaid12 = checkpat1.Split(';');
-                                    if (hati == 0)
+                                    if (loanfound == 0)
                                     {
                                         if (sploanpaid12.Length > 10)
                                         {
                                             if (sploanpaid12[10] != "0" && sploanpaid12[10] != "")
                                             {
                                                 staffcodeadv = sploanpaid12[0];
-                                                hati++;
+                                                loanfound++;
                                                 string adv_ins_ded12 = "";
                                                 adv_ins_ded12 = "select * from monthlypay where staff_code = @staffcode and fdate = @fdate";
                                                 DataSet ds_adv_ins_ded12 = new DataSet();
