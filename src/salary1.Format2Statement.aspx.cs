@@ -1454,14 +1454,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 fpsalary.Sheets[0].Cells[sno - 2, 13].Text = Actual.ToString();
                                 if (totalearning.ContainsKey("Basic Pay"))
                                 {
-                                    double va22 = Convert.ToDouble(totalearning["Basic Pay"]);
-                                    va22 = va22 + Convert.ToDouble(Actual);
-                                    totalearning["Basic Pay"] = va22;
+                                    double coltotal = totalearning["Basic Pay"];
+                                    coltotal = coltotal + Convert.ToDouble(Actual);
+                                    totalearning["Basic Pay"] = coltotal;
 
-                                    va22 = 0;
-                                    va22 = Convert.ToDouble(totalgot["Basic Pay"]);
-                                    va22 = va22 + Convert.ToDouble(Actual);
-                                    totalgot["Basic Pay"] = va22;
+                                    coltotal = totalgot["Basic Pay"];
+                                    coltotal = coltotal + Convert.ToDouble(Actual);
+                                    totalgot["Basic Pay"] = coltotal;
                                 }
                             }
                         }
@@ -1472,14 +1471,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 fpsalary.Sheets[0].Cells[sno - 2, 13].Text = bsalary.ToString();
                                 if (totalearning.ContainsKey("Basic Pay"))
                                 {
-                                    double va22 = Convert.ToDouble(totalearning["Basic Pay"]);
-                                    va22 = va22 + Convert.ToDouble(bsalary);
-                                    totalearning["Basic Pay"] = va22;
+                                    double coltotal = totalearning["Basic Pay"];
+                                    coltotal = coltotal + Convert.ToDouble(bsalary);
+                                    totalearning["Basic Pay"] = coltotal;
 
-                                    va22 = 0;
-                                    va22 = Convert.ToDouble(totalgot["Basic Pay"]);
-                                    va22 = va22 + Convert.ToDouble(bsalary);
-                                    totalgot["Basic Pay"] = va22;
+                                    coltotal = totalgot["Basic Pay"];
+                                    coltotal = coltotal + Convert.ToDouble(bsalary);
+                                    totalgot["Basic Pay"] = coltotal;
                                 }
                             }
                         }
@@ -1493,14 +1491,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
                             if (totalearning.ContainsKey("Grade Pay"))
                             {
-                                double va22 = Convert.ToDouble(totalearning["Grade Pay"]);
-                                va22 = va22 + Convert.ToDouble(get_gradepay);
-                                totalearning["Grade Pay"] = va22;
+                                double coltotal = totalearning["Grade Pay"];
+                                coltotal = coltotal + Convert.ToDouble(get_gradepay);
+                                totalearning["Grade Pay"] = coltotal;
 
-                                va22 = 0;
-                                va22 = Convert.ToDouble(totalgot["Grade Pay"]);
-                                va22 = va22 + Convert.ToDouble(get_gradepay);
-                                totalgot["Grade Pay"] = va22;
+                                coltotal = totalgot["Grade Pay"];
+                                coltotal = coltotal + Convert.ToDouble(get_gradepay);
+                                totalgot["Grade Pay"] = coltotal;
                             }
 
                         }
@@ -1580,14 +1577,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         }
                                         if (totalearning.ContainsKey(alll12))
                                         {
-                                            double va23 = Convert.ToDouble(totalearning[alll12]);
-                                            va23 = va23 + Convert.ToDouble(add);
-                                            totalearning[alll12] = va23;
+                                            double coltotal = totalearning[alll12];
+                                            coltotal = coltotal + add;
+                                            totalearning[alll12] = coltotal;
 
-                                            va23 = 0;
-                                            va23 = Convert.ToDouble(totalgot[alll12]);
-                                            va23 = va23 + Convert.ToDouble(add);
-                                            totalgot[alll12] = va23;
+                                            coltotal = totalgot[alll12];
+                                            coltotal = coltotal + add;
+                                            totalgot[alll12] = coltotal;
                                         }
                                         fpsalary.Sheets[0].Cells[sno - colcount, all1].Font.Size = FontUnit.Large;
                                         fpsalary.Sheets[0].Cells[sno - colcount, all1].HorizontalAlign = HorizontalAlign.Right;
@@ -1649,14 +1645,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         }
                                         if (totalearning.ContainsKey(alll12))
                                         {
-                                            double va23 = Convert.ToDouble(totalearning[alll12]);
-                                            va23 = va23 + Convert.ToDouble(sum);
-                                            totalearning[alll12] = va23;
+                                            double coltotal = totalearning[alll12];
+                                            coltotal = coltotal + sum;
+                                            totalearning[alll12] = coltotal;
 
-                                            va23 = 0;
-                                            va23 = Convert.ToDouble(totalgot[alll12]);
-                                            va23 = va23 + Convert.ToDouble(sum);
-                                            totalgot[alll12] = va23;
+                                            coltotal = totalgot[alll12];
+                                            coltotal = coltotal + sum;
+                                            totalgot[alll12] = coltotal;
                                         }
                                         fpsalary.Sheets[0].Cells[sno - dedcount1, all1].Font.Size = FontUnit.Large;
                                         fpsalary.Sheets[0].Cells[sno - dedcount1, all1].HorizontalAlign = HorizontalAlign.Right;
@@ -1676,14 +1671,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             fpsalary.Sheets[0].Cells[sno - 2, colheder - 1].Text = attnadd1.ToString();
                             if (totalearning.ContainsKey("Gross Pay"))
                             {
-                                double xxz = Convert.ToDouble(totalearning["Gross Pay"]);
-                                xxz = xxz + Convert.ToDouble(attnadd1);
-                                totalearning["Gross Pay"] = xxz;
+                                double coltotal = totalearning["Gross Pay"];
+                                coltotal = coltotal + attnadd1;
+                                totalearning["Gross Pay"] = coltotal;
 
-                                xxz = 0;
-                                xxz = Convert.ToDouble(totalgot["Gross Pay"]);
-                                xxz = xxz + Convert.ToDouble(attnadd1);
-                                totalgot["Gross Pay"] = xxz;
+                                coltotal = totalgot["Gross Pay"];
+                                coltotal = coltotal + attnadd1;
+                                totalgot["Gross Pay"] = coltotal;
                             }
                         }
                         else
@@ -1691,14 +1685,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             fpsalary.Sheets[0].Cells[sno - 2, colheder - 1].Text = enumenumber.ToString();
                             if (totalearning.ContainsKey("Gross Pay"))
                             {
-                                double xxz = Convert.ToDouble(totalearning["Gross Pay"]);
-                                xxz = xxz + Convert.ToDouble(enumenumber);
-                                totalearning["Gross Pay"] = xxz;
+                                double coltotal = totalearning["Gross Pay"];
+                                coltotal = coltotal + Convert.ToDouble(enumenumber);
+                                totalearning["Gross Pay"] = coltotal;
 
-                                xxz = 0;
-                                xxz = Convert.ToDouble(totalgot["Gross Pay"]);
-                                xxz = xxz + Convert.ToDouble(enumenumber);
-                                totalgot["Gross Pay"] = xxz;
+                                coltotal = totalgot["Gross Pay"];
+                                coltotal = coltotal + Convert.ToDouble(enumenumber);
+                                totalgot["Gross Pay"] = coltotal;
                             }
                         }
                         fpsalary.Sheets[0].Cells[sno - 2, colheder - 1].HorizontalAlign = HorizontalAlign.Right;
@@ -1708,27 +1701,25 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         fpsalary.Sheets[0].Cells[sno - 2, allcoun - 3].Text = attnadd1234.ToString();
                         if (totalearning.ContainsKey("Total Deduction"))
                         {
-                            double hhhh = Convert.ToDouble(totalearning["Total Deduction"]);
-                            hhhh = hhhh + Convert.ToDouble(attnadd1234);
-                            totalearning["Total Deduction"] = hhhh;
-                            hhhh = 0;
-                            hhhh = Convert.ToDouble(totalgot["Total Deduction"]);
-                            hhhh = hhhh + Convert.ToDouble(attnadd1234);
-                            totalgot["Total Deduction"] = hhhh;
+                            double coltotal = totalearning["Total Deduction"];
+                            coltotal = coltotal + attnadd1234;
+                            totalearning["Total Deduction"] = coltotal;
+                            coltotal = totalgot["Total Deduction"];
+                            coltotal = coltotal + attnadd1234;
+                            totalgot["Total Deduction"] = coltotal;
                         }
                         fpsalary.Sheets[0].Cells[sno - 2, allcoun - 3].HorizontalAlign = HorizontalAlign.Right;
                         fpsalary.Sheets[0].Cells[sno - 2, allcoun - 2].Text = sal.ToString();
                         fpsalary.Sheets[0].Cells[sno - 2, allcoun - 2].VerticalAlign = VerticalAlign.Middle;
                         if (totalearning.ContainsKey("Net Pay"))
                         {
-                            double ggg = Convert.ToDouble(totalearning["Net Pay"]);
-                            ggg = ggg + Convert.ToDouble(sal);
-                            totalearning["Net Pay"] = ggg;
+                            double coltotal = totalearning["Net Pay"];
+                            coltotal = coltotal + Convert.ToDouble(sal);
+                            totalearning["Net Pay"] = coltotal;
 
-                            ggg = 0;
-                            ggg = Convert.ToDouble(totalgot["Net Pay"]);
-                            ggg = ggg + Convert.ToDouble(sal);
-                            totalgot["Net Pay"] = ggg;
+                            coltotal = totalgot["Net Pay"];
+                            coltotal = coltotal + Convert.ToDouble(sal);
+                            totalgot["Net Pay"] = coltotal;
                         }
                         fpsalary.Sheets[0].Cells[sno - 2, allcoun - 2].Locked = true;
                         fpsalary.Sheets[0].Cells[sno - 2, allcoun - 2].HorizontalAlign = HorizontalAlign.Right;
