@@ -472,14 +472,6 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             fpsalary.Sheets[0].SheetCorner.Cells[0, 0].Border.BorderColorRight = Color.White;
             fpsalary.Sheets[0].SheetCornerSpanModel.Add(0, 0, 3, 1);
 
-            int iii = 1;
-            int jjj = 1;
-            if (cblsearch.Items[14].Selected == false)
-            {
-                jjj = jjj + 1;
-                iii = 1;
-            }
-
 
             sql1 = "select distinct CONVERT(VARCHAR(10),from_date,103) as from_date,convert(VARCHAR(10),to_date,103) as to_date from hrpaymonths where paymonthnum=@paymonth and PayYear=@payyear and college_Code=@collegecode";
             SqlDataAdapter dsff = new SqlDataAdapter(sql1, con);
