@@ -73,9 +73,9 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         usercode = Session["usercode"].ToString();
         single_user = Session["single_user"].ToString();
         group_user = Session["group_code"].ToString();
-            // These controls are hidden on every request, postbacks included. Each handler must
-            // show again whatever it needs.
-            btnslip.Visible = false;
+        // These controls are hidden on every request, postbacks included. Each handler must
+        // show again whatever it needs.
+        btnslip.Visible = false;
         tn_format2.Visible = false;
         lblnorec.Visible = false;
         if (!IsPostBack)
@@ -294,8 +294,6 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         {
             if (cblallowance.Items[z].Selected == true)
             {
-                string dept_name = cblallowance.Items[z].Text;
-                string dept_code = cblallowance.Items[z].Value.ToString();
                 ca++;
                 // The label ends up showing the count of selected items, e.g. "Allowance(3)".
                 txtallowance.Text = "Allowance" + "(" + ca.ToString() + ")";
@@ -333,8 +331,6 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
         {
             if (cbldeduction.Items[z].Selected == true)
             {
-                string dept_name = cbldeduction.Items[z].Text;
-                string dept_code = cbldeduction.Items[z].Value.ToString();
                 i2++;
                 txtdeduction.Text = "Deduction" + "(" + i2.ToString() + ")";
             }
