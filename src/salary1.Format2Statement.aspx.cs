@@ -474,19 +474,19 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
 
             sql1 = "select distinct CONVERT(VARCHAR(10),from_date,103) as from_date,convert(VARCHAR(10),to_date,103) as to_date from hrpaymonths where paymonthnum=@paymonth and PayYear=@payyear and college_Code=@collegecode";
-            SqlDataAdapter dsff = new SqlDataAdapter(sql1, con);
-            dsff.SelectCommand.Parameters.AddWithValue("@paymonth", cblmonth.SelectedItem.Value.ToString());
-            dsff.SelectCommand.Parameters.AddWithValue("@payyear", ddlyear2.SelectedItem.Text.ToString());
-            dsff.SelectCommand.Parameters.AddWithValue("@collegecode", Convert.ToString(Session["collegecode"]));
-            DataSet dsffff = new DataSet();
-            dsff.Fill(dsffff);
+            SqlDataAdapter dapaymonth = new SqlDataAdapter(sql1, con);
+            dapaymonth.SelectCommand.Parameters.AddWithValue("@paymonth", cblmonth.SelectedItem.Value.ToString());
+            dapaymonth.SelectCommand.Parameters.AddWithValue("@payyear", ddlyear2.SelectedItem.Text.ToString());
+            dapaymonth.SelectCommand.Parameters.AddWithValue("@collegecode", Convert.ToString(Session["collegecode"]));
+            DataSet dspaymonth = new DataSet();
+            dapaymonth.Fill(dspaymonth);
 
             string froma = ""; string toa = "";
-            if (dsffff.Tables[0].Rows.Count > 0)
+            if (dspaymonth.Tables[0].Rows.Count > 0)
             {
-                froma = dsffff.Tables[0].Rows[0]["from_date"].ToString();
+                froma = dspaymonth.Tables[0].Rows[0]["from_date"].ToString();
                 Txtentryfrom.Text = froma;
-                toa = dsffff.Tables[0].Rows[0]["to_date"].ToString();
+                toa = dspaymonth.Tables[0].Rows[0]["to_date"].ToString();
                 Txtentryto.Text = toa;
             }
 
