@@ -42,15 +42,15 @@ public partial class salary1 : System.Web.UI.Page
     /// </summary>
     private void load_slip2()
     {
-        // Any exception in this block is caught without a message. Slips built before the failure
+        // Any exception in this block is shown in lblnorec. Slips built before the failure
         // stay on the sheet, and the remaining ticked staff are not processed.
         try
         {
             // Shown by default and hidden as soon as a ticked row is found.
             lblselect.Visible = true;
             string colcount = "";
-            string forgod = "";
-            string janvi45 = "";
+            string fromday = "";
+            string department = "";
             string final_date = Txtentryfrom.Text.ToString();
             string[] split1f;
             split1f = final_date.Split('/');
@@ -71,15 +71,14 @@ public partial class salary1 : System.Web.UI.Page
             // '/'-separated parts throws here.
             string grnfromdate = split1f[1] + '/' + split1f[0] + '/' + split1f[2];
             string final_date2 = Txtentryto.Text.ToString();
-            // Despite the name, this is the year of the from date; it is used to size the from
-            // month.
-            int yearto = Convert.ToInt16(split1f[2].ToString());
+            // The year of the from date; it is used to size the from month.
+            int fromyear = Convert.ToInt16(split1f[2]);
             string[] split2f = final_date2.Split('/');
             string grnfromdate2 = split2f[1] + '/' + split2f[0] + '/' + split2f[2];
-            // The to date is read as day/month/year like the from date. to_month takes the day
+            // The to date is read as day/month/year like the from date. to_day takes the day
             // field and to_month2 the month field.
             colcount = split2f[0].ToString();
-            int to_month = Convert.ToInt32(colcount.ToString());
+            int to_day = Convert.ToInt32(colcount);
             string year2 = split2f[2].ToString();
             string val1 = split1f[1].ToString();
             int from_month = Convert.ToInt16(val1);
@@ -94,7 +93,7 @@ public partial class salary1 : System.Web.UI.Page
             string todate = to_month2.ToString() + '/' + year2;
             string staffcode = "";
             string staffname = "";
-            string department = "";
+            string designation = "";
             // Clears earlier output so each run rebuilds all slips from scratch.
             FpSpread1.Sheets[0].RowCount = 0;
             int tot_col = 0;
@@ -113,8 +112,8 @@ public partial class salary1 : System.Web.UI.Page
                 int z = 0;
                 // z and c are the start and end day numbers from the two date boxes. They bound
                 // the day columns scanned in staff_attnd.
-                forgod = Convert.ToString(split1f[0]);
-                z = Convert.ToInt32(forgod);
+                fromday = split1f[0];
+                z = Convert.ToInt32(fromday);
                 string ca = Convert.ToString(split2f[0]);
                 int c = Convert.ToInt32(ca);
                 int m = 0;
@@ -135,8 +134,8 @@ public partial class salary1 : System.Web.UI.Page
                     {
                         // The Note of column 0 is printed under "Department" and its Tag under
                         // "Designation".
-                        department = Convert.ToString(fpsalary.Sheets[0].Cells[z1, 0].Tag);
-                        janvi45 = Convert.ToString(fpsalary.Sheets[0].Cells[z1, 0].Note);
+                        designation = Convert.ToString(fpsalary.Sheets[0].Cells[z1, 0].Tag);
+                        department = Convert.ToString(fpsalary.Sheets[0].Cells[z1, 0].Note);
                         // Each ticked staff adds a block of 30 rows, and every cell below is
                         // addressed as RowCount minus an offset. Offset 30 is the block's first
                         // row and 1 its last. Offsets 30 to 28 hold the header, 26 to 24 the staff
@@ -161,12 +160,12 @@ public partial class salary1 : System.Web.UI.Page
                         FpSpread1.Sheets[0].Columns[5].Locked = true;
                         FpSpread1.Width = 1500;
                         FpSpread1.Height = 750;
-                        string sandy = "select isnull(collname, ' ') as collname,isnull(address1, ' ') as address1,isnull(address2,' ') as address2,isnull(address3, ' ') as address3,isnull(pincode,' ') as pincode from collinfo where college_code='" + Session["collegecode"].ToString() + "'";
-                        DataSet leo = d2.select_method_wo_parameter(sandy, "Text");
+                        string collquery = "select isnull(collname, ' ') as collname,isnull(address1, ' ') as address1,isnull(address2,' ') as address2,isnull(address3, ' ') as address3,isnull(pincode,' ') as pincode from collinfo where college_code='" + Session["collegecode"].ToString() + "'";
+                        DataSet dscoll = d2.select_method_wo_parameter(collquery, "Text");
                         // The header rows are filled only when collinfo has a row for the
                         // session's college code; otherwise they stay blank and the rest of the
                         // slip is still built.
-                        if (leo.Tables[0].Rows.Count > 0)
+                        if (dscoll.Tables[0].Rows.Count > 0)
                         {
                             string collname = "";
                             string addr1 = "";
@@ -174,11 +173,11 @@ public partial class salary1 : System.Web.UI.Page
                             string addr3 = "";
                             string pincode = "";
                             string addres = "";
-                            collname = leo.Tables[0].Rows[0]["collname"].ToString();
-                            addr1 = leo.Tables[0].Rows[0]["address1"].ToString();
-                            addr2 = leo.Tables[0].Rows[0]["address2"].ToString();
-                            addr3 = leo.Tables[0].Rows[0]["address3"].ToString();
-                            pincode = leo.Tables[0].Rows[0]["pincode"].ToString();
+                            collname = dscoll.Tables[0].Rows[0]["collname"].ToString();
+                            addr1 = dscoll.Tables[0].Rows[0]["address1"].ToString();
+                            addr2 = dscoll.Tables[0].Rows[0]["address2"].ToString();
+                            addr3 = dscoll.Tables[0].Rows[0]["address3"].ToString();
+                            pincode = dscoll.Tables[0].Rows[0]["pincode"].ToString();
                             // Blank address parts come back as a single space, so the separators
                             // are always present, e.g. "X,   ,  Y,  Z".
                             addres = addr1 + ",  " + addr2 + ",  " + addr3 + ",  " + pincode;
@@ -238,12 +237,12 @@ public partial class salary1 : System.Web.UI.Page
                             FpSpread1.Sheets[0].SpanModel.Add(FpSpread1.Sheets[0].RowCount - 25, 4, 1, 2);
                             #endregion
                             FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 3].Text = "Department";
-                            FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 4].Text = ":   " + janvi45.ToString();
+                            FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 4].Text = ":   " + department;
                             // Widths belong to whole columns, not to single slips, so the values
                             // set during the last staff's pass apply to every slip on the sheet.
                             FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 4].Column.Width = 350;
                             FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 25, 3].Text = "Designation";
-                            FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 25, 4].Text = ":   " + department.ToString();
+                            FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 25, 4].Text = ":   " + designation;
                             FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 25, 3].Font.Size = FontUnit.XLarge;
                             FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 25, 3].Font.Name = "Book Antiqua";
                             FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 25, 4].Font.Size = FontUnit.XLarge;
@@ -269,10 +268,10 @@ public partial class salary1 : System.Web.UI.Page
                         // This setting decides further down how the LOP amount is obtained:
                         // per-day calculation when it is "0", stored amount otherwise.
                         string value = d2.GetFunction("select linkvalue from inssettings where linkname='Calculate LOP from Attendance' and college_code='" + Session["collegecode"] + "'");
-                        int sundaycount = 0;
+                        int specialcount = 0;
                         // cal_from_date is used as the last day scanned in the from month when the
                         // range crosses into another month.
-                        int cal_from_date = getmaxdays(from_month, yearto);
+                        int cal_from_date = getmaxdays(from_month, fromyear);
                         int count_x = 0;
                         int cntrow = 0;
                         // Both arrays are indexed from 1 by category position, and index 0 is
@@ -915,10 +914,10 @@ public partial class salary1 : System.Web.UI.Page
                                             }
                                             else
                                             {
-                                                // sundaycount counts names newly added here, and it
+                                                // specialcount counts names newly added here, and it
                                                 // only decides below whether the Special Allowance
                                                 // block is printed.
-                                                sundaycount++;
+                                                specialcount++;
                                                 count++;
                                                 splallow.Add(allows, allow1);
                                             }
@@ -939,18 +938,18 @@ public partial class salary1 : System.Web.UI.Page
                                 string net_pay;
                                 net_pay = "";
                                 net_pay = dr4["netsal"].ToString();
-                                if (sundaycount != 0)
+                                if (specialcount != 0)
                                 {
                                     int ss1 = 0;
                                     foreach (DictionaryEntry ins in splallow)
                                     {
-                                        string ss2 = ins.Key.ToString();
-                                        string ss3 = ins.Value.ToString();
+                                        string specialname = ins.Key.ToString();
+                                        string specialamount = ins.Value.ToString();
                                         FpSpread1.Sheets[0].Cells[to_rows + 5, 3].Text = "Special Allowance";
                                         FpSpread1.Sheets[0].Cells[to_rows + 5, 3].HorizontalAlign = HorizontalAlign.Right;
                                         FpSpread1.Sheets[0].Cells[to_rows + 5, 3].Font.Bold = true;
-                                        FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].Text = ss2.ToString();
-                                        FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].Text = ss3.ToString();
+                                        FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].Text = specialname;
+                                        FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].Text = specialamount;
                                         FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].HorizontalAlign = HorizontalAlign.Right;
                                         FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].HorizontalAlign = HorizontalAlign.Right;
                                         FpSpread1.Sheets[0].Cells[to_rows + 5, 4].Text = "Amount";
@@ -1011,19 +1010,19 @@ public partial class salary1 : System.Web.UI.Page
                                 if (to_row == 0)
                                 {
                                     FpSpread1.Sheets[0].Cells[to_rows + 2, 0].Text = "Gross Total";
-                                    if (sundaycount != 0)
+                                    if (specialcount != 0)
                                     {
                                         int ss1 = 0;
                                         foreach (DictionaryEntry ins in splallow)
                                         {
-                                            string ss2 = ins.Key.ToString();
-                                            string ss3 = ins.Value.ToString();
+                                            string specialname = ins.Key.ToString();
+                                            string specialamount = ins.Value.ToString();
                                             FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].HorizontalAlign = HorizontalAlign.Right;
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 3].Text = "Special Allowance";
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 3].HorizontalAlign = HorizontalAlign.Right;
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 3].Font.Bold = true;
-                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].Text = ss2.ToString();
-                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].Text = ss3.ToString();
+                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].Text = specialname;
+                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].Text = specialamount;
                                             FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].HorizontalAlign = HorizontalAlign.Right;
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 4].Text = "Amount";
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 4].HorizontalAlign = HorizontalAlign.Right;
@@ -1071,18 +1070,18 @@ public partial class salary1 : System.Web.UI.Page
                                 else
                                 {
                                     FpSpread1.Sheets[0].Cells[to_row + 2, 0].Text = "Gross Total";
-                                    if (sundaycount != 0)
+                                    if (specialcount != 0)
                                     {
                                         int ss1 = 0;
                                         foreach (DictionaryEntry ins in splallow)
                                         {
-                                            string ss2 = ins.Key.ToString();
-                                            string ss3 = ins.Value.ToString();
+                                            string specialname = ins.Key.ToString();
+                                            string specialamount = ins.Value.ToString();
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 3].Text = "Special Allowance";
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 3].HorizontalAlign = HorizontalAlign.Right;
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 3].Font.Bold = true;
-                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].Text = ss2.ToString();
-                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].Text = ss3.ToString();
+                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 3].Text = specialname;
+                                            FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].Text = specialamount;
                                             FpSpread1.Sheets[0].Cells[to_rows + 6 + ss1, 4].HorizontalAlign = HorizontalAlign.Right;
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 4].Text = "Amount";
                                             FpSpread1.Sheets[0].Cells[to_rows + 5, 4].HorizontalAlign = HorizontalAlign.Right;
