@@ -30,7 +30,7 @@ public partial class salary1 : System.Web.UI.Page
             double bb = 0;
             Hashtable has_slv = new Hashtable();
             Hashtable has_slv1 = new Hashtable();
-            string value = "";
+            string staffcode = "";
             string name = "";
             string desi = "";
             string dept = "";
@@ -66,25 +66,25 @@ public partial class salary1 : System.Web.UI.Page
 
             string first = split_values1[0].ToString();
 
-            int datef = Convert.ToInt32(first.ToString());
+            int tomonth = Convert.ToInt32(first);
 
             string last = split_values1[2].ToString();
-            string firstmonth;
+            string tomonthyear;
             string fromdate1;
             int mnth = Convert.ToInt16(split_values[1].ToString());
             first = split_values1[1].ToString();
-            // From here datef holds the to-month, not the to-day. The test mnth == datef below
-            // decides whether the range stays within one month.
-            datef = Convert.ToInt16(first);
+            // tomonth first holds the to-day; from here on it holds the to-month. The test
+            // mnth == tomonth below decides whether the range stays within one month.
+            tomonth = Convert.ToInt16(first);
             string yearfrom = split_values[2].ToString();
 
-            // fromdate1 and firstmonth are "month/year" keys for staff_attnd.mon_year. The month
+            // fromdate1 and tomonthyear are "month/year" keys for staff_attnd.mon_year. The month
             // passes through an int, so a leading zero is dropped: "03" becomes "3/" followed by
             // the year.
             fromdate1 = mnth.ToString() + "/" + yearfrom;
 
-            firstmonth = datef.ToString() + "/" + last;
-            int EG = 0;
+            tomonthyear = tomonth.ToString() + "/" + last;
+            int specialcount = 0;
             FpSpread1.Sheets[0].RowCount = 0;
             // A pager page of 60 rows holds two 30-row slips.
             FpSpread1.Sheets[0].PageSize = 60;
@@ -96,7 +96,7 @@ public partial class salary1 : System.Web.UI.Page
             string[] spllit_alloo_stat;
             Hashtable spll_allo_tag = new Hashtable();
 
-            string date_rcd_2 = "";
+            string allowentry = "";
             string[] splst_allow_sate_1;
 
             con.Close();
@@ -118,8 +118,8 @@ public partial class salary1 : System.Web.UI.Page
                 {
                     if (spllit_alloo_stat[ip].ToString().Trim() != "")
                     {
-                        date_rcd_2 = spllit_alloo_stat[ip].ToString();
-                        splst_allow_sate_1 = date_rcd_2.Split('\\');
+                        allowentry = spllit_alloo_stat[ip];
+                        splst_allow_sate_1 = allowentry.Split('\\');
                         if (!spll_allo_tag.ContainsKey(splst_allow_sate_1[0].ToLower()))
                         {
                             spll_allo_tag.Add(splst_allow_sate_1[0].ToLower(), splst_allow_sate_1[1]);
@@ -149,14 +149,14 @@ public partial class salary1 : System.Web.UI.Page
 
                 int f4 = Convert.ToInt32(fa1);
 
-                int er = 0;
+                int tick = 0;
 
                 // Convert.ToInt32 turns a null cell value into 0, so an untouched row counts as
                 // not selected. A non-numeric value throws.
-                er = Convert.ToInt32(fpsalary.Sheets[0].Cells[r, 1].Value);
+                tick = Convert.ToInt32(fpsalary.Sheets[0].Cells[r, 1].Value);
 
 
-                if (er == 1)
+                if (tick == 1)
                 {
                     // noofrows counts this slip's item rows. More than 5 adds padding rows at the
                     // end of the slip.
@@ -169,7 +169,7 @@ public partial class salary1 : System.Web.UI.Page
                     getmonth(first);
 
                     // The staff code is kept in the Tag of column 2, and its Text is the name.
-                    value = Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Tag);
+                    staffcode = Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Tag);
                     name = Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Text);
                     desi = Convert.ToString(fpsalary.Sheets[0].Cells[r, 3].Text);
                     dept = Convert.ToString(fpsalary.Sheets[0].Cells[r, 4].Text);
@@ -286,7 +286,7 @@ public partial class salary1 : System.Web.UI.Page
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 0].Text = "Staff Code";
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 0].Locked = true;
 
-                        FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 1].Text = ":  " + value.ToString();
+                        FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 1].Text = ":  " + staffcode;
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 1].Locked = true;
 
                         FpSpread1.Sheets[0].SpanModel.Add(FpSpread1.Sheets[0].RowCount - 26, 4, 1, 2);
@@ -347,7 +347,7 @@ public partial class salary1 : System.Web.UI.Page
                     string atten = d2.GetFunction("select linkvalue from inssettings where linkname='Calculate LOP from Attendance' and college_code='" + Session["collegecode"] + "'");
 
                     #region attendance
-                    EG = 0;
+                    specialcount = 0;
                     // bdays is the last day read from the from-month row when the range spans two
                     // months.
                     int bdays = getmaxdays(mnth, yr);
@@ -372,7 +372,7 @@ public partial class salary1 : System.Web.UI.Page
                     // from-month row is read from the from-day to bdays, and then the to-month row
                     // from day 1 to the to-day. leavecount is not cleared between those two
                     // passes, so both months add into the same per-category totals.
-                    if (mnth == datef)
+                    if (mnth == tomonth)
                     {
 
 
@@ -422,8 +422,8 @@ public partial class salary1 : System.Web.UI.Page
                                     con1.Close(); con1.Open();
                                     SqlCommand cmd = new SqlCommand(sql1, con1);
                                     cmd.Parameters.AddWithValue("@frommonth", fromdate1);
-                                    cmd.Parameters.AddWithValue("@tomonth", firstmonth);
-                                    cmd.Parameters.AddWithValue("@staff_code", value);
+                                    cmd.Parameters.AddWithValue("@tomonth", tomonthyear);
+                                    cmd.Parameters.AddWithValue("@staff_code", staffcode);
                                     SqlDataReader dr = cmd.ExecuteReader();
                                     while (dr.Read())
                                     {
@@ -565,7 +565,7 @@ public partial class salary1 : System.Web.UI.Page
                                     con1.Open();
                                     SqlCommand cmd = new SqlCommand(sql1, con1);
                                     cmd.Parameters.AddWithValue("@frommonth", fromdate1);
-                                    cmd.Parameters.AddWithValue("@staff_code", value);
+                                    cmd.Parameters.AddWithValue("@staff_code", staffcode);
                                     SqlDataReader dr = cmd.ExecuteReader();
                                     while (dr.Read())
                                     {
@@ -640,8 +640,8 @@ public partial class salary1 : System.Web.UI.Page
                                     con1.Close();
                                     con1.Open();
                                     SqlCommand cmd = new SqlCommand(sql1, con1);
-                                    cmd.Parameters.AddWithValue("@tomonth", firstmonth);
-                                    cmd.Parameters.AddWithValue("@staff_code", value);
+                                    cmd.Parameters.AddWithValue("@tomonth", tomonthyear);
+                                    cmd.Parameters.AddWithValue("@staff_code", staffcode);
                                     SqlDataReader dr = cmd.ExecuteReader();
                                     while (dr.Read())
                                     {
@@ -710,7 +710,7 @@ public partial class salary1 : System.Web.UI.Page
 
                     sql1 = "select * from staffmaster where staff_code=@staff_code and college_code=@college_code";
                     SqlCommand cmd6 = new SqlCommand(sql1, con1);
-                    cmd6.Parameters.AddWithValue("@staff_code", value);
+                    cmd6.Parameters.AddWithValue("@staff_code", staffcode);
                     cmd6.Parameters.AddWithValue("@college_code", Convert.ToString(Session["collegecode"]));
 
                     // This is the same reset: the attendance reader is still open on con1 at this
@@ -908,7 +908,7 @@ public partial class salary1 : System.Web.UI.Page
 
                     sql1 = "select * from individual_incentives where staff_code=@staff_code";
                     SqlCommand cmd23 = new SqlCommand(sql1, con1);
-                    cmd23.Parameters.AddWithValue("@staff_code", value);
+                    cmd23.Parameters.AddWithValue("@staff_code", staffcode);
 
                     con1.Close(); con1.Open();
 
@@ -1036,7 +1036,7 @@ public partial class salary1 : System.Web.UI.Page
                                     noofrows++;
                                     // When the lookup yields "0", the entry is listed at snr8 +
                                     // gx. Any other result puts the name in has_slv once, keyed in
-                                    // lower case, and counts it in EG.
+                                    // lower case, and counts it in specialcount.
                                     if (GetCorrespondingKey(spll_alllo21.ToLower(), spll_allo_tag).ToString() == "0")
                                     {
                                         FpSpread1.Sheets[0].Cells[snr8 + gx, 0].Text = spll_alllo21.ToString();
@@ -1067,7 +1067,7 @@ public partial class salary1 : System.Web.UI.Page
                                         if (has_slv.ContainsKey(spll_alllo21.ToLower()) == false)
                                         {
                                             has_slv.Add(spll_alllo21.ToLower(), spll_alllo23);
-                                            EG++;
+                                            specialcount++;
                                         }
                                     }
 
@@ -1120,7 +1120,7 @@ public partial class salary1 : System.Web.UI.Page
                     con.Close(); con.Open();
 
                     SqlCommand cmdd = new SqlCommand(sql, con);
-                    cmdd.Parameters.AddWithValue("@staff_code", value);
+                    cmdd.Parameters.AddWithValue("@staff_code", staffcode);
                     cmdd.Parameters.AddWithValue("@fdate", datefrom);
                     cmdd.Parameters.AddWithValue("@tdate", dateto);
 
@@ -1230,7 +1230,6 @@ public partial class salary1 : System.Web.UI.Page
                         // amount shown as paid. The piece after the last '\' is never read.
                         for (int k = ky; k < spl_allo1.GetUpperBound(0); k++)
                         {
-                            int dfg = spl_allo1.GetUpperBound(0);
                             string spl_allo = spl_allo1[k];
                             string[] spl_all_1 = spl_allo.Split(';');
                             double eaa = 0;
@@ -1265,7 +1264,7 @@ public partial class salary1 : System.Web.UI.Page
                                 // Otherwise it is kept once per lower-cased name in has_slv1 with
                                 // its field-3 amount, and later shown under Special Allowance. A
                                 // repeated name keeps its first amount, and each new name counts
-                                // in EG.
+                                // in specialcount.
                                 if (GetCorrespondingKey(allowancename.ToLower(), spll_allo_tag).ToString() == "0")
                                 {
                                     FpSpread1.Sheets[0].Cells[snr7 + ky, 0].Text = allowancename.ToString();
@@ -1303,7 +1302,7 @@ public partial class salary1 : System.Web.UI.Page
                                     if (has_slv1.ContainsKey(allowancename.ToLower()) == false)
                                     {
                                         has_slv1.Add(allowancename.ToLower(), ded);
-                                        EG++;
+                                        specialcount++;
                                     }
 
                                 }
@@ -1327,7 +1326,7 @@ public partial class salary1 : System.Web.UI.Page
                         // other branch puts the heading at cntpk + 4 and items from cntpk + 5.
                         if (cunt == 0)
                         {
-                            if (EG != 0)
+                            if (specialcount != 0)
                             {
                                 int p = 0;
 
@@ -1460,7 +1459,7 @@ public partial class salary1 : System.Web.UI.Page
                             // at cntpk + 5 and cntpk moves down per item, so the Net Paid row at
                             // cntpk + 5 follows the last item directly. For example, cntpk 10 with
                             // two items gives rows 15 and 16, then Net Paid on 17.
-                            if (EG != 0)
+                            if (specialcount != 0)
                             {
                                 FpSpread1.Sheets[0].SpanModel.Add(cntpk + 4, 0, 1, 2);
                                 FpSpread1.Sheets[0].Cells[cntpk + 4, 0].Text = "Special Allowance";
@@ -1567,9 +1566,9 @@ public partial class salary1 : System.Web.UI.Page
                             string allowancename = spl_all_12[0];
                             string ded = spl_all_12[3];
 
-                            double lol = Convert.ToDouble(ded);
+                            double dedamount = Convert.ToDouble(ded);
 
-                            if (lol != 0)
+                            if (dedamount != 0)
                             {
                                 // noofrows rises to the 1-based position of a listed deduction
                                 // when that is higher, so it follows the longer of the two lists.
