@@ -99,8 +99,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
             }
 
-            String sTestString = Txtentryfrom.Text.ToString();
-            string[] split = sTestString.Split(new char[] { '/' });
+            String fromdatetext = Txtentryfrom.Text;
+            string[] split = fromdatetext.Split(new char[] { '/' });
             int statusFrm = 0;
             // Row layout: labels at x 20, colons at x 135 and values at x 145 on the left; labels
             // at x 423 and values at x 570 on the right.
@@ -112,21 +112,18 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             // The from and to texts are split on '/' and must have at least three fields each.
             // These swapped strings are built but not used further here.
             string fsdate = split[1].ToString() + "/" + split[0].ToString() + "/" + split[2].ToString();
-            string sTestString1 = Txtentryto.Text.ToString();
+            string todatetext = Txtentryto.Text;
             int tyear = Convert.ToInt16(split[2].ToString());
-            string[] header_flag_value_to1;
-            header_flag_value_to1 = sTestString1.Split(new char[] { '/' });
-            string tsdate = header_flag_value_to1[1].ToString() + "/" + header_flag_value_to1[0].ToString() + "/" + header_flag_value_to1[2].ToString();
-            sTestString1 = header_flag_value_to1[0].ToString();
-            int tsyear = Convert.ToInt32(sTestString1.ToString());
-            string Tsyear = header_flag_value_to1[2].ToString();
-            string fromdate = split[1].ToString();
-            int fromyear = Convert.ToInt16(fromdate);
-            sTestString1 = header_flag_value_to1[1].ToString();
-            int tomonth = Convert.ToInt16(sTestString1);
-            string tomonthdate = split[2].ToString();
-            string monthsplt = fromyear.ToString() + "/" + tomonthdate;
-            string monthsplt1 = tomonth.ToString() + "/" + Tsyear;
+            string[] splitto;
+            splitto = todatetext.Split(new char[] { '/' });
+            string tsdate = splitto[1] + "/" + splitto[0] + "/" + splitto[2];
+            int lastday = Convert.ToInt32(splitto[0]);
+            string toyear = splitto[2];
+            int frommonth = Convert.ToInt16(split[1]);
+            int tomonth = Convert.ToInt16(splitto[1]);
+            string fromyear = split[2];
+            string monthsplt = frommonth.ToString() + "/" + fromyear;
+            string monthsplt1 = tomonth.ToString() + "/" + toyear;
             // The mon_year filters compare against this text, so it must match the stored form,
             // for example "3/2024" with no padding.
             monthsplt = Convert.ToString(cblmonth.SelectedValue) + "/" + Convert.ToString(ddlyear2.SelectedValue);
@@ -157,8 +154,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             }
             monthsplt1 = Convert.ToString(nextMonth) + "/" + Convert.ToString(nextYear);
 
-            string collegecode1 = split[0].ToString();
-            string[] linkname = new string[50];
+            string fromday = split[0];
+            string[] leavenames = new string[50];
 
             dssmssalary.Tables[1].DefaultView.RowFilter = "college_code='" + Session["collegecode"].ToString() + "'";
             dvdept = dssmssalary.Tables[1].DefaultView;
@@ -169,7 +166,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
             {
                 countrcol += 1;
                 string short_name = dvdept[i]["shortname"].ToString().Trim().ToLower();
-                linkname[countrcol] = short_name;
+                leavenames[countrcol] = short_name;
             }
 
             // Only this staff member's pay row for the selected year and month is used. If none
@@ -226,14 +223,14 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 if (dvpaydet.Count > 0)
                 {
                     string val1 = "";
-                    string val11 = "";
+                    string workingdays = "";
 
                     // leavedetail must hold at least three ';' fields. Field 0 is the working
                     // days, which must parse as a number.
                     val1 = dvpaydet[0]["leavedetail"].ToString();//working  days
                     string[] leavesplit = val1.Split(new char[] { ';' });
                     string deptid1 = leavesplit[1].ToString();
-                    val11 = leavesplit[0].ToString();
+                    workingdays = leavesplit[0];
                     string lopvalue1 = leavesplit[2].ToString();
                     int recordcount = pageno;
                     int reccount2 = pageno;
@@ -244,7 +241,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                     // A blank PayYear falls back to the year field of the to text in the heading.
                     if (yearpay.Trim() == "" || yearpay == null)
                     {
-                        yearpay = Tsyear;
+                        yearpay = toyear;
                     }
 
                     // Each logo is drawn only if its file exists, so a missing logo leaves the
@@ -295,25 +292,25 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                     // Present days are working days minus both loss-of-pay parts. For example, 30
                     // working days with pre 1 and current 1.5 gives 27.5. Blank parts count as 0.
                     totallop = prelopamt + curlopamt;
-                    double totaldataws = Convert.ToDouble(val11) - totallop;
+                    double presentdays = Convert.ToDouble(workingdays) - totallop;
 
                     if (chkdays.Checked == true)
                     {
-                        int maxday = getmaxdays(fromyear, tyear);
-                        double[] toofficialcount = new double[50];
+                        int maxday = getmaxdays(frommonth, tyear);
+                        double[] leavecount = new double[50];
                         // The first slash field of the from text is used as the first day number
                         // to count. The first field of the to text is used as the last day.
-                        int columnval = Convert.ToInt32(collegecode1);
-                        string fsdate_dat = header_flag_value_to1[0].ToString();
+                        int columnval = Convert.ToInt32(fromday);
+                        string fsdate_dat = splitto[0];
                         int fsdate_int = Convert.ToInt32(fsdate_dat);
                         dssmssalary.Tables[4].DefaultView.RowFilter = " mon_year ='" + monthsplt + "'  and staff_code='" + staffcode + "'";
                         dvleave = dssmssalary.Tables[4].DefaultView;
                         // The leave count runs over one month when the second slash field of the
                         // from and to texts match. Otherwise it runs from the from-day to the
                         // month end in the selected month, then from day 1 to the to-day in the
-                        // next month. The counts in toofficialcount are cleared between the two
+                        // next month. The counts in leavecount are cleared between the two
                         // passes, so each pass lists its own month's leaves.
-                        if (fromyear == tomonth)
+                        if (frommonth == tomonth)
                         {
                             for (; columnval <= fsdate_int; columnval++)
                             {
@@ -344,15 +341,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         st2 = values1[1].ToString();
                                         for (int m = 1; m <= countrcol; m++)
                                         {
-                                            string linkval = linkname[m];
-                                            if (st1.Trim().ToLower() == linkval)
+                                            string leavename = leavenames[m];
+                                            if (st1.Trim().ToLower() == leavename)
                                             {
-                                                toofficialcount[m] = toofficialcount[m] + 0.5;
+                                                leavecount[m] = leavecount[m] + 0.5;
                                             }
 
-                                            if (st2.Trim().ToLower() == linkval)
+                                            if (st2.Trim().ToLower() == leavename)
                                             {
-                                                toofficialcount[m] = toofficialcount[m] + 0.5;
+                                                leavecount[m] = leavecount[m] + 0.5;
                                             }
                                         }
                                     }
@@ -360,13 +357,13 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             }
                             for (int n = 1; n <= countrcol; n++)
                             {
-                                if (linkname[n] != "la")
+                                if (leavenames[n] != "la")
                                 {
-                                    if (toofficialcount[n] != 0)
+                                    if (leavecount[n] != 0)
                                     {
                                         // Each leave with a nonzero count is listed in upper case
                                         // with its count, for example "CL-1.5, ".
-                                        sTestString2 = sTestString2 + linkname[n].ToUpper() + "-" + toofficialcount[n] + ", ";
+                                        sTestString2 = sTestString2 + leavenames[n].ToUpper() + "-" + leavecount[n] + ", ";
                                     }
                                 }
                             }
@@ -376,7 +373,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 sTestString2 = sTestString2.Substring(0, sTestString2.Length - 2);
                             }
                             // The counts are cleared so nothing carries over to a later count.
-                            Array.Clear(toofficialcount, 0, toofficialcount.Length);
+                            Array.Clear(leavecount, 0, leavecount.Length);
                         }
                         else
                         {
@@ -402,15 +399,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         st2 = values1[1].ToString();
                                         for (int m = 1; m <= countrcol; m++)
                                         {
-                                            string linkval = linkname[m];
-                                            if (st1.Trim().ToLower() == linkval)
+                                            string leavename = leavenames[m];
+                                            if (st1.Trim().ToLower() == leavename)
                                             {
-                                                toofficialcount[m] = toofficialcount[m] + 0.5;
+                                                leavecount[m] = leavecount[m] + 0.5;
                                             }
 
-                                            if (st2.Trim().ToLower() == linkval)
+                                            if (st2.Trim().ToLower() == leavename)
                                             {
-                                                toofficialcount[m] = toofficialcount[m] + 0.5;
+                                                leavecount[m] = leavecount[m] + 0.5;
                                             }
                                         }
                                     }
@@ -419,15 +416,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
 
                             for (int n = 1; n <= countrcol; n++)
                             {
-                                if (linkname[n] != "la")
+                                if (leavenames[n] != "la")
                                 {
-                                    if (toofficialcount[n] != 0)
+                                    if (leavecount[n] != 0)
                                     {
-                                        sTestString2 = sTestString2 + linkname[n].ToUpper() + "-" + toofficialcount[n] + ", ";
+                                        sTestString2 = sTestString2 + leavenames[n].ToUpper() + "-" + leavecount[n] + ", ";
                                     }
                                 }
                             }
-                            Array.Clear(toofficialcount, 0, toofficialcount.Length);
+                            Array.Clear(leavecount, 0, leavecount.Length);
                             // The second pass reads the following month's leave row, from day 1 up
                             // to the to-day.
                             dssmssalary.Tables[4].DefaultView.RowFilter = " mon_year='" + monthsplt1 + "' and staff_code='" + staffcode + "'";
@@ -451,15 +448,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                         st2 = values1[1].ToString();
                                         for (int m = 1; m <= countrcol; m++)
                                         {
-                                            string linkval = linkname[m];
-                                            if (st1.Trim().ToLower() == linkval)
+                                            string leavename = leavenames[m];
+                                            if (st1.Trim().ToLower() == leavename)
                                             {
-                                                toofficialcount[m] = toofficialcount[m] + 0.5;
+                                                leavecount[m] = leavecount[m] + 0.5;
                                             }
 
-                                            if (st2.Trim().ToLower() == linkval)
+                                            if (st2.Trim().ToLower() == leavename)
                                             {
-                                                toofficialcount[m] = toofficialcount[m] + 0.5;
+                                                leavecount[m] = leavecount[m] + 0.5;
                                             }
                                         }
                                     }
@@ -467,11 +464,11 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                             }
                             for (int n = 1; n <= countrcol; n++)
                             {
-                                if (linkname[n] != "la")
+                                if (leavenames[n] != "la")
                                 {
-                                    if (toofficialcount[n] != 0)
+                                    if (leavecount[n] != 0)
                                     {
-                                        sTestString2 = sTestString2 + linkname[n].ToUpper() + "-" + toofficialcount[n] + ", ";
+                                        sTestString2 = sTestString2 + leavenames[n].ToUpper() + "-" + leavecount[n] + ", ";
                                     }
                                 }
                             }
@@ -480,7 +477,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 sTestString2 = sTestString2.Substring(0, sTestString2.Length - 2);
                             }
                         }
-                        Array.Clear(toofficialcount, 0, toofficialcount.Length);
+                        Array.Clear(leavecount, 0, leavecount.Length);
                     }
                     reccount2 = reccount2 + 60;
 
@@ -603,7 +600,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         pdfpage1.Add(ptc2);
 
                         ptc2 = new PdfTextArea(Fontsvalue, System.Drawing.Color.Black,
-                         new PdfArea(pdfdocument, chkstafclmval, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, totaldataws.ToString());
+                         new PdfArea(pdfdocument, chkstafclmval, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, presentdays.ToString());
                         pdfpage1.Add(ptc2);
 
 
@@ -612,7 +609,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                         pdfpage1.Add(ptc2);
 
                         ptc2 = new PdfTextArea(Fontsvalue, System.Drawing.Color.Black,
-                         new PdfArea(pdfdocument, deptcol2, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, val11.ToString());
+                         new PdfArea(pdfdocument, deptcol2, reccount2, 300, 50), System.Drawing.ContentAlignment.MiddleLeft, workingdays);
                         pdfpage1.Add(ptc2);
 
                         reccount2 = reccount2 + linec;
@@ -864,15 +861,15 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                     // ';' and their fields on '\'. Field 0 is the allowance code matched against
                     // the pay row, and field 2 is the printed name. Entries with fewer than three
                     // fields are skipped.
-                    string[] spilallrparret = alloworder.Split(new char[] { ';' });
-                    for (int sp = 0; sp <= spilallrparret.GetUpperBound(0); sp++)
+                    string[] orderentries = alloworder.Split(new char[] { ';' });
+                    for (int sp = 0; sp <= orderentries.GetUpperBound(0); sp++)
                     {
-                        string spallow = spilallrparret[sp];
-                        string[] fregpart = spallow.Split(new char[] { '\\' });
-                        if (fregpart.GetUpperBound(0) >= 2)
+                        string spallow = orderentries[sp];
+                        string[] orderfields = spallow.Split(new char[] { '\\' });
+                        if (orderfields.GetUpperBound(0) >= 2)
                         {
-                            string drcr = fregpart[0].ToString();
-                            string allname = fregpart[2].ToString();
+                            string allowcode = orderfields[0];
+                            string allname = orderfields[2];
                             int ts = 0;
                             allow_val = dvpaydet[0]["allowances"].ToString();
                             // The pay row's allowances are split on '\' and their fields on ';'.
@@ -886,7 +883,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                                 if (values1.GetUpperBound(0) >= 3)
                                 {
                                     string fa = values1[0];
-                                    if (fa.Trim().ToLower() == drcr.Trim().ToLower())
+                                    if (fa.Trim().ToLower() == allowcode.Trim().ToLower())
                                     {
                                         string falocatper = values1[2];
                                         string[] spfal = falocatper.Split(new char[] { '-' });
@@ -1231,8 +1228,8 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 collegepath = Folderpath + "/Report/";
                 // The file is named name + code + today's date as ddMMyyyy. A second run for the
                 // same staff member on the same day overwrites it.
-                string strexcelname = staffname.Trim() + staffcode.Trim() + DateTime.Now.ToString("ddMMyyyy") + ".pdf";
-                pdfdocument.SaveToFile(collegepath + strexcelname);
+                string pdfname = staffname.Trim() + staffcode.Trim() + DateTime.Now.ToString("ddMMyyyy") + ".pdf";
+                pdfdocument.SaveToFile(collegepath + pdfname);
             }
             #endregion
         }
