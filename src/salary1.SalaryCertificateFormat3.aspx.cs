@@ -23,7 +23,7 @@ public partial class salary1 : System.Web.UI.Page
         {
 
             //Font Declaration
-            string usa = "";
+            string footer = "";
             string dispparentname = "";
             string dispname = "";
             DataSet ds = new DataSet();
@@ -54,12 +54,12 @@ public partial class salary1 : System.Web.UI.Page
             for (int count = 0; count <= deducts_spilt.GetUpperBound(0); count++)
             {
                 string total = deducts_spilt[count];
-                string[] street_Split = total.Split('\\');
-                if (street_Split.GetUpperBound(0) >= 1)
+                string[] entryfields = total.Split('\\');
+                if (entryfields.GetUpperBound(0) >= 1)
                 {
-                    string sample = street_Split[0];
-                    string value = street_Split[1];
-                    sorted_deduction.Add(sample, value);
+                    string dedcode = entryfields[0];
+                    string value = entryfields[1];
+                    sorted_deduction.Add(dedcode, value);
                 }
             }
 
@@ -68,17 +68,17 @@ public partial class salary1 : System.Web.UI.Page
             string[] dayspilt = dataspilt.Split('/');
 
 
-            int lbldept = 0, i = 0, noofrecs = 0;
+            int tick = 0, i = 0, noofrecs = 0;
             int p = 70;
             for (i = 1; i <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; i++)
             {
                 var staffcodestrlblno = fpsalary.Sheets[0].Cells[i, 2].Text.ToString();
                 if (staffcodestrlblno != "" && staffcodestrlblno != null)
                 {
-                    lbldept = Convert.ToInt32(fpsalary.Sheets[0].Cells[i, 1].Value);
+                    tick = Convert.ToInt32(fpsalary.Sheets[0].Cells[i, 1].Value);
 
 
-                    if (lbldept == 1)
+                    if (tick == 1)
                     {
                         noofrecs++;
                     }
@@ -91,27 +91,22 @@ public partial class salary1 : System.Web.UI.Page
             int yr = Convert.ToInt16(dayspilt[2].ToString());
 
 
-            string frm = "";
-
             string todataspilt = tod;
             var todayspilt = todataspilt.Split('/');
             string tomdate = todayspilt[1].ToString() + "/" + todayspilt[0].ToString() + "/" + todayspilt[2].ToString();
-            frm = todayspilt[0].ToString();
 
-            int to = Convert.ToInt32(frm.ToString());
+            int to = Convert.ToInt32(todayspilt[0]);
             string yr1 = todayspilt[2].ToString();
-            string day = dayspilt[1].ToString();
-            int fromday = Convert.ToInt16(day);
-            frm = todayspilt[1].ToString();
-            int frmmonth = Convert.ToInt16(frm);
+            int frommonth = Convert.ToInt16(dayspilt[1]);
+            int tomonth = Convert.ToInt16(todayspilt[1]);
             string year = dayspilt[2].ToString();
-            string fromdate = fromday.ToString() + "/" + year;
-            string todate = frmmonth.ToString() + "/" + yr1;
+            string fromdate = frommonth.ToString() + "/" + year;
+            string todate = tomonth.ToString() + "/" + yr1;
 
             bool ischeck = false;
 
 
-            var yr2 = dayspilt[0].ToString();
+            var fromdaytext = dayspilt[0];
             sql = "select m.*,s.staff_name,s.join_date,s.pfnumber,s.bankaccount,s.pangirnumber ,st.payscale as pay_scalenew , st.allowances as actallowance,h.dept_name as deptname,d.desig_name as designame from monthlypay m,staffmaster s,stafftrans st,hrdept_master h,desig_master d where s.staff_code=m.staff_code and st.dept_code=h.dept_code and st.desig_code=d.desig_code and m.staff_code=st.staff_code and st.latestrec = 1 and m.PayYear='" + ddlyear2.SelectedValue.ToString().Replace("'", "''") + "' and m.PayMonth='" + cblmonth.SelectedValue.ToString().Replace("'", "''") + "'";
             DataSet dataset1 = d2.select_method_wo_parameter(sql, "text");
             DataTable dataset2 = dataset1.Tables[0];
@@ -132,8 +127,8 @@ public partial class salary1 : System.Web.UI.Page
                     var staffcodestr = fpsalary.Sheets[0].Cells[row, 2].Text.ToString();
                     if (staffcodestr != "" && staffcodestr != null)
                     {
-                        int lbl = Convert.ToInt32(fpsalary.Sheets[0].Cells[row, 1].Value);
-                        if (lbl == 1)
+                        int rowtick = Convert.ToInt32(fpsalary.Sheets[0].Cells[row, 1].Value);
+                        if (rowtick == 1)
                         {
                             ppp++;
                             ischeck = true;
@@ -299,11 +294,11 @@ public partial class salary1 : System.Web.UI.Page
                                     for (int count = 0; count <= allowance_split.GetUpperBound(0); count++)
                                     {
                                         string total = allowance_split[count];
-                                        string[] street_Split = total.Split('\\');
-                                        if (street_Split.GetUpperBound(0) >= 2)
+                                        string[] entryfields = total.Split('\\');
+                                        if (entryfields.GetUpperBound(0) >= 2)
                                         {
                                             #region Allowanace
-                                            string cashvalue = street_Split[0].ToString();
+                                            string cashvalue = entryfields[0];
                                             //assigning allowance vlue...
                                             additionalAllowance = dataview1[0]["allowances"].ToString();
                                             int sno = 0; int totcol = 0;
@@ -316,22 +311,22 @@ public partial class salary1 : System.Web.UI.Page
                                                 {
                                                     string cashname = coloumn_spilt[0];
                                                     string cashname_spread = Convert.ToString(coloumn_spilt[1]);
-                                                    string montyoo = coloumn_spilt[2];
+                                                    string actualfield = coloumn_spilt[2];
 
-                                                    string[] montypli = montyoo.Split('-');
-                                                    string monthfrom = montypli[0];
-                                                    if (monthfrom.Trim() == "" || monthfrom == null)
+                                                    string[] actualparts = actualfield.Split('-');
+                                                    string actualamount = actualparts[0];
+                                                    if (actualamount.Trim() == "" || actualamount == null)
                                                     {
-                                                        monthfrom = "0";
+                                                        actualamount = "0";
                                                     }
                                                     string amount = coloumn_spilt[3];
-                                                    double orderid1 = Convert.ToDouble(amount);
+                                                    double allowamount = Convert.ToDouble(amount);
 
-                                                    orderid1 = Math.Round(orderid1, 2, MidpointRounding.AwayFromZero);
+                                                    allowamount = Math.Round(allowamount, 2, MidpointRounding.AwayFromZero);
                                                     string amt = coloumn_spilt[3];
                                                     if (cashvalue.Trim().ToLower() == cashname.Trim().ToLower())
                                                     {
-                                                        if (orderid1 != 0)
+                                                        if (allowamount != 0)
                                                         {
                                                             if (spll_alll_tag_arry.GetUpperBound(0) >= sno)
                                                             {
@@ -339,16 +334,15 @@ public partial class salary1 : System.Web.UI.Page
                                                                 {
                                                                     height2 = height2 + rows1;
                                                                     value = pay_struct.NewRow();
-                                                                    value[0] = street_Split[2].ToString();
+                                                                    value[0] = entryfields[2];
                                                                     mypage.Add(pr);
 
                                                                     if (chkactual.Checked == true && !(cashname_spread.Trim().ToUpper() == "AMOUNT"))
                                                                     {
                                                                         if (temp.ContainsKey(cashname.ToString().Trim().ToLower()))
-                                                                            monthfrom = temp[cashname.ToString().Trim().ToLower()];
+                                                                            actualamount = temp[cashname.ToString().Trim().ToLower()];
                                                                     }
-                                                                    string sai = orderid1.ToString();
-                                                                    value[1] = sai.ToString();
+                                                                    value[1] = allowamount.ToString();
                                                                     pay_struct.Rows.Add(value);
                                                                 }
                                                                 else
@@ -376,25 +370,24 @@ public partial class salary1 : System.Web.UI.Page
                                         string cash_name = byname.Key.ToString();
                                         string cash_amount = byname.Value.ToString();
                                         deduction_Allowanace = dataview1[0]["deductions"].ToString();
-                                        string[] allowanceee = deduction_Allowanace.Split('\\');
-                                        for (int cals = 0; cals <= allowanceee.GetUpperBound(0); cals++)
+                                        string[] dedentries = deduction_Allowanace.Split('\\');
+                                        for (int dedindex = 0; dedindex <= dedentries.GetUpperBound(0); dedindex++)
                                         {
-                                            string califo = allowanceee[cals];
-                                            string[] cali_val = califo.Split(';');
-                                            if (cali_val.GetUpperBound(0) >= 3)
+                                            string dedentry = dedentries[dedindex];
+                                            string[] dedfields = dedentry.Split(';');
+                                            if (dedfields.GetUpperBound(0) >= 3)
                                             {
-                                                string cala_sfone = cali_val[0];
-                                                string cala_sftwo = cali_val[3];
-                                                double orderid = Convert.ToDouble(cala_sftwo);
-                                                orderid = Math.Round(orderid, 2, MidpointRounding.AwayFromZero);
-                                                if (cash_name == cala_sfone && orderid != 0)
+                                                string dedname = dedfields[0];
+                                                string dedamounttext = dedfields[3];
+                                                double dedamount = Convert.ToDouble(dedamounttext);
+                                                dedamount = Math.Round(dedamount, 2, MidpointRounding.AwayFromZero);
+                                                if (cash_name == dedname && dedamount != 0)
                                                 {
                                                     height1 = height1 + rows1;
                                                     DataRow value1 = pay_str.NewRow();
                                                     value1[0] = cash_name.ToString();
-                                                    Advanceperc += orderid;
-                                                    string sal = orderid.ToString();
-                                                    value1[1] = sal.ToString();
+                                                    Advanceperc += dedamount;
+                                                    value1[1] = dedamount.ToString();
                                                     pay_str.Rows.Add(value1);
                                                     ded_height = ded_height + 20;
                                                 }
@@ -504,24 +497,24 @@ public partial class salary1 : System.Web.UI.Page
                                 pr = new PdfTextArea(NewRomanR, System.Drawing.Color.Black, new PdfArea(mydocument, p + 50, rows + 20, 900, 50), System.Drawing.ContentAlignment.MiddleLeft, "(Rupees  " + numbertoword + " Only)");
                                 mypage.Add(pr);
 
-                                usa = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='printpdf_footer' and college_code='" + Convert.ToString(collegecode) + "' and user_Code='" + Convert.ToString(Session["usercode"]) + "'");
-                                if (usa != "0")
+                                footer = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='printpdf_footer' and college_code='" + Convert.ToString(collegecode) + "' and user_Code='" + Convert.ToString(Session["usercode"]) + "'");
+                                if (footer != "0")
                                 {
-                                    if (usa.Contains(","))
+                                    if (footer.Contains(","))
                                     {
-                                        string[] footer_split = usa.Split(',');
+                                        string[] footer_split = footer.Split(',');
                                         dispparentname = Convert.ToString(footer_split[0]);
                                         dispname = Convert.ToString(footer_split[1]);
                                     }
                                     else
                                     {
-                                        dispparentname = usa;
+                                        dispparentname = footer;
                                         dispname = "";
                                     }
                                 }
-                                if (usa == "0")
+                                if (footer == "0")
                                 {
-                                    usa = "";
+                                    footer = "";
                                     dispname = "";
                                 }
 
