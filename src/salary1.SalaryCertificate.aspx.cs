@@ -63,8 +63,8 @@ public partial class salary1 : System.Web.UI.Page
             //============
             string entryDate = Txtentryfrom.Text.ToString();
 
-            string totaldays = "";
-            string totaldays1 = "";
+            string todaytext = "";
+            string toyear = "";
 
             string[] ss = (entryDate).Split('/');
 
@@ -95,29 +95,27 @@ public partial class salary1 : System.Web.UI.Page
             string[] ss1 = (entrydate1).Split('/');
             string tdate = ss1[1].ToString() + '/' + ss1[0].ToString() + '/' + ss1[2].ToString();
 
-            totaldays = ss1[0].ToString();
-            int latestno = Convert.ToInt32(totaldays.ToString());
+            todaytext = ss1[0];
+            int lastday = Convert.ToInt32(todaytext);
 
 
-            totaldays1 = ss1[2].ToString();
-            string startmmonth = ss[1].ToString();
+            toyear = ss1[2];
 
 
 
-            int firstmonthno = Convert.ToInt16(startmmonth);
-            string intialmonth = ss1[1].ToString();
-            int endmonth = Convert.ToInt16(intialmonth);
+            int firstmonthno = Convert.ToInt16(ss[1]);
+            int endmonth = Convert.ToInt16(ss1[1]);
             string startyear = ss[2].ToString();
 
             string startdate1 = firstmonthno.ToString() + "/" + startyear;
-            string enddate1 = endmonth.ToString() + "/" + totaldays1;
+            string enddate1 = endmonth.ToString() + "/" + toyear;
 
             bool pdffilegenerationblank = false;
 
             // -------query---
-            int abc = 0;
+            int fromday = 0;
 
-            string Datestart1 = ss[0].ToString();
+            string fromdaytext = ss[0];
 
             sql = "select m.*,s.staff_name,s.pfnumber,s.bankaccount,s.pangirnumber ,st.payscale as pay_scalenew , st.allowances as actallowance,h.dept_name as deptname,d.desig_name as designame from monthlypay m,staffmaster s,stafftrans st,hrdept_master h,desig_master d where s.staff_code=m.staff_code and st.dept_code=h.dept_code and st.desig_code=d.desig_code and m.staff_code=st.staff_code and st.latestrec = 1 and m.fdate ='" + sdate.Replace("'", "''") + "' and m.tdate ='" + tdate.Replace("'", "''") + "'";
 
@@ -140,9 +138,9 @@ public partial class salary1 : System.Web.UI.Page
 
                 for (int roll = i; roll <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; roll++)
                 {
-                    string rollno = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
+                    string staffcodetext = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
 
-                    if (rollno != "" && rollno != null)
+                    if (staffcodetext != "" && staffcodetext != null)
                     {
                         bool check = Convert.ToBoolean(fpsalary.Sheets[0].Cells[roll, 1].Value);
 
@@ -156,32 +154,32 @@ public partial class salary1 : System.Web.UI.Page
                             int ylocr = paging;
                             int xHeight1 = 200;
 
-                            string tagvalue = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 2].Tag);
+                            string staffcode = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 2].Tag);
                             string desi = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 0].Tag);
 
-                            string depist = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 0].Note);
+                            string dept = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 0].Note);
 
                             if (ddlreport.SelectedItem.Text == "Format 1")
                             {
-                                tagvalue = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 2].Tag);
+                                staffcode = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 2].Tag);
                                 desi = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 5].Text);
 
-                                depist = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 4].Text);
+                                dept = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 4].Text);
 
                             }
 
 
-                            string nanme3 = "";
-                            double tottakl3 = 0;
+                            string staffname = "";
+                            double totalded = 0;
 
-                            ds.Tables[0].DefaultView.RowFilter = " staff_code='" + tagvalue + "'";
+                            ds.Tables[0].DefaultView.RowFilter = " staff_code='" + staffcode + "'";
                             dv = ds.Tables[0].DefaultView;
                             if (dv.Count > 0)
                             //the salary for the staff_code has been proceesed
                             {
-                                nanme3 = dv[0]["staff_name"].ToString();
+                                staffname = dv[0]["staff_name"].ToString();
                                 desi = dv[0]["designame"].ToString();
-                                depist = dv[0]["deptname"].ToString();
+                                dept = dv[0]["deptname"].ToString();
 
                                 int ylocx = 15;
                                 string paymonth = dv[0]["PayYear"].ToString();
@@ -259,11 +257,11 @@ public partial class salary1 : System.Web.UI.Page
 
                                             all1 = dv[0]["allowances"].ToString();
 
-                                            int vvv = 0;
+                                            int firstentry = 0;
 
                                             string[] spall_allvv = all1.Split('\\');
 
-                                            for (int ii = vvv; ii <= spall_allvv.GetUpperBound(0); ii++)
+                                            for (int ii = firstentry; ii <= spall_allvv.GetUpperBound(0); ii++)
                                             {
                                                 int cnt = spall_allvv.GetUpperBound(0);
 
@@ -358,7 +356,7 @@ public partial class salary1 : System.Web.UI.Page
                                                     ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, ylocr + xHeight1, 300, 50), ContentAlignment.MiddleLeft, spldeduct.ToString());
                                                     page1.Add(ptaHeader);
 
-                                                    tottakl3 += spldall_valuessdd;
+                                                    totalded += spldall_valuessdd;
 
                                                     string ddl_avvalue = spldall_valuessdd.ToString();
 
@@ -507,11 +505,11 @@ public partial class salary1 : System.Web.UI.Page
                                 string monthval = monthtxt.Substring(0, 3);
 
                                 ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, 80, 650, 50),
-                                     ContentAlignment.TopLeft, "Following are the pay particulars of " + nanme3 + "," + desi + ",");
+                                     ContentAlignment.TopLeft, "Following are the pay particulars of " + staffname + "," + desi + ",");
                                 page1.Add(ptaHeader);
 
                                 ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, 100, 650, 50),
-                                    ContentAlignment.TopLeft, "Department of " + depist + " of our college for the month of " + monthval + " " + totaldays1 + ":");
+                                    ContentAlignment.TopLeft, "Department of " + dept + " of our college for the month of " + monthval + " " + toyear + ":");
                                 page1.Add(ptaHeader);
 
                                 ptaHeader = new PdfTextArea(FontTBStyle, Color.Black, new PdfArea(thisDocument, xstart, ylocr + 250, 500, 50), ContentAlignment.MiddleLeft, "NET : ");
@@ -536,9 +534,9 @@ public partial class salary1 : System.Web.UI.Page
 
                 for (int roll = i; roll <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; roll++)
                 {
-                    string rollno = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
+                    string staffcodetext = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
 
-                    if (rollno != "" && rollno != null)
+                    if (staffcodetext != "" && staffcodetext != null)
                     {
                         bool check = Convert.ToBoolean(fpsalary.Sheets[0].Cells[roll, 1].Value);
 
@@ -552,22 +550,22 @@ public partial class salary1 : System.Web.UI.Page
                             int xHeight1 = 200;
                             int ylocr = paging;
 
-                            string tagvalue = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 2].Tag);
+                            string staffcode = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 2].Tag);
                             string desi = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 0].Tag);
 
-                            string depist = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 0].Note);
+                            string dept = Convert.ToString(fpsalary.Sheets[0].Cells[roll - 1, 0].Note);
 
-                            string nanme3 = "";
-                            double tottakl3 = 0;
+                            string staffname = "";
+                            double totalded = 0;
 
-                            ds.Tables[0].DefaultView.RowFilter = " staff_code='" + tagvalue + "'";
+                            ds.Tables[0].DefaultView.RowFilter = " staff_code='" + staffcode + "'";
                             dv = ds.Tables[0].DefaultView;
                             if (dv.Count > 0)
                             //the salary for the staff_code has been proceesed
                             {
-                                nanme3 = dv[0]["staff_name"].ToString();
+                                staffname = dv[0]["staff_name"].ToString();
                                 desi = dv[0]["designame"].ToString();
-                                depist = dv[0]["deptname"].ToString();
+                                dept = dv[0]["deptname"].ToString();
 
                                 int ylocx = 15;
                                 string paymonth = dv[0]["PayYear"].ToString();
@@ -583,7 +581,7 @@ public partial class salary1 : System.Web.UI.Page
                                 if (chkdays.Checked == true)
                                 {
                                     getmaxdays(firstmonthno, yr1);
-                                    abc = Convert.ToInt32(Datestart1);
+                                    fromday = Convert.ToInt32(fromdaytext);
                                 }
 
                                 ylocr = ylocr + 60;
@@ -683,11 +681,11 @@ public partial class salary1 : System.Web.UI.Page
 
                                             all1 = dv[0]["allowances"].ToString();
 
-                                            int vvv = 0;
+                                            int firstentry = 0;
 
                                             string[] spall_allvv = all1.Split('\\');
 
-                                            for (int ii = vvv; ii <= spall_allvv.GetUpperBound(0); ii++)
+                                            for (int ii = firstentry; ii <= spall_allvv.GetUpperBound(0); ii++)
                                             {
                                                 int cnt = spall_allvv.GetUpperBound(0);
 
@@ -784,7 +782,7 @@ public partial class salary1 : System.Web.UI.Page
                                                     ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, ylocr + xHeight1, 300, 50), ContentAlignment.MiddleLeft, spldeduct.ToString());
                                                     page1.Add(ptaHeader);
 
-                                                    tottakl3 += spldall_valuessdd;
+                                                    totalded += spldall_valuessdd;
 
                                                     string ddl_avvalue = spldall_valuessdd.ToString();
 
@@ -867,11 +865,11 @@ public partial class salary1 : System.Web.UI.Page
                                 string monthval = monthtxt.Substring(0, 3);
 
                                 ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, 80, 650, 50),
-                                    ContentAlignment.TopLeft, "Following are the pay particulars of " + nanme3 + "," + desi + ",");
+                                    ContentAlignment.TopLeft, "Following are the pay particulars of " + staffname + "," + desi + ",");
                                 page1.Add(ptaHeader);
 
                                 ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, 100, 650, 50),
-                                     ContentAlignment.TopLeft, "Department of " + depist + " of our college for the month of " + monthval + " " + totaldays1 + ":");
+                                     ContentAlignment.TopLeft, "Department of " + dept + " of our college for the month of " + monthval + " " + toyear + ":");
                                 page1.Add(ptaHeader);
 
                                 ptaHeader = new PdfTextArea(FontTBStyle, Color.Black, new PdfArea(thisDocument, xstart, ylocr + 270, 500, 50), ContentAlignment.MiddleLeft, "NET : ");
@@ -893,9 +891,9 @@ public partial class salary1 : System.Web.UI.Page
             {
                 for (int roll = 2; roll <= (Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1); roll += 2)
                 {
-                    string rollno = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
+                    string staffcodetext = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
 
-                    if (rollno != "" && rollno != null)
+                    if (staffcodetext != "" && staffcodetext != null)
                     {
                         int check = Convert.ToInt32(fpsalary.Sheets[0].Cells[roll, 1].Value);
 
@@ -929,7 +927,7 @@ public partial class salary1 : System.Web.UI.Page
 
                             string roll2 = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 2].Tag);
                             string desi = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 0].Tag);
-                            string depist = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 0].Note);
+                            string dept = Convert.ToString(fpsalary.Sheets[0].Cells[roll, 0].Note);
 
                             string name3 = "";
                             double headall = 0;
@@ -942,12 +940,12 @@ public partial class salary1 : System.Web.UI.Page
                                 name3 = dv[0]["staff_name"].ToString();
 
                                 desi = dv[0]["designame"].ToString();
-                                depist = dv[0]["deptname"].ToString();
+                                dept = dv[0]["deptname"].ToString();
                                 string paymonthprint = dv[0]["PayYear"].ToString();
 
                                 if (paymonthprint.Trim() == "" || paymonthprint == null)
                                 {
-                                    paymonthprint = totaldays1;
+                                    paymonthprint = toyear;
                                 }
 
                                 int loc2 = paging;
@@ -971,7 +969,7 @@ public partial class salary1 : System.Web.UI.Page
 
 
                                 ptaHeader = new PdfTextArea(FontListGraduation, Color.Black, new PdfArea(thisDocument, xstart, loc21 + 80, 650, 50),
-                                  ContentAlignment.TopLeft, "Department of " + depist + " of our college for the month of " + monthval + " " + totaldays1 + "");
+                                  ContentAlignment.TopLeft, "Department of " + dept + " of our college for the month of " + monthval + " " + toyear + "");
                                 page1.Add(ptaHeader);
 
 
@@ -1124,11 +1122,11 @@ public partial class salary1 : System.Web.UI.Page
 
                                             all1 = dv[0]["allowances"].ToString();
 
-                                            int vvv = 0;
+                                            int firstentry = 0;
 
                                             string[] spall_allvv = all1.Split('\\');
 
-                                            for (int ii = vvv; ii <= spall_allvv.GetUpperBound(0); ii++)
+                                            for (int ii = firstentry; ii <= spall_allvv.GetUpperBound(0); ii++)
                                             {
                                                 int cnt = spall_allvv.GetUpperBound(0);
 
