@@ -903,7 +903,7 @@ public partial class salary1 : System.Web.UI.Page
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 21, 3].Border.BorderColorBottom = System.Drawing.Color.Black;
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 21, 4].Border.BorderColorBottom = System.Drawing.Color.Black;
 
-                    int cunt = 0;
+                    int lastitemrow = 0;
 
 
                     sql1 = "select * from individual_incentives where staff_code=@staff_code";
@@ -915,7 +915,7 @@ public partial class salary1 : System.Web.UI.Page
                     SqlDataReader dr4 = cmd23.ExecuteReader();
                     dr4.Read();
                     // Only the first individual_incentives row is used. With none, no individual
-                    // items are written and cunt stays 0.
+                    // items are written and lastitemrow stays 0.
                     if (dr4.HasRows == true)
                     {
 
@@ -1053,10 +1053,10 @@ public partial class salary1 : System.Web.UI.Page
 
                                         FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Size = FontUnit.Large;
                                         FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Name = "Book Antiqua";
-                                        // cunt keeps the row of the last item written here. The
+                                        // lastitemrow keeps the row of the last item written here. The
                                         // Int16 conversion throws OverflowException past row
                                         // 32767, which is roughly 1,090 slips of 30 rows.
-                                        cunt = Convert.ToInt16(snr8 + gx);
+                                        lastitemrow = Convert.ToInt16(snr8 + gx);
                                         gx++;
 
 
@@ -1093,7 +1093,7 @@ public partial class salary1 : System.Web.UI.Page
 
                                     FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Size = FontUnit.Large;
                                     FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Name = "Book Antiqua";
-                                    cunt = Convert.ToInt16(snr8 + gx);
+                                    lastitemrow = Convert.ToInt16(snr8 + gx);
                                     gx++;
 
 
@@ -1320,11 +1320,11 @@ public partial class salary1 : System.Web.UI.Page
                         netpaid = drr5["netsal"].ToString();
                         #region additional allowance not mentioned in Individual allowance
 
-                        // cunt holds the sheet row of the last individual_incentives item written,
+                        // lastitemrow holds the sheet row of the last individual_incentives item written,
                         // and stays 0 when none was written. The value 0 selects this layout:
                         // Special Allowance heading at cntpk + 3 and items from cntpk + 4. The
                         // other branch puts the heading at cntpk + 4 and items from cntpk + 5.
-                        if (cunt == 0)
+                        if (lastitemrow == 0)
                         {
                             if (specialcount != 0)
                             {
@@ -1444,13 +1444,13 @@ public partial class salary1 : System.Web.UI.Page
                         else
                         {
                             #region
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Border.BorderColorRight = System.Drawing.Color.Black;
 
 
 
@@ -1528,22 +1528,22 @@ public partial class salary1 : System.Web.UI.Page
 
 
 
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 0].Font.Size = FontUnit.XLarge;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 0].Font.Name = "Book Antiqua";
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Locked = true;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Font.Size = FontUnit.XLarge;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Font.Name = "Book Antiqua";
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 0].Font.Size = FontUnit.XLarge;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 0].Font.Name = "Book Antiqua";
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Locked = true;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Font.Size = FontUnit.XLarge;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Font.Name = "Book Antiqua";
                             #endregion
                         }
                         #endregion
 
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 3].Font.Size = FontUnit.XLarge;
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 3].Font.Name = "Book Antiqua";
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 3].Font.Size = FontUnit.XLarge;
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 3].Font.Name = "Book Antiqua";
 
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 2].Font.Size = FontUnit.XLarge;
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 2].Font.Name = "Book Antiqua";
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 2].Font.Size = FontUnit.XLarge;
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 2].Font.Name = "Book Antiqua";
 
-                        FpSpread1.Sheets[0].Cells[cunt + 2, 0].Font.Bold = true;
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 2, 0].Font.Bold = true;
 
                         //Deduction
 
@@ -1732,10 +1732,10 @@ public partial class salary1 : System.Web.UI.Page
                         if (snr == 0)
                         {
                             #region
-                            if (cunt + 2 > ss123)
+                            if (lastitemrow + 2 > ss123)
                             {
 
-                                ss123 = cunt + 2;
+                                ss123 = lastitemrow + 2;
 
                             }
                             FpSpread1.Sheets[0].Cells[ss123, 0].Text = "Gross Total";
@@ -1772,14 +1772,14 @@ public partial class salary1 : System.Web.UI.Page
 
                             FpSpread1.Sheets[0].Cells[ss123, 3].HorizontalAlign = HorizontalAlign.Right;
                             FpSpread1.Sheets[0].Cells[ss123, 3].Font.Bold = true;
-                            double fg1 = 0;
+                            double totalded = 0;
 
                             // Total Deduction is the listed deductions plus lop, for example 1200
                             // + 300.5 + 0 = 1500.5.
-                            fg1 = pp + lop;
-                            fg1 = Math.Round(fg1, 2);
+                            totalded = pp + lop;
+                            totalded = Math.Round(totalded, 2);
 
-                            FpSpread1.Sheets[0].Cells[ss123, 4].Text = fg1.ToString();
+                            FpSpread1.Sheets[0].Cells[ss123, 4].Text = totalded.ToString();
                             FpSpread1.Sheets[0].Cells[ss123, 4].Font.Bold = true;
                             FpSpread1.Sheets[0].Cells[ss123, 4].HorizontalAlign = HorizontalAlign.Right;
                             FpSpread1.Sheets[0].Cells[ss123, 3].Font.Size = FontUnit.XLarge;
@@ -1792,23 +1792,23 @@ public partial class salary1 : System.Web.UI.Page
                         }
                         else
                         {
-                            if (cunt > snr)
+                            if (lastitemrow > snr)
                             {
 
-                                snr = cunt;
+                                snr = lastitemrow;
 
                             }
                             ss123 = snr;
 
 
-                            double fg = 0;
-                            fg = pp + lop;
+                            double totalded = 0;
+                            totalded = pp + lop;
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].Text = "Total Deduction";
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].HorizontalAlign = HorizontalAlign.Right;
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].Font.Bold = true;
 
-                            fg = Math.Round(fg, 2);
-                            FpSpread1.Sheets[0].Cells[snr + 2, 4].Text = fg.ToString();
+                            totalded = Math.Round(totalded, 2);
+                            FpSpread1.Sheets[0].Cells[snr + 2, 4].Text = totalded.ToString();
                             FpSpread1.Sheets[0].Cells[snr + 2, 4].Font.Bold = true;
 
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].Border.BorderColorBottom = System.Drawing.Color.Black;

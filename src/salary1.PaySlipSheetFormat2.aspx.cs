@@ -48,7 +48,7 @@ public partial class salary1 : System.Web.UI.Page
         {
             // Shown by default and hidden as soon as a ticked row is found.
             lblselect.Visible = true;
-            string colcount = "";
+            string tomonthtext = "";
             string fromday = "";
             string department = "";
             string final_date = Txtentryfrom.Text.ToString();
@@ -77,15 +77,14 @@ public partial class salary1 : System.Web.UI.Page
             string grnfromdate2 = split2f[1] + '/' + split2f[0] + '/' + split2f[2];
             // The to date is read as day/month/year like the from date. to_day takes the day
             // field and to_month2 the month field.
-            colcount = split2f[0].ToString();
-            int to_day = Convert.ToInt32(colcount);
+            int to_day = Convert.ToInt32(split2f[0]);
             string year2 = split2f[2].ToString();
             string val1 = split1f[1].ToString();
             int from_month = Convert.ToInt16(val1);
-            // colcount is reassigned here to the month of the to date. That month string is what
-            // getmonth receives for every ticked staff.
-            colcount = split2f[1].ToString();
-            int to_month2 = Convert.ToInt16(colcount);
+            // tomonthtext is the month of the to date. That month string is what getmonth
+            // receives for every ticked staff.
+            tomonthtext = split2f[1];
+            int to_month2 = Convert.ToInt16(tomonthtext);
             string val2 = split1f[2].ToString();
             // mon_year keys are built as month without a leading zero, '/', year. A month field of
             // "03" becomes "3/yyyy", so stored staff_attnd keys must use the same form to match.
@@ -125,7 +124,7 @@ public partial class salary1 : System.Web.UI.Page
                     // visible only when nothing in the list is ticked.
                     Button2.Visible = true;
                     lblselect.Visible = false;
-                    getmonth(colcount);
+                    getmonth(tomonthtext);
                     staffcode = Convert.ToString(fpsalary.Sheets[0].Cells[z1, 2].Tag);
                     staffname = Convert.ToString(fpsalary.Sheets[0].Cells[z1, 2].Text);
                     // A ticked row with a blank staff code gets no block at all. The button and
