@@ -130,7 +130,7 @@ public partial class salary1 : System.Web.UI.Page
 
             // Row 0 of fpsalary is never read; rows 1 to RowCount - 1 are. A value of 1 in column
             // 1 marks the staff whose slips are built.
-            for (int r = 1; r <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; r++)
+            for (int r = 1; r <= fpsalary.Sheets[0].RowCount - 1; r++)
             {
 
                 // bb builds this staff's Net Paid figure. Special allowance amounts are added to
@@ -186,7 +186,7 @@ public partial class salary1 : System.Web.UI.Page
                     FpSpread1.Visible = true;
                     FpSpread1.Sheets[0].ColumnHeaderVisible = false;
                     FpSpread1.Sheets[0].RowHeaderVisible = false;
-                    int cnt = Convert.ToInt32(FpSpread1.Sheets[0].RowCount + 1);
+                    int cnt = FpSpread1.Sheets[0].RowCount + 1;
 
                     FpSpread1.Sheets[0].ColumnCount = 6;
                     FpSpread1.Sheets[0].Columns[0].Width = 150;
@@ -834,13 +834,13 @@ public partial class salary1 : System.Web.UI.Page
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 20, 1].Font.Size = FontUnit.XLarge;
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 20, 1].Font.Name = "Book Antiqua";
                     //earing 
-                    int snr8 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
+                    int snr8 = FpSpread1.Sheets[0].RowCount - 19;
                     // snr8, snr7 and snr9 all start on the first item row under the heading. snr8
                     // walks the individual_incentives items, snr7 the monthlypay earnings in
                     // columns 0 to 2, and snr9 the deductions in columns 3 and 4. The earning and
                     // deduction lists therefore grow side by side in the same rows.
-                    int snr7 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
-                    int snr9 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
+                    int snr7 = FpSpread1.Sheets[0].RowCount - 19;
+                    int snr9 = FpSpread1.Sheets[0].RowCount - 19;
 
 
 

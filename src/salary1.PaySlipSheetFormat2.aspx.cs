@@ -106,7 +106,7 @@ public partial class salary1 : System.Web.UI.Page
             fpsalary.SaveChanges();
             FpSpread1.Sheets[0].AutoPostBack = false;
             // Row 0 of fpsalary is never read; the loop starts at row 1 and runs to the last row.
-            for (int z1 = 1; z1 <= Convert.ToInt32(fpsalary.Sheets[0].RowCount)-1; z1++)
+            for (int z1 = 1; z1 <= fpsalary.Sheets[0].RowCount-1; z1++)
             {
                 int z = 0;
                 // z and c are the start and end day numbers from the two date boxes. They bound
@@ -145,7 +145,7 @@ public partial class salary1 : System.Web.UI.Page
                         FpSpread1.Visible = true;
                         FpSpread1.Sheets[0].ColumnHeaderVisible = false;
                         FpSpread1.Sheets[0].RowHeaderVisible = false;
-                        int i2 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount + 1);
+                        int i2 = FpSpread1.Sheets[0].RowCount + 1;
                         FpSpread1.Sheets[0].ColumnCount = 6;
                         FpSpread1.Sheets[0].Columns[0].Width = 150;
                         FpSpread1.Sheets[0].Columns[1].Width = 160;
@@ -610,9 +610,9 @@ public partial class salary1 : System.Web.UI.Page
                         // Three row cursors start on the first detail row: xx for the Actual
                         // column, tot_col for earnings and yy for deductions. Each list grows
                         // downward independently of the others.
-                        xx = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
-                        tot_col = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
-                        yy = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
+                        xx = FpSpread1.Sheets[0].RowCount - 19;
+                        tot_col = FpSpread1.Sheets[0].RowCount - 19;
+                        yy = FpSpread1.Sheets[0].RowCount - 19;
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 19, 1].Font.Size = FontUnit.XLarge;
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 19, 1].Font.Name = "Book Antiqua";
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 19, 2].Font.Size = FontUnit.XLarge;

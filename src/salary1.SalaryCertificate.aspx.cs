@@ -72,7 +72,7 @@ public partial class salary1 : System.Web.UI.Page
             int xstart = 70;
             int i = 1;
 
-            for (int row = i; row <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; row += i)
+            for (int row = i; row <= fpsalary.Sheets[0].RowCount - 1; row += i)
             {
                 string roll = fpsalary.Sheets[0].Cells[row, 2].Text.ToString();
 
@@ -136,7 +136,7 @@ public partial class salary1 : System.Web.UI.Page
             if (ddlreport.SelectedItem.Text == "Format 1")
             {
 
-                for (int roll = i; roll <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; roll++)
+                for (int roll = i; roll <= fpsalary.Sheets[0].RowCount - 1; roll++)
                 {
                     string staffcodetext = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
 
@@ -532,7 +532,7 @@ public partial class salary1 : System.Web.UI.Page
             if (ddlreport.SelectedItem.Text == "Format 2")
             {
 
-                for (int roll = i; roll <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; roll++)
+                for (int roll = i; roll <= fpsalary.Sheets[0].RowCount - 1; roll++)
                 {
                     string staffcodetext = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
 
@@ -889,7 +889,7 @@ public partial class salary1 : System.Web.UI.Page
             //--------------------------------format 3-------------------------------------------
             if (ddlreport.SelectedItem.Text == "Format 3")
             {
-                for (int roll = 2; roll <= (Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1); roll += 2)
+                for (int roll = 2; roll <= (fpsalary.Sheets[0].RowCount - 1); roll += 2)
                 {
                     string staffcodetext = fpsalary.Sheets[0].Cells[roll, 2].Text.ToString();
 

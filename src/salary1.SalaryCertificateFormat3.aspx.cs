@@ -70,7 +70,7 @@ public partial class salary1 : System.Web.UI.Page
 
             int tick = 0, i = 0, noofrecs = 0;
             int p = 70;
-            for (i = 1; i <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; i++)
+            for (i = 1; i <= fpsalary.Sheets[0].RowCount - 1; i++)
             {
                 var staffcodestrlblno = fpsalary.Sheets[0].Cells[i, 2].Text.ToString();
                 if (staffcodestrlblno != "" && staffcodestrlblno != null)
@@ -121,7 +121,7 @@ public partial class salary1 : System.Web.UI.Page
                 #region Format 3
 
 
-                for (int row = 2; row <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; row += 2)
+                for (int row = 2; row <= fpsalary.Sheets[0].RowCount - 1; row += 2)
                 {
                     #region Format 3 SpreadAssigning
                     var staffcodestr = fpsalary.Sheets[0].Cells[row, 2].Text.ToString();
