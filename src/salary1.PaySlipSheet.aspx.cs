@@ -30,7 +30,7 @@ public partial class salary1 : System.Web.UI.Page
             double bb = 0;
             Hashtable has_slv = new Hashtable();
             Hashtable has_slv1 = new Hashtable();
-            string value = "";
+            string staffcode = "";
             string name = "";
             string desi = "";
             string dept = "";
@@ -66,25 +66,25 @@ public partial class salary1 : System.Web.UI.Page
 
             string first = split_values1[0].ToString();
 
-            int datef = Convert.ToInt32(first.ToString());
+            int tomonth = Convert.ToInt32(first);
 
             string last = split_values1[2].ToString();
-            string firstmonth;
+            string tomonthyear;
             string fromdate1;
             int mnth = Convert.ToInt16(split_values[1].ToString());
             first = split_values1[1].ToString();
-            // From here datef holds the to-month, not the to-day. The test mnth == datef below
-            // decides whether the range stays within one month.
-            datef = Convert.ToInt16(first);
+            // tomonth first holds the to-day; from here on it holds the to-month. The test
+            // mnth == tomonth below decides whether the range stays within one month.
+            tomonth = Convert.ToInt16(first);
             string yearfrom = split_values[2].ToString();
 
-            // fromdate1 and firstmonth are "month/year" keys for staff_attnd.mon_year. The month
+            // fromdate1 and tomonthyear are "month/year" keys for staff_attnd.mon_year. The month
             // passes through an int, so a leading zero is dropped: "03" becomes "3/" followed by
             // the year.
             fromdate1 = mnth.ToString() + "/" + yearfrom;
 
-            firstmonth = datef.ToString() + "/" + last;
-            int EG = 0;
+            tomonthyear = tomonth.ToString() + "/" + last;
+            int specialcount = 0;
             FpSpread1.Sheets[0].RowCount = 0;
             // A pager page of 60 rows holds two 30-row slips.
             FpSpread1.Sheets[0].PageSize = 60;
@@ -96,7 +96,7 @@ public partial class salary1 : System.Web.UI.Page
             string[] spllit_alloo_stat;
             Hashtable spll_allo_tag = new Hashtable();
 
-            string date_rcd_2 = "";
+            string allowentry = "";
             string[] splst_allow_sate_1;
 
             con.Close();
@@ -118,8 +118,8 @@ public partial class salary1 : System.Web.UI.Page
                 {
                     if (spllit_alloo_stat[ip].ToString().Trim() != "")
                     {
-                        date_rcd_2 = spllit_alloo_stat[ip].ToString();
-                        splst_allow_sate_1 = date_rcd_2.Split('\\');
+                        allowentry = spllit_alloo_stat[ip];
+                        splst_allow_sate_1 = allowentry.Split('\\');
                         if (!spll_allo_tag.ContainsKey(splst_allow_sate_1[0].ToLower()))
                         {
                             spll_allo_tag.Add(splst_allow_sate_1[0].ToLower(), splst_allow_sate_1[1]);
@@ -130,7 +130,7 @@ public partial class salary1 : System.Web.UI.Page
 
             // Row 0 of fpsalary is never read; rows 1 to RowCount - 1 are. A value of 1 in column
             // 1 marks the staff whose slips are built.
-            for (int r = 1; r <= Convert.ToInt32(fpsalary.Sheets[0].RowCount) - 1; r++)
+            for (int r = 1; r <= fpsalary.Sheets[0].RowCount - 1; r++)
             {
 
                 // bb builds this staff's Net Paid figure. Special allowance amounts are added to
@@ -149,14 +149,14 @@ public partial class salary1 : System.Web.UI.Page
 
                 int f4 = Convert.ToInt32(fa1);
 
-                int er = 0;
+                int tick = 0;
 
                 // Convert.ToInt32 turns a null cell value into 0, so an untouched row counts as
                 // not selected. A non-numeric value throws.
-                er = Convert.ToInt32(fpsalary.Sheets[0].Cells[r, 1].Value);
+                tick = Convert.ToInt32(fpsalary.Sheets[0].Cells[r, 1].Value);
 
 
-                if (er == 1)
+                if (tick == 1)
                 {
                     // noofrows counts this slip's item rows. More than 5 adds padding rows at the
                     // end of the slip.
@@ -169,7 +169,7 @@ public partial class salary1 : System.Web.UI.Page
                     getmonth(first);
 
                     // The staff code is kept in the Tag of column 2, and its Text is the name.
-                    value = Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Tag);
+                    staffcode = Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Tag);
                     name = Convert.ToString(fpsalary.Sheets[0].Cells[r, 2].Text);
                     desi = Convert.ToString(fpsalary.Sheets[0].Cells[r, 3].Text);
                     dept = Convert.ToString(fpsalary.Sheets[0].Cells[r, 4].Text);
@@ -186,7 +186,7 @@ public partial class salary1 : System.Web.UI.Page
                     FpSpread1.Visible = true;
                     FpSpread1.Sheets[0].ColumnHeaderVisible = false;
                     FpSpread1.Sheets[0].RowHeaderVisible = false;
-                    int cnt = Convert.ToInt32(FpSpread1.Sheets[0].RowCount + 1);
+                    int cnt = FpSpread1.Sheets[0].RowCount + 1;
 
                     FpSpread1.Sheets[0].ColumnCount = 6;
                     FpSpread1.Sheets[0].Columns[0].Width = 150;
@@ -286,7 +286,7 @@ public partial class salary1 : System.Web.UI.Page
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 0].Text = "Staff Code";
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 0].Locked = true;
 
-                        FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 1].Text = ":  " + value.ToString();
+                        FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 1].Text = ":  " + staffcode;
                         FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 26, 1].Locked = true;
 
                         FpSpread1.Sheets[0].SpanModel.Add(FpSpread1.Sheets[0].RowCount - 26, 4, 1, 2);
@@ -347,7 +347,7 @@ public partial class salary1 : System.Web.UI.Page
                     string atten = d2.GetFunction("select linkvalue from inssettings where linkname='Calculate LOP from Attendance' and college_code='" + Session["collegecode"] + "'");
 
                     #region attendance
-                    EG = 0;
+                    specialcount = 0;
                     // bdays is the last day read from the from-month row when the range spans two
                     // months.
                     int bdays = getmaxdays(mnth, yr);
@@ -372,7 +372,7 @@ public partial class salary1 : System.Web.UI.Page
                     // from-month row is read from the from-day to bdays, and then the to-month row
                     // from day 1 to the to-day. leavecount is not cleared between those two
                     // passes, so both months add into the same per-category totals.
-                    if (mnth == datef)
+                    if (mnth == tomonth)
                     {
 
 
@@ -422,8 +422,8 @@ public partial class salary1 : System.Web.UI.Page
                                     con1.Close(); con1.Open();
                                     SqlCommand cmd = new SqlCommand(sql1, con1);
                                     cmd.Parameters.AddWithValue("@frommonth", fromdate1);
-                                    cmd.Parameters.AddWithValue("@tomonth", firstmonth);
-                                    cmd.Parameters.AddWithValue("@staff_code", value);
+                                    cmd.Parameters.AddWithValue("@tomonth", tomonthyear);
+                                    cmd.Parameters.AddWithValue("@staff_code", staffcode);
                                     SqlDataReader dr = cmd.ExecuteReader();
                                     while (dr.Read())
                                     {
@@ -565,7 +565,7 @@ public partial class salary1 : System.Web.UI.Page
                                     con1.Open();
                                     SqlCommand cmd = new SqlCommand(sql1, con1);
                                     cmd.Parameters.AddWithValue("@frommonth", fromdate1);
-                                    cmd.Parameters.AddWithValue("@staff_code", value);
+                                    cmd.Parameters.AddWithValue("@staff_code", staffcode);
                                     SqlDataReader dr = cmd.ExecuteReader();
                                     while (dr.Read())
                                     {
@@ -640,8 +640,8 @@ public partial class salary1 : System.Web.UI.Page
                                     con1.Close();
                                     con1.Open();
                                     SqlCommand cmd = new SqlCommand(sql1, con1);
-                                    cmd.Parameters.AddWithValue("@tomonth", firstmonth);
-                                    cmd.Parameters.AddWithValue("@staff_code", value);
+                                    cmd.Parameters.AddWithValue("@tomonth", tomonthyear);
+                                    cmd.Parameters.AddWithValue("@staff_code", staffcode);
                                     SqlDataReader dr = cmd.ExecuteReader();
                                     while (dr.Read())
                                     {
@@ -710,7 +710,7 @@ public partial class salary1 : System.Web.UI.Page
 
                     sql1 = "select * from staffmaster where staff_code=@staff_code and college_code=@college_code";
                     SqlCommand cmd6 = new SqlCommand(sql1, con1);
-                    cmd6.Parameters.AddWithValue("@staff_code", value);
+                    cmd6.Parameters.AddWithValue("@staff_code", staffcode);
                     cmd6.Parameters.AddWithValue("@college_code", Convert.ToString(Session["collegecode"]));
 
                     // This is the same reset: the attendance reader is still open on con1 at this
@@ -834,13 +834,13 @@ public partial class salary1 : System.Web.UI.Page
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 20, 1].Font.Size = FontUnit.XLarge;
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 20, 1].Font.Name = "Book Antiqua";
                     //earing 
-                    int snr8 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
+                    int snr8 = FpSpread1.Sheets[0].RowCount - 19;
                     // snr8, snr7 and snr9 all start on the first item row under the heading. snr8
                     // walks the individual_incentives items, snr7 the monthlypay earnings in
                     // columns 0 to 2, and snr9 the deductions in columns 3 and 4. The earning and
                     // deduction lists therefore grow side by side in the same rows.
-                    int snr7 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
-                    int snr9 = Convert.ToInt32(FpSpread1.Sheets[0].RowCount - 19);
+                    int snr7 = FpSpread1.Sheets[0].RowCount - 19;
+                    int snr9 = FpSpread1.Sheets[0].RowCount - 19;
 
 
 
@@ -903,19 +903,19 @@ public partial class salary1 : System.Web.UI.Page
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 21, 3].Border.BorderColorBottom = System.Drawing.Color.Black;
                     FpSpread1.Sheets[0].Cells[FpSpread1.Sheets[0].RowCount - 21, 4].Border.BorderColorBottom = System.Drawing.Color.Black;
 
-                    int cunt = 0;
+                    int lastitemrow = 0;
 
 
                     sql1 = "select * from individual_incentives where staff_code=@staff_code";
                     SqlCommand cmd23 = new SqlCommand(sql1, con1);
-                    cmd23.Parameters.AddWithValue("@staff_code", value);
+                    cmd23.Parameters.AddWithValue("@staff_code", staffcode);
 
                     con1.Close(); con1.Open();
 
                     SqlDataReader dr4 = cmd23.ExecuteReader();
                     dr4.Read();
                     // Only the first individual_incentives row is used. With none, no individual
-                    // items are written and cunt stays 0.
+                    // items are written and lastitemrow stays 0.
                     if (dr4.HasRows == true)
                     {
 
@@ -1036,7 +1036,7 @@ public partial class salary1 : System.Web.UI.Page
                                     noofrows++;
                                     // When the lookup yields "0", the entry is listed at snr8 +
                                     // gx. Any other result puts the name in has_slv once, keyed in
-                                    // lower case, and counts it in EG.
+                                    // lower case, and counts it in specialcount.
                                     if (GetCorrespondingKey(spll_alllo21.ToLower(), spll_allo_tag).ToString() == "0")
                                     {
                                         FpSpread1.Sheets[0].Cells[snr8 + gx, 0].Text = spll_alllo21.ToString();
@@ -1053,10 +1053,10 @@ public partial class salary1 : System.Web.UI.Page
 
                                         FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Size = FontUnit.Large;
                                         FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Name = "Book Antiqua";
-                                        // cunt keeps the row of the last item written here. The
+                                        // lastitemrow keeps the row of the last item written here. The
                                         // Int16 conversion throws OverflowException past row
                                         // 32767, which is roughly 1,090 slips of 30 rows.
-                                        cunt = Convert.ToInt16(snr8 + gx);
+                                        lastitemrow = Convert.ToInt16(snr8 + gx);
                                         gx++;
 
 
@@ -1067,7 +1067,7 @@ public partial class salary1 : System.Web.UI.Page
                                         if (has_slv.ContainsKey(spll_alllo21.ToLower()) == false)
                                         {
                                             has_slv.Add(spll_alllo21.ToLower(), spll_alllo23);
-                                            EG++;
+                                            specialcount++;
                                         }
                                     }
 
@@ -1093,7 +1093,7 @@ public partial class salary1 : System.Web.UI.Page
 
                                     FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Size = FontUnit.Large;
                                     FpSpread1.Sheets[0].Cells[snr8 + gx, 1].Font.Name = "Book Antiqua";
-                                    cunt = Convert.ToInt16(snr8 + gx);
+                                    lastitemrow = Convert.ToInt16(snr8 + gx);
                                     gx++;
 
 
@@ -1120,7 +1120,7 @@ public partial class salary1 : System.Web.UI.Page
                     con.Close(); con.Open();
 
                     SqlCommand cmdd = new SqlCommand(sql, con);
-                    cmdd.Parameters.AddWithValue("@staff_code", value);
+                    cmdd.Parameters.AddWithValue("@staff_code", staffcode);
                     cmdd.Parameters.AddWithValue("@fdate", datefrom);
                     cmdd.Parameters.AddWithValue("@tdate", dateto);
 
@@ -1230,7 +1230,6 @@ public partial class salary1 : System.Web.UI.Page
                         // amount shown as paid. The piece after the last '\' is never read.
                         for (int k = ky; k < spl_allo1.GetUpperBound(0); k++)
                         {
-                            int dfg = spl_allo1.GetUpperBound(0);
                             string spl_allo = spl_allo1[k];
                             string[] spl_all_1 = spl_allo.Split(';');
                             double eaa = 0;
@@ -1265,7 +1264,7 @@ public partial class salary1 : System.Web.UI.Page
                                 // Otherwise it is kept once per lower-cased name in has_slv1 with
                                 // its field-3 amount, and later shown under Special Allowance. A
                                 // repeated name keeps its first amount, and each new name counts
-                                // in EG.
+                                // in specialcount.
                                 if (GetCorrespondingKey(allowancename.ToLower(), spll_allo_tag).ToString() == "0")
                                 {
                                     FpSpread1.Sheets[0].Cells[snr7 + ky, 0].Text = allowancename.ToString();
@@ -1303,7 +1302,7 @@ public partial class salary1 : System.Web.UI.Page
                                     if (has_slv1.ContainsKey(allowancename.ToLower()) == false)
                                     {
                                         has_slv1.Add(allowancename.ToLower(), ded);
-                                        EG++;
+                                        specialcount++;
                                     }
 
                                 }
@@ -1321,13 +1320,13 @@ public partial class salary1 : System.Web.UI.Page
                         netpaid = drr5["netsal"].ToString();
                         #region additional allowance not mentioned in Individual allowance
 
-                        // cunt holds the sheet row of the last individual_incentives item written,
+                        // lastitemrow holds the sheet row of the last individual_incentives item written,
                         // and stays 0 when none was written. The value 0 selects this layout:
                         // Special Allowance heading at cntpk + 3 and items from cntpk + 4. The
                         // other branch puts the heading at cntpk + 4 and items from cntpk + 5.
-                        if (cunt == 0)
+                        if (lastitemrow == 0)
                         {
-                            if (EG != 0)
+                            if (specialcount != 0)
                             {
                                 int p = 0;
 
@@ -1445,13 +1444,13 @@ public partial class salary1 : System.Web.UI.Page
                         else
                         {
                             #region
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 2].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 1, 4].Border.BorderColorRight = System.Drawing.Color.Black;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Border.BorderColorRight = System.Drawing.Color.Black;
 
 
 
@@ -1460,7 +1459,7 @@ public partial class salary1 : System.Web.UI.Page
                             // at cntpk + 5 and cntpk moves down per item, so the Net Paid row at
                             // cntpk + 5 follows the last item directly. For example, cntpk 10 with
                             // two items gives rows 15 and 16, then Net Paid on 17.
-                            if (EG != 0)
+                            if (specialcount != 0)
                             {
                                 FpSpread1.Sheets[0].SpanModel.Add(cntpk + 4, 0, 1, 2);
                                 FpSpread1.Sheets[0].Cells[cntpk + 4, 0].Text = "Special Allowance";
@@ -1529,22 +1528,22 @@ public partial class salary1 : System.Web.UI.Page
 
 
 
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 0].Font.Size = FontUnit.XLarge;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 0].Font.Name = "Book Antiqua";
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Locked = true;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Font.Size = FontUnit.XLarge;
-                            FpSpread1.Sheets[0].Cells[cunt + 2, 2].Font.Name = "Book Antiqua";
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 0].Font.Size = FontUnit.XLarge;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 0].Font.Name = "Book Antiqua";
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Locked = true;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Font.Size = FontUnit.XLarge;
+                            FpSpread1.Sheets[0].Cells[lastitemrow + 2, 2].Font.Name = "Book Antiqua";
                             #endregion
                         }
                         #endregion
 
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 3].Font.Size = FontUnit.XLarge;
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 3].Font.Name = "Book Antiqua";
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 3].Font.Size = FontUnit.XLarge;
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 3].Font.Name = "Book Antiqua";
 
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 2].Font.Size = FontUnit.XLarge;
-                        FpSpread1.Sheets[0].Cells[cunt + 5, 2].Font.Name = "Book Antiqua";
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 2].Font.Size = FontUnit.XLarge;
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 5, 2].Font.Name = "Book Antiqua";
 
-                        FpSpread1.Sheets[0].Cells[cunt + 2, 0].Font.Bold = true;
+                        FpSpread1.Sheets[0].Cells[lastitemrow + 2, 0].Font.Bold = true;
 
                         //Deduction
 
@@ -1567,9 +1566,9 @@ public partial class salary1 : System.Web.UI.Page
                             string allowancename = spl_all_12[0];
                             string ded = spl_all_12[3];
 
-                            double lol = Convert.ToDouble(ded);
+                            double dedamount = Convert.ToDouble(ded);
 
-                            if (lol != 0)
+                            if (dedamount != 0)
                             {
                                 // noofrows rises to the 1-based position of a listed deduction
                                 // when that is higher, so it follows the longer of the two lists.
@@ -1733,10 +1732,10 @@ public partial class salary1 : System.Web.UI.Page
                         if (snr == 0)
                         {
                             #region
-                            if (cunt + 2 > ss123)
+                            if (lastitemrow + 2 > ss123)
                             {
 
-                                ss123 = cunt + 2;
+                                ss123 = lastitemrow + 2;
 
                             }
                             FpSpread1.Sheets[0].Cells[ss123, 0].Text = "Gross Total";
@@ -1773,14 +1772,14 @@ public partial class salary1 : System.Web.UI.Page
 
                             FpSpread1.Sheets[0].Cells[ss123, 3].HorizontalAlign = HorizontalAlign.Right;
                             FpSpread1.Sheets[0].Cells[ss123, 3].Font.Bold = true;
-                            double fg1 = 0;
+                            double totalded = 0;
 
                             // Total Deduction is the listed deductions plus lop, for example 1200
                             // + 300.5 + 0 = 1500.5.
-                            fg1 = pp + lop;
-                            fg1 = Math.Round(fg1, 2);
+                            totalded = pp + lop;
+                            totalded = Math.Round(totalded, 2);
 
-                            FpSpread1.Sheets[0].Cells[ss123, 4].Text = fg1.ToString();
+                            FpSpread1.Sheets[0].Cells[ss123, 4].Text = totalded.ToString();
                             FpSpread1.Sheets[0].Cells[ss123, 4].Font.Bold = true;
                             FpSpread1.Sheets[0].Cells[ss123, 4].HorizontalAlign = HorizontalAlign.Right;
                             FpSpread1.Sheets[0].Cells[ss123, 3].Font.Size = FontUnit.XLarge;
@@ -1793,23 +1792,23 @@ public partial class salary1 : System.Web.UI.Page
                         }
                         else
                         {
-                            if (cunt > snr)
+                            if (lastitemrow > snr)
                             {
 
-                                snr = cunt;
+                                snr = lastitemrow;
 
                             }
                             ss123 = snr;
 
 
-                            double fg = 0;
-                            fg = pp + lop;
+                            double totalded = 0;
+                            totalded = pp + lop;
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].Text = "Total Deduction";
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].HorizontalAlign = HorizontalAlign.Right;
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].Font.Bold = true;
 
-                            fg = Math.Round(fg, 2);
-                            FpSpread1.Sheets[0].Cells[snr + 2, 4].Text = fg.ToString();
+                            totalded = Math.Round(totalded, 2);
+                            FpSpread1.Sheets[0].Cells[snr + 2, 4].Text = totalded.ToString();
                             FpSpread1.Sheets[0].Cells[snr + 2, 4].Font.Bold = true;
 
                             FpSpread1.Sheets[0].Cells[snr + 2, 3].Border.BorderColorBottom = System.Drawing.Color.Black;
