@@ -17,7 +17,7 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
         {
             string actrow, actcol;
 
-            int allsel, i, totrow;
+            int allsel, i, tickvalue;
             int activerow = fpsalary.ActiveSheetView.ActiveRow;
             actrow = activerow.ToString();
             actcol = fpsalary.ActiveSheetView.ActiveColumn.ToString();
@@ -29,18 +29,18 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
                 allsel = Convert.ToInt32(fpsalary.Sheets[0].Cells[0, 1].Value);
 
 
-                totrow = 0;
+                tickvalue = 0;
 
                 // Only 1 or true ticks the rows; null, 0 or false unticks them.
                 if (allsel == 1)
                 {
-                    totrow = 1;
+                    tickvalue = 1;
                 }
 
                 // Skips row 0 and the last row; with 5 rows, only rows 1 to 3 change.
                 for (i = 1; i < fpsalary.Sheets[0].RowCount - 1; i++)
                 {
-                    fpsalary.Sheets[0].Cells[i, 1].Value = totrow;
+                    fpsalary.Sheets[0].Cells[i, 1].Value = tickvalue;
                 }
 
 
