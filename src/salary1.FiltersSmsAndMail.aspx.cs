@@ -310,33 +310,30 @@ public partial class salary1 : System.Web.UI.Page
             string dat = Txtentryfrom.Text.ToString();
             int fm;
             string todate;
-            string fmntor = string.Empty;
+            string topart = string.Empty;
             int tom;
-            string fmntom = "";
-            string fmntoy = "";
-            string monPay = dat;
-            string[] sizetest12 = monPay.Split(new Char[] { '/' });
+            string toyear = "";
+            string[] fromparts = dat.Split(new Char[] { '/' });
 
-            string daaaate = sizetest12[1].ToString() + '/' + sizetest12[0].ToString() + '/' + sizetest12[2].ToString();
+            string frommdy = fromparts[1] + '/' + fromparts[0] + '/' + fromparts[2];
             string dat2t;
             dat2t = Txtentryto.Text.ToString();
-            int year = Convert.ToInt16(sizetest12[2].ToString());
-            string monPay2 = dat2t;
-            string[] sizetest122 = monPay2.Split(new Char[] { '/' });
-            string daaaate2 = sizetest122[1].ToString() + '/' + sizetest122[0].ToString() + '/' + sizetest122[2].ToString();
-            fmntor = sizetest122[0].ToString();
+            int year = Convert.ToInt16(fromparts[2]);
+            string[] toparts = dat2t.Split(new Char[] { '/' });
+            string tomdy = toparts[1] + '/' + toparts[0] + '/' + toparts[2];
+            topart = toparts[0];
 
-            tom = Convert.ToInt32(fmntor.ToString());
-            fmntoy = sizetest122[2].ToString();
-            string toyear = sizetest12[1].ToString();
-            fm = Convert.ToInt16(toyear);
-            fmntor = sizetest122[1].ToString();
+            tom = Convert.ToInt32(topart);
+            toyear = toparts[2];
+            string frommonth = fromparts[1];
+            fm = Convert.ToInt16(frommonth);
+            topart = toparts[1];
 
-            tom = Convert.ToInt16(fmntor);
-            string fromyear = sizetest12[2].ToString();
+            tom = Convert.ToInt16(topart);
+            string fromyear = fromparts[2];
             string fromdate = fm.ToString() + '/' + fromyear;
 
-            todate = tom.ToString() + '/' + fmntoy;
+            todate = tom.ToString() + '/' + toyear;
 
             DataView dvstaff = new DataView();
             byte smssetting = getSMSSettings(Convert.ToInt32(Convert.ToString(Session["collegecode"])));
@@ -359,18 +356,18 @@ public partial class salary1 : System.Web.UI.Page
             if (dssmssalary.Tables[7].Rows.Count > 0)
             {
                 alloworder = dssmssalary.Tables[7].Rows[0]["allowances"].ToString();
-                string dededucs = dssmssalary.Tables[7].Rows[0]["deductions"].ToString();
-                string[] dedcsplit = dededucs.Split(';');
+                string deductions = dssmssalary.Tables[7].Rows[0]["deductions"].ToString();
+                string[] dedcsplit = deductions.Split(';');
                 for (int i = 0; i <= dedcsplit.GetUpperBound(0); i++)
                 {
-                    string[] splitor = dedcsplit[i].Split('\\');
-                    if (splitor.GetUpperBound(0) >= 1)
+                    string[] dedpart = dedcsplit[i].Split('\\');
+                    if (dedpart.GetUpperBound(0) >= 1)
                     {
-                        string ssssss = splitor[0];
-                        string sss = splitor[1];
-                        if (!deduct.ContainsKey(ssssss))
+                        string dedname = dedpart[0];
+                        string deddesc = dedpart[1];
+                        if (!deduct.ContainsKey(dedname))
                         {
-                            deduct.Add(ssssss, sss);
+                            deduct.Add(dedname, deddesc);
                         }
                     }
                 }
@@ -473,18 +470,17 @@ public partial class salary1 : System.Web.UI.Page
                             }
                             string text = txtsubject.Text;
 
-                            string staffname = fpsalary.Sheets[0].Cells[i, 2].Tag.ToString();
-                            string staffcode1 = fpsalary.Sheets[0].Cells[i, 2].Text.ToString();
+                            string staffname = fpsalary.Sheets[0].Cells[i, 2].Text.ToString();
                             string[] split1;
-                            split1 = staffcode1.Split(',');
-                            staffcode1 = split1[0].ToString().Trim();
+                            split1 = staffname.Split(',');
+                            staffname = split1[0].Trim();
 
-                            string staffdet = staffcode1 + staffname;
+                            string staffdet = staffname + staffcode;
                             staffdet = staffdet.Trim();
 
                             if (maill.Trim() != "" && maill != null)
                             {
-                                loadindstaffpayslip(staffname);
+                                loadindstaffpayslip(staffcode);
                                 sendemail(maill, text, staffdet);
 
                             }
@@ -521,7 +517,6 @@ public partial class salary1 : System.Web.UI.Page
                                 {
 
                                     netsalary = Convert.ToDouble(monthly[0]["netsal"].ToString());
-                                    Convert.ToDouble(monthly[0]["netsal"].ToString());
                                 }
                                 txtsms.Visible = true;
                                 string mobileno = fpsalary.Sheets[0].Cells[i, fpsalary.Sheets[0].ColumnCount - 3].Text.ToString();
@@ -634,8 +629,6 @@ public partial class salary1 : System.Web.UI.Page
             int count = 0;
             if (chkEmail.Checked)
             {
-                string maill = mail;
-                string Body = text;
                 string Subject = "Salary";
                 strmsg = "";
                 string useremail = "";
@@ -649,18 +642,18 @@ public partial class salary1 : System.Web.UI.Page
                     passWord = Convert.ToString(ds.Tables[0].Rows[0]["masspwd"]);
                 }
 
-                if (maill.Trim() != "" && maill != null && useremail.Trim() != "" && useremail != null && passWord.Trim() != null && passWord != null)
+                if (mail.Trim() != "" && mail != null && useremail.Trim() != "" && useremail != null && passWord.Trim() != null && passWord != null)
                 {
                     sendMail = true;
                     SmtpClient smtpC = new SmtpClient();//server, port and SSL from web.config mailSettings
                     MailMessage email = new MailMessage();
                     MailAddress fromAddr = new MailAddress(useremail);
                     email.From = fromAddr;
-                    email.To.Add(maill);//To Address
+                    email.To.Add(mail);//To Address
                     email.Subject = Subject;
                     email.IsBodyHtml = true;
                     email.Body = txtbodycontant.Text;
-                    email.Body += Body;
+                    email.Body += text;
                     email.Body += "<br><br>Thank You...";
 
                     string szPath = System.Web.HttpContext.Current.Server.MapPath("~");
@@ -735,11 +728,10 @@ public partial class salary1 : System.Web.UI.Page
             StreamReader readStream = new StreamReader(receiveStream);
             string data = readStream.ReadToEnd();
             response.Close();
-            string returndata = data;
             string grp_msg_date = DateTime.Now.ToString("MM/dd/yyyy");
             string insqry = "";
             string[] mbNos = mobilenos.Split(new char[] { ',' });
-            string[] msgid = returndata.Split(new char[] { ',' });
+            string[] msgid = data.Split(new char[] { ',' });
             string safeMessage = (message ?? "").Replace("'", "''");
             for (int i = 0; i <= mbNos.GetUpperBound(0); i++)
             {
