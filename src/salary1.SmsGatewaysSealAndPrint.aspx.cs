@@ -35,46 +35,46 @@ public partial class salary1 : System.Web.UI.Page
         int functionReturn = 0;
         try
         {
-            string URl1 = GetSMSURL(collegecode, DegreeCode);
+            string smsurl = GetSMSURL(collegecode, DegreeCode);
             // Only the request copy is URL-escaped. The stored copy keeps the raw text, and the
             // N'' prefix keeps Unicode characters.
-            string mess = Uri.EscapeDataString(message);
+            string escapedmessage = Uri.EscapeDataString(message);
             // GetSMSURL returns an empty string when there is no settings row or the lookup fails.
             // This length check then skips sending altogether.
-            if (URl1.Length > 25)
+            if (smsurl.Length > 25)
             {
 
 
-                string firsturl = URl1 + "&mno=" + mobilenos + "&cod1=1&msg=" + mess;
+                string firsturl = smsurl + "&mno=" + mobilenos + "&cod1=1&msg=" + escapedmessage;
 
 
                 WebRequest webrequest = WebRequest.Create(firsturl);
                 WebResponse webresponse = webrequest.GetResponse();
-                System.IO.Stream Answer = webresponse.GetResponseStream();
-                System.IO.StreamReader _Answer = new System.IO.StreamReader(Answer);
-                string msgid = _Answer.ReadToEnd();
+                System.IO.Stream answerstream = webresponse.GetResponseStream();
+                System.IO.StreamReader answerreader = new System.IO.StreamReader(answerstream);
+                string msgid = answerreader.ReadToEnd();
                 webresponse.Close();
                 // The date is stored as month/day/year text.
                 string sdate = DateTime.Now.ToString("MM/dd/yyyy");
                 string query = "";
                 // Gateway message ids are matched to mobile numbers by position in their
                 // comma-separated lists. A number without a matching id is stored with a blank id.
-                string[] speratemobileno = mobilenos.Split(',');
+                string[] mobilenolist = mobilenos.Split(',');
                 string[] msgids = msgid.Split(',');
 
-                for (int st = 0; st <= speratemobileno.GetUpperBound(0); st++)
+                for (int st = 0; st <= mobilenolist.GetUpperBound(0); st++)
                 {
                     // The return value counts the numbers recorded. If an exception is thrown, the
                     // count reached so far is returned, which is 0 when the failure comes before
                     // the first insert.
                     functionReturn = functionReturn + 1;
-                    string msgiid = "";
+                    string messageid = "";
                     if (msgids.GetUpperBound(0) >= st)
                     {
-                        msgiid = msgids[st].ToString();
+                        messageid = msgids[st];
                     }
-                    string mobileno = speratemobileno[st].ToString();
-                    query = "insert into smsdeliverytrackmaster (mobilenos,groupmessageid,message,college_code,isstaff,date,sender_id)" + "values( '" + EscapeSqlLiteral(mobileno) + "','" + EscapeSqlLiteral(msgiid) + "',N'" + EscapeSqlLiteral(message) + "','" + EscapeSqlLiteral(collegecode) + "','" + EscapeSqlLiteral(isstaff) + "','" + sdate + "','" + EscapeSqlLiteral(usercode.ToString()) + "')";
+                    string mobileno = mobilenolist[st];
+                    query = "insert into smsdeliverytrackmaster (mobilenos,groupmessageid,message,college_code,isstaff,date,sender_id)" + "values( '" + EscapeSqlLiteral(mobileno) + "','" + EscapeSqlLiteral(messageid) + "',N'" + EscapeSqlLiteral(message) + "','" + EscapeSqlLiteral(collegecode) + "','" + EscapeSqlLiteral(isstaff) + "','" + sdate + "','" + EscapeSqlLiteral(usercode.ToString()) + "')";
                     d2.update_method_wo_parameter(query, "Text");
                 }
             }
@@ -119,17 +119,16 @@ public partial class salary1 : System.Web.UI.Page
     public int sendTextMessage(string collcode, string User_usercode, string User_login_id, string User_degreecode, string MobileNos, string Text_message, string IsStaff, byte sms_settings)
     {
         int funcReturn = 0;
-        byte smsSetFlag = sms_settings;
 
         // Setting 0 uses send_sms and setting 1 uses the configured API. Setting 2 and any other
         // value send nothing and return 0.
-        switch (smsSetFlag)
+        switch (sms_settings)
         {
             case 0:
-                funcReturn = send_sms(User_login_id, Convert.ToString(collcode), User_usercode, MobileNos, Text_message, IsStaff);
+                funcReturn = send_sms(User_login_id, collcode, User_usercode, MobileNos, Text_message, IsStaff);
                 break;
             case 1:
-                funcReturn = sendNewSMS(Convert.ToString(User_degreecode), Convert.ToString(collcode), User_usercode, MobileNos, Text_message, IsStaff);
+                funcReturn = sendNewSMS(User_degreecode, collcode, User_usercode, MobileNos, Text_message, IsStaff);
                 break;
             case 2:
                 break;
@@ -171,17 +170,17 @@ public partial class salary1 : System.Web.UI.Page
                 // as ".Jpg" is rejected.
                 if (fileuploadbrowse.FileName.EndsWith(".jpg") || fileuploadbrowse.FileName.EndsWith(".JPG")||fileuploadbrowse.FileName.EndsWith(".jpeg") || fileuploadbrowse.FileName.EndsWith(".JPEG"))
                 {
-                    string str1 = Server.MapPath("~/UploadFiles/Officeseal/") + filename;
+                    string sealpath = Server.MapPath("~/UploadFiles/Officeseal/") + filename;
                     string ext = System.IO.Path.GetExtension(fileuploadbrowse.FileName);
-                    fileuploadbrowse.SaveAs(str1);
+                    fileuploadbrowse.SaveAs(sealpath);
                     // Updates the college's seal if a collinfo row exists, otherwise inserts one.
-                    string img = "if exists (select officeseal from collinfo where college_code=@collegecode)";
-                    img = img + " update collinfo set officeseal=@photo where college_code=@collegecode";
-                    img = img + " else insert into collinfo (college_code,officeseal) values(@collegecode,@photo)";
+                    string sealquery = "if exists (select officeseal from collinfo where college_code=@collegecode)";
+                    sealquery = sealquery + " update collinfo set officeseal=@photo where college_code=@collegecode";
+                    sealquery = sealquery + " else insert into collinfo (college_code,officeseal) values(@collegecode,@photo)";
                     int len = fileuploadbrowse.PostedFile.ContentLength;
                     byte[] Photo = new byte[len];
                     fileuploadbrowse.PostedFile.InputStream.Read(Photo, 0, len);
-                    SqlCommand cmd1 = new SqlCommand(img, con);
+                    SqlCommand cmd1 = new SqlCommand(sealquery, con);
                     SqlParameter parm = new SqlParameter("@photo", SqlDbType.Binary, len);
                     parm.Value = Photo;
                     cmd1.Parameters.Add(parm);
@@ -408,17 +407,12 @@ public partial class salary1 : System.Web.UI.Page
                     english.Append(groups[i - 1]);
             }
         }
-        String ss = "";
-        ss = english.ToString();
-
-
-        return ss.ToString().TrimEnd();
+        return english.ToString().TrimEnd();
     }
 
     protected void btnpayslip_Click(object sender, EventArgs e)
     {
         // Grid edits are committed before the pay slip is loaded from it.
-        fpsalary.SaveChanges();
         fpsalary.SaveChanges();
         loadpayslip();
     }
