@@ -208,22 +208,22 @@ public partial class salary1 : System.Web.UI.Page
             ds.Clear();
             cbltecall.Items.Clear();
             cblnontecall.Items.Clear();
-            string checkboardwithgroup = "select allowances from incentives_master where college_code = '" + Convert.ToString(Session["collegecode"]) + "'";
-            ds = d2.select_method_wo_parameter(checkboardwithgroup, "Text");
+            string selectallowances = "select allowances from incentives_master where college_code = '" + Convert.ToString(Session["collegecode"]) + "'";
+            ds = d2.select_method_wo_parameter(selectallowances, "Text");
             if (ds.Tables[0].Rows.Count > 0)
             {
                 cbltecall.DataSource = ds;
                 cblnontecall.DataSource = ds;
-                string stafftypes = Convert.ToString(ds.Tables[0].Rows[0]["allowances"]);
-                string[] splitstafftype = stafftypes.Split(';');
-                foreach (string str in splitstafftype)
+                string allowances = Convert.ToString(ds.Tables[0].Rows[0]["allowances"]);
+                string[] allowancelist = allowances.Split(';');
+                foreach (string str in allowancelist)
                 {
-                    string[] splitfie = str.Split('\\');
-                    if (splitfie.Length > 1)
+                    string[] allowanceparts = str.Split('\\');
+                    if (allowanceparts.Length > 1)
                     {
-                        string staffval = splitfie[0];
-                        cbltecall.Items.Add(staffval);
-                        cblnontecall.Items.Add(staffval);
+                        string allowancename = allowanceparts[0];
+                        cbltecall.Items.Add(allowancename);
+                        cblnontecall.Items.Add(allowancename);
                     }
                 }
                 txtteachall.Text = "--Select--";
@@ -488,8 +488,8 @@ public partial class salary1 : System.Web.UI.Page
             }
             settingsvalue = teachheader + ";" + nonteachheader;
             string safesettingsvalue = settingsvalue.Replace("'", "''");
-            string getstrings = "if exists(select * from Master_Settings where Settings='StaffType Allowance' and usercode='" + Convert.ToString(Session["usercode"]) + "') update Master_Settings set value='" + safesettingsvalue + "' where Settings='StaffType Allowance' and usercode='" + Convert.ToString(Session["usercode"]) + "' else insert into Master_Settings (usercode,settings,value) values ('" + Convert.ToString(Session["usercode"]) + "','StaffType Allowance','" + safesettingsvalue + "')";
-            int upval = d2.update_method_wo_parameter(getstrings, "Text");
+            string savequery = "if exists(select * from Master_Settings where Settings='StaffType Allowance' and usercode='" + Convert.ToString(Session["usercode"]) + "') update Master_Settings set value='" + safesettingsvalue + "' where Settings='StaffType Allowance' and usercode='" + Convert.ToString(Session["usercode"]) + "' else insert into Master_Settings (usercode,settings,value) values ('" + Convert.ToString(Session["usercode"]) + "','StaffType Allowance','" + safesettingsvalue + "')";
+            int upval = d2.update_method_wo_parameter(savequery, "Text");
             if (upval > 0)
             {
                 alertpopwindow.Visible = false;
@@ -649,7 +649,7 @@ public partial class salary1 : System.Web.UI.Page
             string selectlinkvalue = "select LinkValue from New_InsSettings where LinkName='" + linkname + "' and  user_code='" + usercode + "' and college_code='" + Convert.ToString(Session["collegecode"]) + "'";
             dslink.Clear();
             dslink = d2.select_method_wo_parameter(selectlinkvalue, "Text");
-            if (columncount() == true)
+            if (anycolumnselected() == true)
             {
                 if (cblsearch.Items.Count > 0)
                 {
@@ -712,8 +712,8 @@ public partial class salary1 : System.Web.UI.Page
             if (column != "" && column != null)
             {
                 string escapedcolumn = column.Replace("'", "''");
-                string deletevalue = " if exists(select * from New_InsSettings where LinkName='" + linkname + "' and college_code='" + Convert.ToString(Session["collegecode"]) + "' and user_Code='" + usercode + "') update New_InsSettings set LinkValue='" + escapedcolumn + "' where LinkName='" + linkname + "' and user_code='" + usercode + "' and college_code='" + Convert.ToString(Session["collegecode"]) + "' else insert into New_InsSettings (LinkName,LinkValue,user_code,college_code)values('" + linkname + "','" + escapedcolumn + "','" + usercode + "','" + Convert.ToString(Session["collegecode"]) + "')";
-                temp = d2.update_method_wo_parameter(deletevalue, "Text");
+                string savequery = " if exists(select * from New_InsSettings where LinkName='" + linkname + "' and college_code='" + Convert.ToString(Session["collegecode"]) + "' and user_Code='" + usercode + "') update New_InsSettings set LinkValue='" + escapedcolumn + "' where LinkName='" + linkname + "' and user_code='" + usercode + "' and college_code='" + Convert.ToString(Session["collegecode"]) + "' else insert into New_InsSettings (LinkName,LinkValue,user_code,college_code)values('" + linkname + "','" + escapedcolumn + "','" + usercode + "','" + Convert.ToString(Session["collegecode"]) + "')";
+                temp = d2.update_method_wo_parameter(savequery, "Text");
             }
             if (temp == 1)
             {
@@ -748,7 +748,7 @@ public partial class salary1 : System.Web.UI.Page
         }
     }
 
-    public bool columncount()
+    public bool anycolumnselected()
     {
         bool temp = false;
         try
@@ -807,17 +807,17 @@ public partial class salary1 : System.Web.UI.Page
         try
         {
             printpopup.Visible = true;
-            string filename = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='printpdf_footer' and college_code='" + Convert.ToString(collegecode) + "' and user_Code='" + Convert.ToString(Session["usercode"]) + "'");
-            if (filename.Contains(','))
+            string footer = d2.GetFunction("select LinkValue from New_InsSettings where LinkName='printpdf_footer' and college_code='" + collegecode + "' and user_Code='" + Convert.ToString(Session["usercode"]) + "'");
+            if (footer.Contains(','))
             {
-                string[] splitname = filename.Split(',');
+                string[] splitname = footer.Split(',');
                 txt_print.Text = Convert.ToString(splitname[0]);
                 txt_certificate.Text = Convert.ToString(splitname[1]);
             }
             else
             {
-                txt_print.Text = filename;
-                if (filename == "0")
+                txt_print.Text = footer;
+                if (footer == "0")
                     txt_print.Text = "";
             }
         }
