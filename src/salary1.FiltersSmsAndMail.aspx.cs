@@ -337,7 +337,7 @@ public partial class salary1 : System.Web.UI.Page
 
             DataView dvstaff = new DataView();
             byte smssetting = getSMSSettings(Convert.ToInt32(Convert.ToString(Session["collegecode"])));
-            string seqsq = d2.GetFunction("select top 1 degree_code from Degree where college_code = '" + Convert.ToString(Session["collegecode"]) + "'");
+            string degreecode = d2.GetFunction("select top 1 degree_code from Degree where college_code = '" + Convert.ToString(Session["collegecode"]) + "'");
             string userid = d2.GetFunction("select SMS_User_ID from Track_Value where college_code = '" + Convert.ToString(Session["collegecode"]) + "'");
 
             string sqlcommand = " select isnull(collname, ' ') as collname,isnull(address1, ' ') as address1,isnull(address2,' ') as address2,isnull(address3, ' ') as address3,isnull(pincode,' ') as pincode,college_code from collinfo where college_code='" + Session["collegecode"].ToString() + "'";
