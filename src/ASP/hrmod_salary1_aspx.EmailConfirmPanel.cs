@@ -16,7 +16,8 @@ namespace ASP {
     
     
     /// <summary>
-    ///hrmod_salary1_aspx 的派生類別。 ///</summary>
+    /// The e-mail confirmation panel, panelsuper, that modalpoppupemail shows.
+    /// </summary>
     public partial class hrmod_salary1_aspx : global::salary1, System.Web.IHttpHandler {
         
          [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

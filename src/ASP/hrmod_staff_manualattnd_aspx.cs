@@ -4,18 +4,19 @@ namespace ASP {
     
     
     /// <summary>
-    /// hrmod_staff_manualattnd_aspx 的标记帮助程序
+    /// The page class built from the markup of ~/HRMOD/Staff_ManualAttnd.aspx. It derives from the
+    /// code-behind class Staff_ManualAttnd.
     /// </summary>
     [global::System.Runtime.CompilerServices.CompilerGlobalScopeAttribute()]
     public class hrmod_staff_manualattnd_aspx : global::Staff_ManualAttnd, System.Web.IHttpHandler {
         
-        // '~/HRMOD/Staff_ManualAttnd.aspx'，缓存
+        // True once the string resource and the file dependencies below have been read.
         private static bool @__initialized;
 
-        // '~/HRMOD/Staff_ManualAttnd.aspx'，字符串
+        // The page's string resource, read once and shared by all requests.
         private static object @__stringResource;
 
-        // '~/HRMOD/Staff_ManualAttnd.aspx'，文件依赖项
+        // The page's file dependencies, wrapped once and shared by all requests.
         private static object @__fileDependencies;
         
         /// <summary>
@@ -118,8 +119,7 @@ namespace ASP {
             @__ctrl.ApplyStyleSheetSkin(this);
             @__ctrl.ID = "ddlcollege";
             // Each change of college posts back at once and runs ddlcollege_change. The dependent
-            // lists are presumably rebuilt there, so a partial load shows stale choices until that
-            // postback ends.
+            // lists (year, department, staff category, staff type) and the dates are reloaded there.
             @__ctrl.AutoPostBack = true;
             @__ctrl.CssClass = "textbox1 ddlheight4";
             @__ctrl.Width = new System.Web.UI.WebControls.Unit(204D, System.Web.UI.WebControls.UnitType.Pixel);
@@ -1775,7 +1775,7 @@ namespace ASP {
             
             #line 183 "..\..\HRMOD\Staff_ManualAttnd.aspx"
             // The overlay is not rendered until code-behind sets Visible true to show a message.
-            // btnerrclose_Click presumably hides it again.
+            // btnerrclose_Click hides it again.
             @__ctrl.Visible = false;
             
             #line default
