@@ -214,7 +214,7 @@ namespace ASP {
             @__ctrl.GroupBarText = "Drag a column to group by that column.";
             // RGB 234, 236, 245 is hex #eaecf5, the same selection colour that the design string
             // holds.
-            @__ctrl.SelectionBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(234)))), ((int)(((byte)(236)))), ((int)(((byte)(245)))));
+            @__ctrl.SelectionBackColor = System.Drawing.Color.FromArgb(234, 236, 245);
             // AutoPostBack makes edits in the sheet send the page back to the server. Each cell
             // change costs a round trip.
             @__ctrl.AutoPostBack = true;
@@ -237,7 +237,7 @@ namespace ASP {
         /// </summary>
         [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         private void __BuildControl__control116(FarPoint.Web.Spread.TitleInfo @__ctrl) {
-            @__ctrl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(231)))), ((int)(((byte)(239)))), ((int)(((byte)(247)))));
+            @__ctrl.BackColor = System.Drawing.Color.FromArgb(231, 239, 247);
             @__ctrl.Font.Size = System.Web.UI.WebControls.FontUnit.XLarge;
             // Color.Empty leaves the title text colour to the inherited or default style.
             @__ctrl.ForeColor = System.Drawing.Color.Empty;
