@@ -326,15 +326,14 @@ namespace ASP {
 
         private HtmlGenericControl BuildSpreadContainer() {
             FpSpread = new global::FarPoint.Web.Spread.FpSpread();
-            WebControl spreadControl = FpSpread;
-            spreadControl.ApplyStyleSheetSkin(this);
-            spreadControl.ID = "FpSpread";
-            spreadControl.Visible = false;
-            spreadControl.BorderColor = System.Drawing.Color.Black;
-            spreadControl.BorderStyle = BorderStyle.Solid;
-            spreadControl.BorderWidth = Unit.Pixel(1);
-            spreadControl.Width = Unit.Pixel(817);
-            spreadControl.Height = Unit.Pixel(800);
+            FpSpread.ApplyStyleSheetSkin(this);
+            FpSpread.ID = "FpSpread";
+            FpSpread.Visible = false;
+            FpSpread.BorderColor = System.Drawing.Color.Black;
+            FpSpread.BorderStyle = BorderStyle.Solid;
+            FpSpread.BorderWidth = Unit.Pixel(1);
+            FpSpread.Width = Unit.Pixel(817);
+            FpSpread.Height = Unit.Pixel(800);
             ((IAttributeAccessor)FpSpread).SetAttribute("Style", "margin-left: 2px;");
             ((IAttributeAccessor)FpSpread).SetAttribute("class", "spreadborder");
             FpSpread.ShowHeaderSelection = false;
