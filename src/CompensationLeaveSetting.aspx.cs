@@ -124,16 +124,16 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
 
     private void countlist(CheckBox cb, CheckBoxList cbl, TextBox txt, string name)
     {
-        int kk = 0;
+        int ticked = 0;
         for (int i = 0; i < cbl.Items.Count; i++)
         {
             if (cbl.Items[i].Selected == true)
             {
-                kk = kk + 1;
+                ticked = ticked + 1;
             }
         }
-        txt.Text = kk > 0 ? name + "(" + kk + ")" : "--Select--";
-        cb.Checked = kk > 0 && kk == cbl.Items.Count;
+        txt.Text = ticked > 0 ? name + "(" + ticked + ")" : "--Select--";
+        cb.Checked = ticked > 0 && ticked == cbl.Items.Count;
     }
 
     protected void cb_clg_CheckedChange(object sender, EventArgs e)
@@ -304,18 +304,18 @@ public partial class HRMOD_CompensatonLeaveSetting : System.Web.UI.Page, System.
             DataRow dr = ds.Tables[0].Rows[r];
             string staffcode = Convert.ToString(dr["staff_code"]);
             string clg = Convert.ToString(dr["college_code"]);
-            ArrayList arrt = new ArrayList();
+            ArrayList compcodes = new ArrayList();
             foreach (DataRow lr in ds.Tables[2].Select("college_code='" + clg + "'"))
             {
-                arrt.Add(Convert.ToString(lr["shortname"]));
+                compcodes.Add(Convert.ToString(lr["shortname"]));
             }
             // A day is listed when either half of its "FN-AN" cell is a 'comp' leave code.
             string dateWise = "";
             for (DateTime d = from; d <= to; d = d.AddDays(1))
             {
                 DataRow[] att = ds.Tables[1].Select("staff_code='" + staffcode.Replace("'", "''") + "' and mon_year='" + d.Month + "/" + d.Year + "'");
-                string getcolvalue = att.Length > 0 ? Convert.ToString(att[0][3 + d.Day]) : "";
-                if (getcolvalue.Contains("-") && (arrt.Contains(getcolvalue.Split('-')[0]) || arrt.Contains(getcolvalue.Split('-')[1])))
+                string cell = att.Length > 0 ? Convert.ToString(att[0][3 + d.Day]) : "";
+                if (cell.Contains("-") && (compcodes.Contains(cell.Split('-')[0]) || compcodes.Contains(cell.Split('-')[1])))
                 {
                     dateWise = dateWise + (dateWise == "" ? "" : ",") + d.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture);
                 }
