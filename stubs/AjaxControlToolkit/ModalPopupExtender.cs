@@ -1,5 +1,6 @@
 // Stands in for the AjaxControlToolkit library (ModalPopupExtender).
-// Written from this program's callers (the compiled pages in src/ASP, salary1.11): only the members they set and call.
+// Written from this program's callers (the compiled pages in src/ASP, and the salary page's SMS and e-mail
+// confirmations): only the members they set and call.
 using System;
 using System.Web.UI;
 using System.Web.UI.WebControls;

@@ -1,5 +1,5 @@
 // Stands in for Gios.Pdf, the Gios PDF library (PdfDocumentFormat, PdfDocument, PdfPage).
-// Written from this program's callers (salary1.13, salary1.15, salary1.17): only the members they call.
+// Written from this program's callers (the salary page's pay slip and salary certificate PDFs): only the members they call.
 // The drawing is handed on to PDFsharp; areas are in points from the top-left corner of the page.
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Stands in for Gios.Pdf, the Gios PDF library (PdfTable, its columns and cells, PdfTablePage, BorderType).
-// Written from this program's callers (salary1.17): only the members they call.
+// Written from this program's callers (the salary page's Format 2 salary certificate): only the members they call.
 using System.Collections.Generic;
 using System.Drawing;
 using PdfSharp.Drawing;

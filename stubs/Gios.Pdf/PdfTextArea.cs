@@ -1,5 +1,5 @@
 // Stands in for Gios.Pdf, the Gios PDF library (PdfArea, PdfTextArea, PdfRectangle).
-// Written from this program's callers (salary1.13, salary1.15, salary1.17): only the members they call.
+// Written from this program's callers (the salary page's pay slip and salary certificate PDFs): only the members they call.
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text.RegularExpressions;
