@@ -1,4 +1,4 @@
--- The tables and columns the salary statement page reads and writes (src/salary1*.cs, src/_subject.cs,
+-- The tables and columns the salary statement page reads and writes (src/salary1*.cs,
 -- src/DAccess2.cs), in T-SQL. Run at start through the SQL Server stand-in (stubs/SqlServer).
 
 create table collinfo (

@@ -30,10 +30,10 @@ public partial class salary1 : System.Web.UI.Page, System.Web.SessionState.IRequ
     SqlConnection con = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["DSN"].ToString());
     SqlConnection con1 = new SqlConnection(System.Configuration.ConfigurationManager.AppSettings["DSN"].ToString());
     SqlDataAdapter da = new SqlDataAdapter();
-    static int seatcnt = 0;
+    static int deptcnt = 0;
     static int allowancecnt = 0;
     static int deductioncnt = 0;
-    static int bloodcnt = 0;
+    static int categorycnt = 0;
     string collegecode = "";
     string usercode = "";
     string single_user = "";

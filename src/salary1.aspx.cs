@@ -384,7 +384,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
 
 
         }
-        seatcnt = deptcount;
+        deptcnt = deptcount;
 
 
 
@@ -464,7 +464,7 @@ public partial class salary1 : System.Web.UI.Page,System.Web.SessionState.IRequi
             newch.ID = "imgbut2_" + categorycode;
             newch.Click += new ImageClickEventHandler(categoryimg_Click);
         }
-        bloodcnt = categorycount;
+        categorycnt = categorycount;
     }
 
    public void categoryimg_Click(object sender, ImageClickEventArgs e)
